@@ -1,0 +1,1553 @@
+using System;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+
+namespace MHP3TaskEdit
+{
+    public partial class MainForm : Form
+    {
+        private void DataLoadToControl(byte[] byFileByte)
+        {
+            int[] numArray = new int[7];
+            checked
+            {
+                // The little-endian word at 172 points to a table of six 4-byte entries. Each
+                // entry's first word is the start offset of one quest text.
+                int infoOffset = ((int)byFileByte[173] << 8) + (int)byFileByte[172];
+                if (infoOffset > 0)
+                {
+                    int[] numArray2 = new int[6]
+                    {
+                        ((int) byFileByte[infoOffset + 1] << 8) + (int) byFileByte[infoOffset],
+            0,
+            0,
+            0,
+            0,
+            0
+                    };
+                    // The table entries are 4 bytes apart. For example, a table at 0x400 has
+                    // entries at 0x400, 0x404 and so on up to 0x414.
+                    for (int index2 = 1; index2 < 6; ++index2)
+                        numArray2[index2] = numArray2[index2 - 1] + 4;
+                    numArray[0] = ((int)byFileByte[numArray2[0] + 1] << 8) + (int)byFileByte[numArray2[0]];
+                    numArray[1] = ((int)byFileByte[numArray2[1] + 1] << 8) + (int)byFileByte[numArray2[1]];
+                    numArray[2] = ((int)byFileByte[numArray2[2] + 1] << 8) + (int)byFileByte[numArray2[2]];
+                    numArray[3] = ((int)byFileByte[numArray2[3] + 1] << 8) + (int)byFileByte[numArray2[3]];
+                    numArray[4] = ((int)byFileByte[numArray2[4] + 1] << 8) + (int)byFileByte[numArray2[4]];
+                    numArray[5] = ((int)byFileByte[numArray2[5] + 1] << 8) + (int)byFileByte[numArray2[5]];
+                    // The seventh slot holds the table's own address. This lets text 5's length be
+                    // taken as the table start minus its start, so the last string is taken to end
+                    // where the table begins.
+                    numArray[6] = numArray2[0];
+                }
+                // Each text's length is the next start minus its own, so the texts must be stored
+                // back to back in this order. If infoOffset is 0, every bound is 0 and each text
+                // comes out empty.
+                for (int index2 = 0; index2 < 6; ++index2)
+                {
+                    byte[] bytes = new byte[numArray[index2 + 1] - numArray[index2]];
+                    for (int index3 = 0; index3 < numArray[index2 + 1] - numArray[index2]; ++index3)
+                        bytes[index3] = byFileByte[numArray[index2] + index3];
+                    TaskInfText[index2].Text = Encoding.UTF8.GetString(bytes);
+                    // The file stores bare line feeds. A multi-line TextBox needs CR LF, so the
+                    // breaks are converted here.
+                    TaskInfText[index2].Text = TaskInfText[index2].Text.Replace("\n", "\r\n");
+                }
+                // The name is always shown with the "[自]" tag. It is added only when it is not
+                // already present, so loading the same file twice does not stack the tag.
+                if (task名称Text.Text.Length < 3 || task名称Text.Text.Substring(0, 3) != "[自]")
+                    task名称Text.Text = "[自] ".ToString() + task名称Text.Text;
+                SN_NumUpDown.Value = (int)byFileByte[177] << 8 | (int)byFileByte[176];
+                // Three little-endian bytes make up the fee. Values of 5000 and above are clamped
+                // so that they stay within the control's limit.
+                if (((int)byFileByte[154] << 16) + ((int)byFileByte[153] << 8) + (int)byFileByte[152] < 5000)
+                    ContractNumUpDown.Value = ((int)byFileByte[154] << 16) + ((int)byFileByte[153] << 8) + (int)byFileByte[152];
+                else
+                    ContractNumUpDown.Value = 5000M;
+                if (((int)byFileByte[158] << 16) + ((int)byFileByte[157] << 8) + (int)byFileByte[156] < 60000)
+                    RemuntNumUpDown.Value = ((int)byFileByte[158] << 16) + ((int)byFileByte[157] << 8) + (int)byFileByte[156];
+                else
+                    RemuntNumUpDown.Value = 60000M;
+                if (((int)byFileByte[162] << 16) + ((int)byFileByte[161] << 8) + (int)byFileByte[160] != 0)
+                {
+                    // The cart count is the reward divided by the per-cart penalty, capped at 9.
+                    // It is computed only when the penalty is non-zero, which avoids a divide by
+                    // zero. For example, a reward of 9000 with a penalty of 3000 gives 3.
+                    if ((int)Convert.ToInt16(RemuntNumUpDown.Value / (decimal)(((int)byFileByte[162] << 16) + ((int)byFileByte[161] << 8) + (int)byFileByte[160])) < 9)
+                        CatCarNumUpDown.Value = Convert.ToInt16(RemuntNumUpDown.Value / (decimal)(((int)byFileByte[162] << 16) + ((int)byFileByte[161] << 8) + (int)byFileByte[160]));
+                    else
+                        CatCarNumUpDown.Value = 9M;
+                }
+                if (((int)byFileByte[125] << 8) + (int)byFileByte[124] < 3000)
+                    UnionNumUpDown.Value = ((int)byFileByte[125] << 8) + (int)byFileByte[124];
+                else
+                    UnionNumUpDown.Value = 3000M;
+                // The time limit is stored as ticks, and 1800 ticks make one minute, so the value
+                // shown is in whole minutes. For example, 90000 ticks gives 50.
+                TimeNumUpDown.Value = Convert.ToInt16((((int)byFileByte[166] << 16) + ((int)byFileByte[165] << 8) + (int)byFileByte[164]) / 1800);
+                numUpDnDouNoTimeToDefer.Value = byFileByte[140];
+                chkBoxDouNoTimeToDefer.Checked = byFileByte[140] > (byte)0;
+                if (byFileByte[187] > (byte)0)
+                    SndVicyTermCmbBox.SelectedIndex = (int)byFileByte[187] - 1;
+                else
+                    SndVicyTermCmbBox.SelectedIndex = 0;
+                if (byFileByte[188] == (byte)1)
+                {
+                    // Kind 1 means a monster target, which uses a single-byte id. Ids of 69 and
+                    // above are outside the monster name list.
+                    int num = (int)byFileByte[192];
+                    if (num < 69)
+                        VicyTermCmbBox1.Text = strMonsterNames[num];
+                    else
+                        VicyTermCmbBox1.SelectedIndex = 0;
+                    VicyTermNumUpDown1.Value = byFileByte[194];
+                }
+                else if (byFileByte[188] == (byte)2)
+                {
+                    // Kind 2 means an item target, which uses a two-byte id. The largest index
+                    // accepted here is 732.
+                    int index1 = ((int)byFileByte[193] << 8) + (int)byFileByte[192];
+                    if (index1 <= 732)
+                        VicyTermCmbBox1.Text = ResouresNames[index1];
+                    else
+                        VicyTermCmbBox1.SelectedIndex = 0;
+                    VicyTermNumUpDown1.Value = byFileByte[194];
+                }
+                else
+                {
+                    VicyTermCmbBox1.SelectedIndex = 0;
+                    VicyTermNumUpDown1.Value = 0M;
+                }
+                if (byFileByte[196] == (byte)1)
+                {
+                    int num = (int)byFileByte[200];
+                    if (num < 69)
+                        VicyTermCmbBox2.Text = strMonsterNames[num];
+                    else
+                        VicyTermCmbBox2.SelectedIndex = 0;
+                    VicyTermNumUpDown2.Value = byFileByte[202];
+                }
+                else if (byFileByte[196] == (byte)2)
+                {
+                    int index1 = ((int)byFileByte[201] << 8) + (int)byFileByte[200];
+                    if (index1 <= 732)
+                        VicyTermCmbBox2.Text = ResouresNames[index1];
+                    else
+                        VicyTermCmbBox2.SelectedIndex = 0;
+                    VicyTermNumUpDown2.Value = byFileByte[202];
+                }
+                else
+                {
+                    VicyTermCmbBox2.SelectedIndex = 0;
+                    VicyTermNumUpDown2.Value = 0M;
+                }
+                OpenLimitCmbBox1.SelectedIndex = (int)byFileByte[181];
+                // Stored values up to 6 all mean the first entry. Above that, the list index is
+                // the value minus 5. For example, 7 gives index 2.
+                if (byFileByte[182] > (byte)6)
+                    OpenLimitCmbBox2.SelectedIndex = (int)byFileByte[182] - 5;
+                else
+                    OpenLimitCmbBox2.SelectedIndex = 0;
+                StarGradeCmbBox.SelectedIndex = (int)byFileByte[178] - 1;
+                // The value 132 is a special task type and is checked before the low-5-bit switch.
+                // 132 & 31 is 4, so without this check it would be read as type index 2.
+                if (byFileByte[148] == (byte)132)
+                {
+                    TaskTypeCmbBox.SelectedIndex = 5;
+                }
+                else
+                {
+                    // Only the low five bits carry the single-bit task type. Any value that is not
+                    // exactly one of those bits falls to the last entry.
+                    switch (Convert.ToByte((int)byFileByte[148] & 31))
+                    {
+                        case 1:
+                            TaskTypeCmbBox.SelectedIndex = 0;
+                            break;
+                        case 2:
+                            TaskTypeCmbBox.SelectedIndex = 1;
+                            break;
+                        case 4:
+                            TaskTypeCmbBox.SelectedIndex = 2;
+                            break;
+                        case 8:
+                            TaskTypeCmbBox.SelectedIndex = 3;
+                            break;
+                        case 16:
+                            TaskTypeCmbBox.SelectedIndex = 4;
+                            break;
+                        default:
+                            TaskTypeCmbBox.SelectedIndex = 6;
+                            break;
+                    }
+                }
+                EnvironmentCmbBox1.SelectedIndex = 0;
+                EnvironmentCmbBox2.SelectedIndex = 0;
+                if (byFileByte[149] > (byte)0)
+                {
+                    int num = (int)byFileByte[149] >> 4 & 15;
+                    if (num > 0)
+                        EnvironmentCmbBox1.SelectedIndex = Convert.ToInt16(Math.Log((double)num, 2.0)) + 1;
+                    int index1 = (int)byFileByte[149] & 15;
+                    if (index1 > 0)
+                        EnvironmentCmbBox2.SelectedIndex = Convert.ToInt16(Math.Log((double)index1, 2.0)) + 1;
+                }
+                switch (byFileByte[150])
+                {
+                    case 32:
+                        CaiYeChkBox.Checked = false;
+                        CatChkBox.Checked = false;
+                        break;
+                    case 64:
+                        CaiYeChkBox.Checked = true;
+                        CatChkBox.Checked = true;
+                        break;
+                    case 0:
+                        CaiYeChkBox.Checked = false;
+                        CatChkBox.Checked = true;
+                        break;
+                }
+                // The low nibble of byte 151 is stored in steps of 4, so dividing by 4 gives the
+                // combo index. The high nibble equal to 2 marks the music flag.
+                cmBoxStopTime.SelectedIndex = ((int)byFileByte[151] & 15) / 4;
+                chkBoxBGM.Checked = (int)byFileByte[151] >> 4 == 2;
+                if (byFileByte[147] < (byte)2)
+                    LandingCmbBox.SelectedIndex = (int)byFileByte[147];
+                else
+                    LandingCmbBox.SelectedIndex = 2;
+                switch (byFileByte[180])
+                {
+                    case 1:
+                        MapLabel.Text = "孤岛";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 0;
+                        // The "----" entries keep their places so that the later area indices
+                        // still line up with the stored point numbers.
+                        strMapPoint = new string[13]
+                        {
+              "营地",
+              "一区",
+              "三区",
+              "二区",
+              "七区",
+              "五区",
+              "九区",
+              "----",
+              "----",
+              "六区",
+              "八区",
+              "四区",
+              "十区"
+                        };
+                        break;
+                    case 2:
+                        MapLabel.Text = "砂原";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 0;
+                        strMapPoint = new string[12]
+                        {
+              "营地",
+              "一区",
+              "二区",
+              "三区",
+              "四区",
+              "五区",
+              "八区",
+              "九区",
+              "十区",
+              "七区",
+              "十一区",
+              "六区"
+                        };
+                        break;
+                    case 3:
+                        MapLabel.Text = "水没林";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 0;
+                        strMapPoint = new string[11]
+                        {
+              "营地",
+              "一区",
+              "三区",
+              "四区",
+              "五区",
+              "二区",
+              "八区",
+              "七区",
+              "六区",
+              "九区",
+              "十区"
+                        };
+                        break;
+                    case 4:
+                        MapLabel.Text = "冻土";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 0;
+                        strMapPoint = new string[10]
+                        {
+              "营地",
+              "一区",
+              "三区",
+              "二区",
+              "五区",
+              "七区",
+              "四区",
+              "六区",
+              "八区",
+              "九区"
+                        };
+                        break;
+                    case 5:
+                        MapLabel.Text = "火山";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 0;
+                        strMapPoint = new string[11]
+                        {
+              "营地",
+              "二区",
+              "一区",
+              "三区",
+              "五区",
+              "六区",
+              "四区",
+              "七区",
+              "八区",
+              "十区",
+              "九区"
+                        };
+                        break;
+                    case 6:
+                        MapLabel.Text = "大沙漠";
+                        strMapPoint = new string[3]
+                        {
+              "营地",
+              "一区",
+              "决战场"
+                        };
+                        break;
+                    case 7:
+                        MapLabel.Text = "溶岩峡谷";
+                        strMapPoint = new string[2]
+                        {
+              "营地",
+              "一区"
+                        };
+                        break;
+                    case 8:
+                        MapLabel.Text = "斗技场";
+                        strMapPoint = new string[2]
+                        {
+              "营地",
+              "一区"
+                        };
+                        break;
+                    case 9:
+                        MapLabel.Text = "小斗技场";
+                        strMapPoint = new string[2]
+                        {
+              "营地",
+              "一区"
+                        };
+                        break;
+                    case 10:
+                        MapLabel.Text = "神域";
+                        strMapPoint = new string[2]
+                        {
+              "营地",
+              "一区"
+                        };
+                        break;
+                    case 11:
+                        MapLabel.Text = "极圈";
+                        strMapPoint = new string[2]
+                        {
+              "营地",
+              "一区"
+                        };
+                        break;
+                    case 12:
+                        MapLabel.Text = "溪流";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 0;
+                        strMapPoint = new string[10]
+                        {
+              "营地",
+              "一区",
+              "二区",
+              "三区",
+              "四区",
+              "五区",
+              "六区",
+              "七区",
+              "八区",
+              "九区"
+                        };
+                        break;
+                    case 13:
+                        MapLabel.Text = "灵峰";
+                        strMapPoint = new string[2]
+                        {
+              "营地",
+              "一区"
+                        };
+                        break;
+                    // Cases 14 to 19 reuse the area lists of the earlier maps with the night time
+                    // entry selected. Any change to an area list has to be made in both cases.
+                    case 14:
+                        MapLabel.Text = "孤岛";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 1;
+                        strMapPoint = new string[13]
+                        {
+              "营地",
+              "一区",
+              "三区",
+              "二区",
+              "七区",
+              "五区",
+              "九区",
+              "----",
+              "----",
+              "六区",
+              "八区",
+              "四区",
+              "十区"
+                        };
+                        break;
+                    case 15:
+                        MapLabel.Text = "砂原";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 1;
+                        strMapPoint = new string[12]
+                        {
+              "营地",
+              "一区",
+              "二区",
+              "三区",
+              "四区",
+              "五区",
+              "八区",
+              "九区",
+              "十区",
+              "七区",
+              "十一区",
+              "六区"
+                        };
+                        break;
+                    case 16:
+                        MapLabel.Text = "水没林";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 1;
+                        strMapPoint = new string[11]
+                        {
+              "营地",
+              "一区",
+              "三区",
+              "四区",
+              "五区",
+              "二区",
+              "八区",
+              "七区",
+              "六区",
+              "九区",
+              "十区"
+                        };
+                        break;
+                    case 17:
+                        MapLabel.Text = "冻土";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 1;
+                        strMapPoint = new string[10]
+                        {
+              "营地",
+              "一区",
+              "三区",
+              "二区",
+              "五区",
+              "七区",
+              "四区",
+              "六区",
+              "八区",
+              "九区"
+                        };
+                        break;
+                    case 18:
+                        MapLabel.Text = "火山";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 1;
+                        strMapPoint = new string[11]
+                        {
+              "营地",
+              "二区",
+              "一区",
+              "三区",
+              "五区",
+              "六区",
+              "四区",
+              "七区",
+              "八区",
+              "十区",
+              "九区"
+                        };
+                        break;
+                    case 19:
+                        MapLabel.Text = "溪流";
+                        MapTimeCmbBox.Visible = true;
+                        MapTimeCmbBox.SelectedIndex = 1;
+                        strMapPoint = new string[10]
+                        {
+              "营地",
+              "一区",
+              "二区",
+              "三区",
+              "四区",
+              "五区",
+              "六区",
+              "七区",
+              "八区",
+              "九区"
+                        };
+                        break;
+                    // An unknown map id ends loading here. Every later section depends on
+                    // strMapPoint, so the rest of the form keeps whatever it held before.
+                    default:
+                        return;
+                }
+                // Each area list is filled once per map. The index of an area in these combos is
+                // the same as the point byte stored for a monster, so the order of strMapPoint
+                // must follow the file's area numbering, not the numbers in the area names.
+                for (int index = 0; index < strMapPoint.Length; ++index)
+                {
+                    BPointCmbBox.Items.Add(strMapPoint[index]);
+                    DfPointCmbBox.Items.Add(strMapPoint[index]);
+                    RsrLandmassCmbBox.Items.Add(strMapPoint[index]);
+                }
+                MonsterIconCmbBox1.SelectedIndex = (int)byFileByte[208];
+                MonsterIconCmbBox2.SelectedIndex = (int)byFileByte[210];
+                MonsterIconCmbBox3.SelectedIndex = (int)byFileByte[212];
+                MonsterIconCmbBox4.SelectedIndex = (int)byFileByte[214];
+                MonsterIconCmbBox5.SelectedIndex = (int)byFileByte[216];
+                // Either non-zero byte sets the flag. The flag is never cleared here.
+                if (byFileByte[12] > (byte)0 || byFileByte[13] > (byte)0)
+                    chkBoxBOSSJUMP.Checked = true;
+                randomBoss = new stcMonster[3];
+                for (int index = 0; index < 3; ++index)
+                {
+                    randomBoss[index].nameValue = 0;
+                    randomBoss[index].number = 0;
+                    randomBoss[index].point = 0;
+                    randomBoss[index].monsterHP = 0;
+                    randomBoss[index].volume = 0;
+                    randomBoss[index].runningAppearance = 0;
+                    randomBoss[index].X = 0.0f;
+                    randomBoss[index].Z = 0.0f;
+                    randomBoss[index].Y = 0.0f;
+                    randomBoss[index].Endurance = 0;
+                    randomBoss[index].AttackPower = 0;
+                    randomBoss[index].DefensePower = 0;
+                    randomBoss[index].volumeChange = 0;
+                    randomBoss[index].toFace = 0;
+                }
+                int randomBossOffset = ((int)byFileByte[45] << 8) + (int)byFileByte[44];
+                // An offset of 0, or a first entry starting with FF FF, means the quest has no
+                // random bosses.
+                if (randomBossOffset > 0 && ((int)byFileByte[randomBossOffset] != (int)byte.MaxValue || (int)byFileByte[randomBossOffset + 1] != (int)byte.MaxValue))
+                {
+                    // Any non-zero byte in the 4-byte value at 168 selects the third random mode,
+                    // and all zeros select the second.
+                    if ((int)byFileByte[168] != 0 || (int)byFileByte[169] != 0 || ((int)byFileByte[170] != 0 || (int)byFileByte[171] != 0))
+                        BossRandomSysRadioBtn3.Checked = true;
+                    else
+                        BossRandomSysRadioBtn2.Checked = true;
+                    WarningUnionNumUpD.Value = ((int)byFileByte[133] << 8) + (int)byFileByte[132];
+                    WarningRemuntNumUpD.Value = ((int)byFileByte[137] << 8) + (int)byFileByte[136];
+                    for (int index2 = 0; index2 < 3; ++index2)
+                    {
+                        // Each random-boss entry is 52 bytes long, and FF FF at its start ends the
+                        // list. Only the first entry's appearance rate is shown per control. The
+                        // stats come from a separate 8-byte block per slot, starting at 64.
+                        if ((int)byFileByte[randomBossOffset + index2 * 52] != (int)byte.MaxValue || (int)byFileByte[randomBossOffset + 1 + index2 * 52] != (int)byte.MaxValue)
+                        {
+                            switch (index2)
+                            {
+                                case 0:
+                                    AppearanceProbabilityNumUpD1.Value = byFileByte[randomBossOffset];
+                                    break;
+                                case 1:
+                                    AppearanceProbabilityNumUpD2.Value = byFileByte[randomBossOffset + 52];
+                                    break;
+                                case 2:
+                                    AppearanceProbabilityNumUpD3.Value = byFileByte[randomBossOffset + 104];
+                                    break;
+                            }
+                            randomBoss[index2].nameValue = byFileByte[randomBossOffset + 4 + index2 * 52];
+                            randomBoss[index2].runningAppearance = byFileByte[randomBossOffset + 6 + index2 * 52];
+                            randomBoss[index2].number = byFileByte[randomBossOffset + 8 + index2 * 52];
+                            randomBoss[index2].point = byFileByte[randomBossOffset + 10 + index2 * 52];
+                            randomBoss[index2].toFace = ((int)byFileByte[randomBossOffset + 17 + index2 * 52] << 8) + (int)byFileByte[randomBossOffset + 16 + index2 * 52];
+                            randomBoss[index2].X = BitConverter.ToSingle(byFileByte, randomBossOffset + 20 + index2 * 52);
+                            randomBoss[index2].Z = BitConverter.ToSingle(byFileByte, randomBossOffset + 24 + index2 * 52);
+                            randomBoss[index2].Y = BitConverter.ToSingle(byFileByte, randomBossOffset + 28 + index2 * 52);
+                            randomBoss[index2].volume = byFileByte[64 + index2 * 8];
+                            randomBoss[index2].volumeChange = byFileByte[66 + index2 * 8];
+                            randomBoss[index2].monsterHP = byFileByte[67 + index2 * 8];
+                            randomBoss[index2].AttackPower = byFileByte[68 + index2 * 8];
+                            randomBoss[index2].DefensePower = byFileByte[69 + index2 * 8];
+                            randomBoss[index2].Endurance = byFileByte[70 + index2 * 8];
+                        }
+                        else
+                        {
+                            // If the very first entry is empty, the random system is switched off.
+                            // Later empty entries only end the loop.
+                            if (index2 == 0 && (int)byFileByte[randomBossOffset + index2 * 52] == (int)byte.MaxValue && (int)byFileByte[randomBossOffset + 1 + index2 * 52] == (int)byte.MaxValue)
+                                BossRandomSysRadioBtn1.Checked = true;
+                            break;
+                        }
+                    }
+                }
+                else
+                    BossRandomSysRadioBtn1.Checked = true;
+                int index4 = ((int)byFileByte[33] << 8) + (int)byFileByte[32];
+                strBoss = new stcMonster[5, 2];
+                // If the boss table offset lies past the end of the file, the user is warned and
+                // every section from bosses onward is skipped.
+                if (index4 > byFileByte.Length)
+                {
+                    int num = (int)MessageBox.Show("文件长度出错。请检查！");
+                }
+                else
+                {
+                    for (int index2 = 0; index2 < 5; ++index2)
+                    {
+                        for (int index3 = 0; index3 < 2; ++index3)
+                        {
+                            strBoss[index2, index3].nameValue = 0;
+                            strBoss[index2, index3].number = 0;
+                            strBoss[index2, index3].point = 0;
+                            strBoss[index2, index3].monsterHP = 0;
+                            strBoss[index2, index3].volume = 0;
+                            strBoss[index2, index3].runningAppearance = 0;
+                            strBoss[index2, index3].X = 0.0f;
+                            strBoss[index2, index3].Z = 0.0f;
+                            strBoss[index2, index3].Y = 0.0f;
+                            strBoss[index2, index3].Endurance = 0;
+                            strBoss[index2, index3].AttackPower = 0;
+                            strBoss[index2, index3].DefensePower = 0;
+                            strBoss[index2, index3].volumeChange = 0;
+                            strBoss[index2, index3].toFace = 0;
+                        }
+                    }
+                    if (index4 != 0)
+                    {
+                        int num = 0;
+                        for (int index2 = 0; index2 < 5; ++index2)
+                        {
+                            // There are five 16-byte wave headers. A first byte of 0 skips the
+                            // wave, and a pointer of 0 stops the scan of later waves as well.
+                            if ((int)byFileByte[index4 + index2 * 16] > 0)
+                            {
+                                int index3 = ((int)byFileByte[index4 + 13 + index2 * 16] << 8) + (int)byFileByte[index4 + 12 + index2 * 16];
+                                if (index3 == 0)
+                                    break;
+                                // Each wave holds up to two 48-byte boss records, and an id of FF
+                                // ends the wave early.
+                                for (int index5 = 0; index5 < 2 && (int)byFileByte[index3 + index5 * 48] != (int)byte.MaxValue; ++index5)
+                                {
+                                    strBoss[index2, index5].nameValue = byFileByte[index3 + index5 * 48];
+                                    strBoss[index2, index5].runningAppearance = byFileByte[index3 + 2 + index5 * 48];
+                                    strBoss[index2, index5].number = byFileByte[index3 + 4 + index5 * 48];
+                                    strBoss[index2, index5].point = byFileByte[index3 + 6 + index5 * 48];
+                                    strBoss[index2, index5].toFace = ((int)byFileByte[index3 + 13 + index5 * 48] << 8) + (int)byFileByte[index3 + 12 + index5 * 48];
+                                    strBoss[index2, index5].X = BitConverter.ToSingle(byFileByte, index3 + 16 + index5 * 48);
+                                    strBoss[index2, index5].Z = BitConverter.ToSingle(byFileByte, index3 + 20 + index5 * 48);
+                                    strBoss[index2, index5].Y = BitConverter.ToSingle(byFileByte, index3 + 24 + index5 * 48);
+                                    // Without random bosses, the stat blocks at 48 are consumed in
+                                    // order across all waves by a running count. Only the first
+                                    // five bosses get stats, and later ones keep zeros.
+                                    if (num < 5 && BossRandomSysRadioBtn1.Checked)
+                                    {
+                                        strBoss[index2, index5].volume = byFileByte[48 + num * 8];
+                                        strBoss[index2, index5].volumeChange = byFileByte[50 + num * 8];
+                                        strBoss[index2, index5].monsterHP = byFileByte[51 + num * 8];
+                                        strBoss[index2, index5].AttackPower = byFileByte[52 + num * 8];
+                                        strBoss[index2, index5].DefensePower = byFileByte[53 + num * 8];
+                                        strBoss[index2, index5].Endurance = byFileByte[54 + num * 8];
+                                    }
+                                    else if (!BossRandomSysRadioBtn1.Checked)
+                                    {
+                                        strBoss[index2, index5].volume = byFileByte[48 + index5 * 8];
+                                        strBoss[index2, index5].volumeChange = byFileByte[50 + index5 * 8];
+                                        strBoss[index2, index5].monsterHP = byFileByte[51 + index5 * 8];
+                                        strBoss[index2, index5].AttackPower = byFileByte[52 + index5 * 8];
+                                        strBoss[index2, index5].DefensePower = byFileByte[53 + index5 * 8];
+                                        strBoss[index2, index5].Endurance = byFileByte[54 + index5 * 8];
+                                    }
+                                    ++num;
+                                }
+                            }
+                        }
+                    }
+                    BossListView.Items.Clear();
+                    BossListView.BeginUpdate();
+                    for (int index2 = 0; index2 < 5; ++index2)
+                    {
+                        for (int index3 = 0; index3 < 2; ++index3)
+                        {
+                            ListViewItem listViewItem = new ListViewItem();
+                            // Rows are numbered 1 to 10 as wave*2 + slot + 1. Random bosses follow
+                            // as rows 11 to 13.
+                            listViewItem.Text = Convert.ToString(index2 * 2 + index3 + 1);
+                            if (strBoss[index2, index3].nameValue > 0)
+                            {
+                                ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = strMonsterNames[strBoss[index2, index3].nameValue];
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].number);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].monsterHP);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].AttackPower);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].DefensePower);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].Endurance);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].volume);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].volumeChange);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = strMapPoint[strBoss[index2, index3].point];
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].X);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].Z);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].Y);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                BossListView.Items.Add(listViewItem);
+                            }
+                            else
+                            {
+                                // Empty rows still get all 13 sub-items so that every row has the
+                                // same column count.
+                                for (int index5 = 0; index5 < 13; ++index5)
+                                {
+                                    ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                                    listViewSubItem.Text = "";
+                                    listViewItem.SubItems.Add(listViewSubItem);
+                                }
+                                BossListView.Items.Add(listViewItem);
+                            }
+                        }
+                    }
+                    BossRandomUnknowValueTextBox.Text = toHexString(byFileByte[171]) + toHexString(byFileByte[170]) + toHexString(byFileByte[169]) + toHexString(byFileByte[168]);
+                    for (int index2 = 0; index2 < 3; ++index2)
+                    {
+                        ListViewItem listViewItem = new ListViewItem();
+                        listViewItem.Text = Convert.ToString(11 + index2);
+                        if (randomBoss[index2].nameValue > 0)
+                        {
+                            ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = strMonsterNames[randomBoss[index2].nameValue];
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].number);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].monsterHP);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].AttackPower);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].DefensePower);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].Endurance);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].volume);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].volumeChange);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = strMapPoint[randomBoss[index2].point];
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].X);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].Z);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].Y);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            BossListView.Items.Add(listViewItem);
+                        }
+                        else
+                        {
+                            for (int index3 = 0; index3 < 13; ++index3)
+                            {
+                                ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = "";
+                                listViewItem.SubItems.Add(listViewSubItem);
+                            }
+                            BossListView.Items.Add(listViewItem);
+                        }
+                    }
+                    BossListView.EndUpdate();
+                    // Rows 2-3, 6-7 and 10-11 are shaded, plus the last row, 12. The rows must
+                    // already exist at this point, which is why this runs after both fill loops.
+                    for (int index2 = 1; index2 < 6; index2 += 2)
+                    {
+                        BossListView.Items[index2 * 2].BackColor = Color.PowderBlue;
+                        BossListView.Items[index2 * 2 + 1].BackColor = Color.PowderBlue;
+                    }
+                    BossListView.Items[12].BackColor = Color.PowderBlue;
+                    DfVolumeNumUpD.Value = byFileByte[88];
+                    DfGradeNumUpDown.Value = byFileByte[91];
+                    DfAttackNumUpDown.Value = byFileByte[92];
+                    DfDefenseNumUpDown.Value = byFileByte[93];
+                    NumUpDownDfEndurance.Value = byFileByte[94];
+                    // Byte 108 enables the first extra condition and byte 116 the second. The
+                    // second also enables the first's controls, so the second block must run after
+                    // the first.
+                    if (byFileByte[108] > (byte)0)
+                    {
+                        DogfRdButton2.Checked = true;
+                        RoundRdButton2.Enabled = true;
+                        DfAddCmbBox1.Enabled = true;
+                        DfAddNumNumUpDown1.Enabled = true;
+                        int index2 = ((int)byFileByte[113] << 8) + (int)byFileByte[112];
+                        // Ids below 69 are monsters, and ids of 272 and above are items. Anything
+                        // between falls back to the first entry.
+                        if (index2 < 69)
+                            DfAddCmbBox1.Text = strMonsterNames[index2];
+                        else if (index2 >= 272)
+                            DfAddCmbBox1.Text = ResouresNames[index2];
+                        else
+                            DfAddCmbBox1.SelectedIndex = 0;
+                        DfAddNumNumUpDown1.Value = byFileByte[114];
+                        DfAddCmbBox2.SelectedIndex = 0;
+                        DfAddNumNumUpDown2.Value = 0M;
+                    }
+                    if (byFileByte[116] > (byte)0)
+                    {
+                        DogfRdButton3.Checked = true;
+                        RoundRdButton2.Enabled = true;
+                        RoundRdButton3.Enabled = true;
+                        DfAddCmbBox1.Enabled = true;
+                        DfAddCmbBox2.Enabled = true;
+                        DfAddNumNumUpDown1.Enabled = true;
+                        DfAddNumNumUpDown2.Enabled = true;
+                        int index2 = ((int)byFileByte[121] << 8) + (int)byFileByte[120];
+                        if (index2 < 69)
+                            DfAddCmbBox2.Text = strMonsterNames[index2];
+                        else if (index2 >= 272)
+                            DfAddCmbBox2.Text = ResouresNames[index2];
+                        else
+                            DfAddCmbBox2.SelectedIndex = 0;
+                        DfAddNumNumUpDown2.Value = byFileByte[122];
+                    }
+                    int index6 = ((int)byFileByte[37] << 8) + (int)byFileByte[36];
+                    // Small monsters are kept per round (3), per area and per slot (10).
+                    strDogfish = new stcMonster[3, strMapPoint.Length, 10];
+                    for (int index2 = 0; index2 < 3; ++index2)
+                    {
+                        for (int index3 = 0; index3 < strMapPoint.Length; ++index3)
+                        {
+                            for (int index5 = 0; index5 < 10; ++index5)
+                            {
+                                strDogfish[index2, index3, index5].nameValue = 0;
+                                strDogfish[index2, index3, index5].number = 0;
+                                strDogfish[index2, index3, index5].point = 0;
+                                strDogfish[index2, index3, index5].monsterHP = 0;
+                                strDogfish[index2, index3, index5].volume = 0;
+                                strDogfish[index2, index3, index5].runningAppearance = 0;
+                                strDogfish[index2, index3, index5].X = 0.0f;
+                                strDogfish[index2, index3, index5].Z = 0.0f;
+                                strDogfish[index2, index3, index5].Y = 0.0f;
+                                strDogfish[index2, index3, index5].toFace = 0;
+                            }
+                        }
+                    }
+                    if (index6 != 0)
+                    {
+                        int[] numArray3 = new int[3];
+                        for (int index2 = 0; index2 < 3; ++index2)
+                            numArray3[index2] = ((int)byFileByte[index6 + 1 + index2 * 4] << 8) + (int)byFileByte[index6 + index2 * 4];
+                        for (int index2 = 0; index2 < 3; ++index2)
+                        {
+                            for (int index3 = 0; index3 < strMapPoint.Length; ++index3)
+                            {
+                                int index5 = ((int)byFileByte[numArray3[index2] + 13 + index3 * 16] << 8) + (int)byFileByte[numArray3[index2] + 12 + index3 * 16];
+                                if (index5 != 0)
+                                {
+                                    // Each small-monster record is 48 bytes long, and an id of FF
+                                    // ends the area's list.
+                                    for (int index7 = 0; index7 < 10 && (int)byFileByte[index5 + index7 * 48] != (int)byte.MaxValue; ++index7)
+                                    {
+                                        strDogfish[index2, index3, index7].nameValue = byFileByte[index5 + index7 * 48];
+                                        // An out-of-range id is reported and then reset to 0, so
+                                        // the later name lookup does not index past the list.
+                                        if (strDogfish[index2, index3, index7].nameValue < 0 || strDogfish[index2, index3, index7].nameValue >= strMonsterNames.Length)
+                                        {
+                                            MessageBox.Show("怪物编号不在正常范围之内。\r\n请通知作者修正。 \r\n \r\n 怪物编号：" + Convert.ToString(strDogfish[index2, index3, index7].nameValue), "出错", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                            strDogfish[index2, index3, index7].nameValue = 0;
+                                        }
+                                        strDogfish[index2, index3, index7].number = byFileByte[index5 + 4 + index7 * 48];
+                                        strDogfish[index2, index3, index7].point = byFileByte[index5 + 6 + index7 * 48];
+                                        strDogfish[index2, index3, index7].monsterHP = byFileByte[index5 + 5 + index7 * 48];
+                                        strDogfish[index2, index3, index7].volume = byFileByte[index5 + 2 + index7 * 48];
+                                        strDogfish[index2, index3, index7].runningAppearance = byFileByte[index5 + 8 + index7 * 48];
+                                        strDogfish[index2, index3, index7].toFace = ((int)byFileByte[index5 + 13 + index7 * 48] << 8) + (int)byFileByte[index5 + 12 + index7 * 48];
+                                        strDogfish[index2, index3, index7].X = BitConverter.ToSingle(byFileByte, index5 + 16 + index7 * 48);
+                                        strDogfish[index2, index3, index7].Z = BitConverter.ToSingle(byFileByte, index5 + 20 + index7 * 48);
+                                        strDogfish[index2, index3, index7].Y = BitConverter.ToSingle(byFileByte, index5 + 24 + index7 * 48);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    // The list starts on round 1, area 1, because the camp at index 0 normally has
+                    // no monsters. The list view below shows strDogfish[0, 1, *] to match.
+                    DfPointCmbBox.SelectedIndex = 1;
+                    RoundRdButton1.Checked = true;
+                    DogfishListView.Items.Clear();
+                    DogfishListView.BeginUpdate();
+                    for (int index2 = 0; index2 < 10; ++index2)
+                    {
+                        ListViewItem listViewItem = new ListViewItem();
+                        listViewItem.Text = Convert.ToString(index2 + 1);
+                        if (strDogfish[0, 1, index2].nameValue > 0)
+                        {
+                            ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = strMonsterNames[strDogfish[0, 1, index2].nameValue];
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].volume);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            // Values 0 to 2 map to the spawn labels. Any other value leaves the
+                            // cell empty.
+                            switch (strDogfish[0, 1, index2].runningAppearance)
+                            {
+                                case 0:
+                                    listViewSubItem.Text = "连";
+                                    break;
+                                case 1:
+                                    listViewSubItem.Text = "换";
+                                    break;
+                                case 2:
+                                    listViewSubItem.Text = "隐";
+                                    break;
+                            }
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].number);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].X);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].Z);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].Y);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].toFace);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                        }
+                        else
+                        {
+                            for (int index3 = 0; index3 < 8; ++index3)
+                            {
+                                ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = "";
+                                listViewItem.SubItems.Add(listViewSubItem);
+                            }
+                        }
+                        DogfishListView.Items.Add(listViewItem);
+                    }
+                    DogfishListView.EndUpdate();
+                    for (int index2 = 1; index2 < 10; index2 += 2)
+                        DogfishListView.Items[index2].BackColor = Color.PowderBlue;
+                    // All 40 supply slots are cleared first. Slots 0-31 hold the base box and
+                    // slots 32-39 hold the conditional box.
+                    for (int index2 = 0; index2 < 40; ++index2)
+                    {
+                        strRation[index2].nameValue = 0;
+                        strRation[index2].number = 0;
+                    }
+                    int FileOffset = 0;
+                    bool flag1 = true;
+                    // The supply header is a run of 8-byte entries. Byte 1 of each entry is the
+                    // item count and the word at 4 is the item list pointer, and the item records
+                    // are 4 bytes each.
+                    int num1 = ((int)byFileByte[9] << 8) + (int)byFileByte[8];
+                    int num2 = ((int)byFileByte[num1 + 5] << 8) + (int)byFileByte[num1 + 4];
+                    BaseRationNumUpD.Value = byFileByte[num1 + 1];
+                    for (int index2 = 0; index2 < 2; ++index2)
+                    {
+                        // An entry of FF 00 means there is no supply box at all. It also skips the
+                        // conditional box.
+                        if ((int)byFileByte[num1 + index2 * 8] == (int)byte.MaxValue && (int)byFileByte[num1 + index2 * 8 + 1] == 0)
+                        {
+                            flag1 = false;
+                            RadioBtnNothing.Checked = true;
+                            break;
+                        }
+                        if ((int)byFileByte[num1 + 1 + index2 * 8] <= 0)
+                            break;
+                        for (int index3 = 0; index3 < (int)byFileByte[num1 + 1 + index2 * 8]; ++index3)
+                        {
+                            // FileOffset runs on from the first entry into the second, so both
+                            // base entries read one continuous list from num2. That list is
+                            // indexed by the running count, not per entry.
+                            strRation[FileOffset].nameValue = ((int)byFileByte[num2 + 1 + FileOffset * 4] << 8) + (int)byFileByte[num2 + FileOffset * 4];
+                            strRation[FileOffset].number = byFileByte[num2 + 2 + FileOffset * 4];
+                            ++FileOffset;
+                        }
+                    }
+                    if (flag1)
+                    {
+                        // Conditional boxes start at the third header entry, 16 bytes in, and end
+                        // at FF 00. Only the first usable one is loaded, into slots 32 onward.
+                        int num3 = num1 + 16;
+                        for (int index2 = 0; index2 < 3 && ((int)byFileByte[num3 + index2 * 8] != (int)byte.MaxValue || (int)byFileByte[num3 + index2 * 8 + 1] != 0); ++index2)
+                        {
+                            int num4 = ((int)byFileByte[num3 + 5 + index2 * 8] << 8) + (int)byFileByte[num3 + 4 + index2 * 8];
+                            if ((int)byFileByte[num3 + 1 + index2 * 8] > 0 && num4 > 0)
+                            {
+                                // Bytes 20 and 21 both being non-zero mark a delivery-triggered
+                                // box. The target id at 22 uses the same monster and item id
+                                // ranges as the other conditions.
+                                if (index2 == 0 && (int)byFileByte[20] > 0 && (int)byFileByte[21] > 0)
+                                {
+                                    RadioBtnConditionsRation.Checked = true;
+                                    CmbBoxConditionsRation.Enabled = true;
+                                    ConditionsRationCmbBoxNumUpD.Enabled = true;
+                                    int index3 = ((int)byFileByte[23] << 8) + (int)byFileByte[22];
+                                    if (index3 < 69)
+                                        CmbBoxConditionsRation.Text = strMonsterNames[index3];
+                                    else if (index3 >= 272)
+                                        CmbBoxConditionsRation.Text = ResouresNames[index3];
+                                    ConditionsRationCmbBoxNumUpD.Value = byFileByte[24];
+                                }
+                                if (index2 > 0 && BossRandomSysRadioBtn3.Checked)
+                                    RadioBtnRandomSysRation.Checked = true;
+                                for (int index3 = 0; index3 < (int)byFileByte[num3 + 1 + index2 * 8]; ++index3)
+                                {
+                                    strRation[32 + index3].nameValue = ((int)byFileByte[num4 + 1 + index3 * 4] << 8) + (int)byFileByte[num4 + index3 * 4];
+                                    strRation[32 + index3].number = byFileByte[num4 + 2 + index3 * 4];
+                                }
+                                break;
+                            }
+                        }
+                    }
+                    BaseContrLstView1.Items.Clear();
+                    BaseContrLstView1.BeginUpdate();
+                    for (int index2 = 0; index2 < 20; ++index2)
+                    {
+                        ListViewItem listViewItem = new ListViewItem();
+                        listViewItem.Text = Convert.ToString(index2 + 1);
+                        if (strRation[index2].nameValue > 0)
+                        {
+                            ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = ResouresNames[strRation[index2].nameValue];
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strRation[index2].number);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                        }
+                        else
+                        {
+                            ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = "";
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = "";
+                            listViewItem.SubItems.Add(listViewSubItem);
+                        }
+                        BaseContrLstView1.Items.Add(listViewItem);
+                    }
+                    BaseContrLstView1.EndUpdate();
+                    BaseContrLstView2.Items.Clear();
+                    BaseContrLstView2.BeginUpdate();
+                    for (int index2 = 20; index2 < 40; ++index2)
+                    {
+                        ListViewItem listViewItem = new ListViewItem();
+                        listViewItem.Text = Convert.ToString(index2 + 1);
+                        if (strRation[index2].nameValue > 0)
+                        {
+                            ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = ResouresNames[strRation[index2].nameValue];
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strRation[index2].number);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                        }
+                        else
+                        {
+                            ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = "";
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = "";
+                            listViewItem.SubItems.Add(listViewSubItem);
+                        }
+                        BaseContrLstView2.Items.Add(listViewItem);
+                    }
+                    BaseContrLstView2.EndUpdate();
+                    // Slots beyond the base count are tinted as unused. When a conditional box
+                    // exists, slots 33-40 are tinted differently to show that they belong to it.
+                    if (BaseRationNumUpD.Value < 20M)
+                    {
+                        for (int index2 = Convert.ToInt16(BaseRationNumUpD.Value); index2 < 20; ++index2)
+                            BaseContrLstView1.Items[index2].BackColor = Color.LightBlue;
+                        int num3 = 0;
+                        int num4;
+                        if (!RadioBtnNothing.Checked)
+                        {
+                            num4 = 12;
+                            for (int index2 = 12; index2 < 20; ++index2)
+                                BaseContrLstView2.Items[index2].BackColor = Color.Thistle;
+                        }
+                        else
+                            num4 = 20;
+                        for (int index2 = 0; index2 < num4; ++index2)
+                            BaseContrLstView2.Items[index2].BackColor = Color.LightBlue;
+                    }
+                    else if (BaseRationNumUpD.Value >= 20M)
+                    {
+                        int num3 = 0;
+                        int num4;
+                        if (!RadioBtnNothing.Checked)
+                        {
+                            num4 = 12;
+                            // With a conditional box, the base box can use at most 32 slots, since
+                            // the rest belong to it.
+                            if (BaseRationNumUpD.Value > 32M)
+                                BaseRationNumUpD.Value = 32M;
+                            for (int index2 = 12; index2 < 20; ++index2)
+                                BaseContrLstView2.Items[index2].BackColor = Color.Thistle;
+                        }
+                        else
+                            num4 = 20;
+                        // For a base count of 20 or more, tinting in the second list starts at the
+                        // first unused slot. For example, a count of 25 starts tinting at row
+                        // index 5.
+                        for (int index2 = Convert.ToInt16(BaseRationNumUpD.Value - 20M); index2 < num4; ++index2)
+                            BaseContrLstView2.Items[index2].BackColor = Color.LightBlue;
+                    }
+                    int index8 = ((int)byFileByte[97] << 8) + (int)byFileByte[96];
+                    // One extra slot holds the table's own start as a sentinel. This lets the last
+                    // area's point count be measured against it.
+                    int[] numArray1 = new int[checked(strMapPoint.Length + 1)];
+                    resourcesPoint = new int[strMapPoint.Length];
+                    strResrPoint = new stcResourceGathering[strMapPoint.Length, 6];
+                    strResources = new stcResources[strMapPoint.Length, 6, 15];
+                    for (int index2 = 0; index2 < strMapPoint.Length; ++index2)
+                        numArray1[index2] = ((int)byFileByte[index8 + 1 + index2 * 4] << 8) + (int)byFileByte[index8 + index2 * 4];
+                    numArray1[strMapPoint.Length] = index8;
+                    // A point count is found by taking the gap to the next non-zero area pointer
+                    // and dividing by 8, since each gathering point header is 8 bytes. The count
+                    // is capped at 6. For example, pointers 0x500 and 0x520 give 4 points.
+                    for (int index2 = checked(unchecked(strMapPoint.Length) - 1); index2 >= 0; index2 = checked(index2 - 1))
+                    {
+                        if (numArray1[index2] != 0)
+                        {
+                            for (int index3 = checked(index2 + 1); index3 <= strMapPoint.Length; index3 = checked(index3 + 1))
+                            {
+                                if (numArray1[index3] != 0)
+                                {
+                                    resourcesPoint[index2] = checked(numArray1[index3] - numArray1[index2]) / 8;
+                                    if (resourcesPoint[index2] > 6)
+                                    {
+                                        resourcesPoint[index2] = 6;
+                                        break;
+                                    }
+                                    break;
+                                }
+                            }
+                            for (int index3 = 0; index3 < resourcesPoint[index2]; ++index3)
+                            {
+                                int index5 = ((int)byFileByte[numArray1[index2] + 1 + index3 * 8] << 8) + (int)byFileByte[numArray1[index2] + index3 * 8];
+                                strResrPoint[index2, index3].maxiNum = byFileByte[numArray1[index2] + 4 + index3 * 8];
+                                strResrPoint[index2, index3].miniNum = byFileByte[numArray1[index2] + 6 + index3 * 8];
+                                bool flag2 = true;
+                                for (int index7 = 0; index7 < 15; ++index7)
+                                {
+                                    if (flag2)
+                                    {
+                                        // A list pointer of 0, or a rate byte of FF, ends the
+                                        // point's item list. Every slot after it is cleared.
+                                        if (index5 == 0 || (int)byFileByte[index5 + index7 * 4] == (int)byte.MaxValue)
+                                        {
+                                            flag2 = false;
+                                            strResources[index2, index3, index7].RateOrTeam = 0;
+                                            strResources[index2, index3, index7].number = 0;
+                                            strResources[index2, index3, index7].nameValue = 0;
+                                        }
+                                        else
+                                        {
+                                            strResources[index2, index3, index7].RateOrTeam = byFileByte[index5 + index7 * 4];
+                                            strResources[index2, index3, index7].number = byFileByte[index5 + 1 + index7 * 4];
+                                            strResources[index2, index3, index7].nameValue = ((int)byFileByte[index5 + 3 + index7 * 4] << 8) + (int)byFileByte[index5 + 2 + index7 * 4];
+                                        }
+                                    }
+                                    else
+                                    {
+                                        strResources[index2, index3, index7].RateOrTeam = 0;
+                                        strResources[index2, index3, index7].number = 0;
+                                        strResources[index2, index3, index7].nameValue = 0;
+                                    }
+                                }
+                            }
+                            // Points beyond the counted ones are cleared so that no values carry
+                            // over from a previous file.
+                            for (int index3 = resourcesPoint[index2]; index3 < 6; ++index3)
+                            {
+                                for (int index5 = 0; index5 < 15; ++index5)
+                                {
+                                    strResources[index2, index3, index5].RateOrTeam = 0;
+                                    strResources[index2, index3, index5].number = 0;
+                                    strResources[index2, index3, index5].nameValue = 0;
+                                }
+                            }
+                        }
+                        else
+                        {
+                            resourcesPoint[index2] = 0;
+                            for (int index3 = 0; index3 < 6; ++index3)
+                            {
+                                for (int index5 = 0; index5 < 15; ++index5)
+                                {
+                                    strResources[index2, index3, index5].RateOrTeam = 0;
+                                    strResources[index2, index3, index5].number = 0;
+                                    strResources[index2, index3, index5].nameValue = 0;
+                                }
+                            }
+                        }
+                    }
+                    // The gathering view opens on area 1, point 1. Maps with only a camp have
+                    // nothing to show.
+                    if (RsrLandmassCmbBox.Items.Count > 1)
+                    {
+                        RsrLandmassCmbBox.SelectedIndex = 1;
+                        RsrPointCmbBox.Items.Clear();
+                        for (int index2 = 0; index2 < resourcesPoint[1]; ++index2)
+                            RsrPointCmbBox.Items.Add((object)("采集点" + Convert.ToString(index2 + 1)));
+                        if (RsrPointCmbBox.Items.Count > 0)
+                            RsrPointCmbBox.SelectedIndex = 0;
+                        RsMININumUpD.Value = strResrPoint[1, 0].miniNum;
+                        RsMAXNumUpD.Value = strResrPoint[1, 0].maxiNum;
+                        int num3 = 0;
+                        ResourcesListView.Items.Clear();
+                        ResourcesListView.BeginUpdate();
+                        for (int index2 = 0; index2 < 15; ++index2)
+                        {
+                            ListViewItem listViewItem = new ListViewItem();
+                            listViewItem.Text = Convert.ToString(index2 + 1);
+                            if (strResources[1, 0, index2].nameValue > 0)
+                            {
+                                ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = ResouresNames[strResources[1, 0, index2].nameValue];
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strResources[1, 0, index2].number);
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = Convert.ToString(strResources[1, 0, index2].RateOrTeam) + " %";
+                                // The label shows the sum of rates so that the user can see
+                                // whether it reaches 100%.
+                                num3 += strResources[1, 0, index2].RateOrTeam;
+                                listViewItem.SubItems.Add(listViewSubItem);
+                            }
+                            else
+                            {
+                                ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = "";
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = "";
+                                listViewItem.SubItems.Add(listViewSubItem);
+                                listViewSubItem = new ListViewItem.ListViewSubItem();
+                                listViewSubItem.Text = "";
+                                listViewItem.SubItems.Add(listViewSubItem);
+                            }
+                            ResourcesListView.Items.Add(listViewItem);
+                        }
+                        ResourcesListView.EndUpdate();
+                        RsrRateLabel.Text = "概率(" + Convert.ToString(num3) + "%)";
+                    }
+                    else
+                    {
+                        RsrPointCmbBox.Items.Clear();
+                        ResourcesListView.Clear();
+                    }
+                    int num5 = ((int)byFileByte[29] << 8) + (int)byFileByte[28];
+                    int index9 = 0;
+                    MaterialNumNumUpD1.Value = byFileByte[num5 + 4];
+                    MaterialNumNumUpD2.Value = byFileByte[num5 + 3];
+                    // Reward groups are 12-byte headers, and the loop counts them up to the FF
+                    // marker. The count must be 6 or fewer to fit strMaterialReward.
+                    for (; (int)byFileByte[num5 + index9 * 12] != (int)byte.MaxValue || (int)byFileByte[num5 + index9 * 12] != (int)byte.MaxValue; ++index9)
+                    {
+                    }
+                    for (int index2 = 0; index2 < index9; ++index2)
+                    {
+                        int index3 = ((int)byFileByte[num5 + 9 + index2 * 12] << 8) + (int)byFileByte[num5 + 8 + index2 * 12];
+                        bool flag = true;
+                        for (int index5 = 0; index5 < 20; ++index5)
+                        {
+                            if (flag)
+                            {
+                                // Each reward entry is 6 bytes long, and FF FF at its start ends
+                                // the group.
+                                if ((int)byFileByte[index3 + index5 * 6] == (int)byte.MaxValue && (int)byFileByte[index3 + 1 + index5 * 6] == (int)byte.MaxValue)
+                                {
+                                    flag = false;
+                                    strMaterialReward[index2, index5].RateOrTeam = 0;
+                                    strMaterialReward[index2, index5].nameValue = 0;
+                                    strMaterialReward[index2, index5].number = 0;
+                                }
+                                else
+                                {
+                                    strMaterialReward[index2, index5].RateOrTeam = byFileByte[index3 + index5 * 6];
+                                    strMaterialReward[index2, index5].nameValue = ((int)byFileByte[index3 + 3 + index5 * 6] << 8) + (int)byFileByte[index3 + 2 + index5 * 6];
+                                    strMaterialReward[index2, index5].number = byFileByte[index3 + 4 + index5 * 6];
+                                    // Counts above 20 are forced to 1 so that they stay within the
+                                    // editor's range.
+                                    if (strMaterialReward[index2, index5].number > 20)
+                                        strMaterialReward[index2, index5].number = 1;
+                                }
+                            }
+                            else
+                            {
+                                strMaterialReward[index2, index5].RateOrTeam = 0;
+                                strMaterialReward[index2, index5].nameValue = 0;
+                                strMaterialReward[index2, index5].number = 0;
+                            }
+                        }
+                    }
+                    for (int index2 = index9; index2 < 6; ++index2)
+                    {
+                        for (int index3 = 0; index3 < 20; ++index3)
+                        {
+                            strMaterialReward[index2, index3].RateOrTeam = 0;
+                            strMaterialReward[index2, index3].nameValue = 0;
+                            strMaterialReward[index2, index3].number = 0;
+                        }
+                    }
+                    MaterialListView1.Items.Clear();
+                    int num6 = 0;
+                    MaterialListView1.Items.Clear();
+                    MaterialListView1.BeginUpdate();
+                    for (int index2 = 0; index2 < 20; ++index2)
+                    {
+                        ListViewItem listViewItem = new ListViewItem();
+                        listViewItem.Text = Convert.ToString(index2 + 1);
+                        if (strMaterialReward[0, index2].nameValue > 0)
+                        {
+                            ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = ResouresNames[strMaterialReward[0, index2].nameValue];
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strMaterialReward[0, index2].number);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strMaterialReward[0, index2].RateOrTeam) + " %";
+                            num6 += strMaterialReward[0, index2].RateOrTeam;
+                            listViewItem.SubItems.Add(listViewSubItem);
+                        }
+                        else
+                        {
+                            ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = "";
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = "";
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = "";
+                            listViewItem.SubItems.Add(listViewSubItem);
+                        }
+                        MaterialListView1.Items.Add(listViewItem);
+                    }
+                    MaterialListView1.EndUpdate();
+                    MtlRateLabel.Text = "概率(" + Convert.ToString(num6) + "%)";
+                    ExpMaterialChooseCmbBox.SelectedIndex = 0;
+                    MaterialListView2.Items.Clear();
+                    int num7 = 0;
+                    MaterialListView2.Items.Clear();
+                    MaterialListView2.BeginUpdate();
+                    for (int index2 = 0; index2 < 10; ++index2)
+                    {
+                        ListViewItem listViewItem = new ListViewItem();
+                        listViewItem.Text = Convert.ToString(index2 + 1);
+                        if (strMaterialReward[1, index2].nameValue > 0)
+                        {
+                            ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = ResouresNames[strMaterialReward[1, index2].nameValue];
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strMaterialReward[1, index2].number);
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = Convert.ToString(strMaterialReward[1, index2].RateOrTeam) + " %";
+                            num7 += strMaterialReward[1, index2].RateOrTeam;
+                            listViewItem.SubItems.Add(listViewSubItem);
+                        }
+                        else
+                        {
+                            ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = "";
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = "";
+                            listViewItem.SubItems.Add(listViewSubItem);
+                            listViewSubItem = new ListViewItem.ListViewSubItem();
+                            listViewSubItem.Text = "";
+                            listViewItem.SubItems.Add(listViewSubItem);
+                        }
+                        MaterialListView2.Items.Add(listViewItem);
+                    }
+                    MaterialListView2.EndUpdate();
+                    MtlExpRateLabe.Text = "概率(" + Convert.ToString(num7) + "%)";
+                    chkBoxStartExercise.Enabled = true;
+                    // Byte 145 equal to 3, together with a non-zero pointer at 204, marks a
+                    // training quest. Each hunter's loadout block is 208 bytes, with six 12-byte
+                    // equipment entries starting at 29, and the bag has 24 4-byte items starting
+                    // at 112.
+                    if ((int)byFileByte[145] == 3 && ((int)byFileByte[204] > 0 || (int)byFileByte[205] > 0))
+                    {
+                        SymbolSet = new stcSymbolSet[5];
+                        HuntersArmsSet = new stcExerciseArmsSet[5, 6];
+                        ExerciseBag = new stcResources[5, 24];
+                        int index2 = ((int)byFileByte[205] << 8) + (int)byFileByte[204];
+                        for (int index3 = 0; index3 < 5; ++index3)
+                        {
+                            for (int index5 = 0; index5 < 6; ++index5)
+                            {
+                                HuntersArmsSet[index3, index5].ArmsType = byFileByte[index2 + 29 + 12 * index5 + 208 * index3];
+                                // The stored weapon type skips one value above 10, so any stored
+                                // type of 11 or more is shifted down by one to line up with the
+                                // editor's list. Types 0 to 10 are used as stored. For example, a
+                                // stored 12 becomes list entry 11.
+                                HuntersArmsSet[index3, index5].ArmsType = HuntersArmsSet[index3, index5].ArmsType <= 10 ? HuntersArmsSet[index3, index5].ArmsType : HuntersArmsSet[index3, index5].ArmsType - 1;
+                                HuntersArmsSet[index3, index5].ArmsNameValue = ((int)byFileByte[index2 + 31 + 12 * index5 + 208 * index3] << 8) + (int)byFileByte[index2 + 30 + 12 * index5 + 208 * index3];
+                                HuntersArmsSet[index3, index5].ArmsLV = byFileByte[index2 + 32 + 12 * index5 + 208 * index3];
+                                HuntersArmsSet[index3, index5].Bead01Value = ((int)byFileByte[index2 + 35 + 12 * index5 + 208 * index3] << 8) + (int)byFileByte[index2 + 34 + 12 * index5 + 208 * index3];
+                                // A stored bead id of 0 means an empty slot and stays 0. Any other
+                                // id is moved down by 814 so that it becomes an index from the
+                                // first bead onward. For example, a stored 820 becomes 6.
+                                if (HuntersArmsSet[index3, index5].Bead01Value > 0)
+                                    HuntersArmsSet[index3, index5].Bead01Value -= 814;
+                                HuntersArmsSet[index3, index5].Bead02Value = ((int)byFileByte[index2 + 37 + 12 * index5 + 208 * index3] << 8) + (int)byFileByte[index2 + 36 + 12 * index5 + 208 * index3];
+                                if (HuntersArmsSet[index3, index5].Bead02Value > 0)
+                                    HuntersArmsSet[index3, index5].Bead02Value -= 814;
+                                HuntersArmsSet[index3, index5].Bead03Value = ((int)byFileByte[index2 + 39 + 12 * index5 + 208 * index3] << 8) + (int)byFileByte[index2 + 38 + 12 * index5 + 208 * index3];
+                                if (HuntersArmsSet[index3, index5].Bead03Value > 0)
+                                    HuntersArmsSet[index3, index5].Bead03Value -= 814;
+                            }
+                            // A marker byte of 101 at this point shows that the set has a symbol
+                            // record. Without it, every symbol field is cleared to 0 so that no
+                            // values carry over from a previously loaded file.
+                            if ((int)byFileByte[index2 + 101 + 208 * index3] == 101)
+                            {
+                                // The symbol type is the low nibble of byte 102, plus one, so that
+                                // 0 can stand for "no symbol" in the editor.
+                                SymbolSet[index3].Type = ((int)byFileByte[index2 + 102 + 208 * index3] & 15) + 1;
+                                SymbolSet[index3].Skill01 = (int)byFileByte[index2 + 104 + 208 * index3] & 127;
+                                // The first skill's points are split across two bytes. The high
+                                // nibble of byte 102 gives the low four bits, and the low two bits
+                                // of byte 103 give the top two bits. The 6-bit result is stored
+                                // with a bias of 30. For example, byte 102 = 0x5?, byte 103 bits
+                                // 0-1 = 2 gives 5 + 32 - 30 = 7.
+                                SymbolSet[index3].SkillPiont1 = ((int)byFileByte[index2 + 102 + 208 * index3] >> 4) + (((int)byFileByte[index2 + 103 + 208 * index3] & 3) << 4) - 30;
+                                // The second skill id is seven bits. Bit 7 of byte 104 supplies
+                                // the lowest bit, and the low six bits of byte 105 supply the
+                                // rest. Byte 104's low seven bits hold the first skill, so the two
+                                // ids share that byte.
+                                SymbolSet[index3].Skill02 = (((int)byFileByte[index2 + 105 + 208 * index3] & 63) << 1) + ((int)byFileByte[index2 + 104 + 208 * index3] >> 7);
+                                // The upper six bits of byte 103 hold the second skill's points,
+                                // with the same bias of 30 as the first skill. For example, byte
+                                // 103 = 0x8C gives 35 - 30 = 5.
+                                SymbolSet[index3].SkillPiont2 = ((int)byFileByte[index2 + 103 + 208 * index3] >> 2) - 30;
+                                // The top two bits of byte 105 give the slot count, from 0 to 3.
+                                // They sit above the second skill's six bits.
+                                SymbolSet[index3].Hole = (int)byFileByte[index2 + 105 + 208 * index3] >> 6;
+                                SymbolSet[index3].Bead01Value = ((int)byFileByte[index2 + 107 + 208 * index3] << 8) + (int)byFileByte[index2 + 106 + 208 * index3];
+                                if (SymbolSet[index3].Bead01Value > 0)
+                                    SymbolSet[index3].Bead01Value -= 814;
+                                SymbolSet[index3].Bead02Value = ((int)byFileByte[index2 + 109 + 208 * index3] << 8) + (int)byFileByte[index2 + 108 + 208 * index3];
+                                if (SymbolSet[index3].Bead02Value > 0)
+                                    SymbolSet[index3].Bead02Value -= 814;
+                                SymbolSet[index3].Bead03Value = ((int)byFileByte[index2 + 111 + 208 * index3] << 8) + (int)byFileByte[index2 + 110 + 208 * index3];
+                                if (SymbolSet[index3].Bead03Value > 0)
+                                    SymbolSet[index3].Bead03Value -= 814;
+                            }
+                            else
+                            {
+                                SymbolSet[index3].Type = 0;
+                                SymbolSet[index3].Skill01 = 0;
+                                SymbolSet[index3].SkillPiont1 = 0;
+                                SymbolSet[index3].Skill02 = 0;
+                                SymbolSet[index3].SkillPiont2 = 0;
+                                SymbolSet[index3].Hole = 0;
+                                SymbolSet[index3].Bead01Value = 0;
+                                SymbolSet[index3].Bead02Value = 0;
+                                SymbolSet[index3].Bead03Value = 0;
+                            }
+                            for (int index5 = 0; index5 < 24; ++index5)
+                            {
+                                ExerciseBag[index3, index5].nameValue = ((int)byFileByte[index2 + 113 + 4 * index5 + 208 * index3] << 8) + (int)byFileByte[index2 + 112 + 4 * index5 + 208 * index3];
+                                ExerciseBag[index3, index5].number = byFileByte[index2 + 114 + 4 * index5 + 208 * index3];
+                            }
+                        }
+                        chkBoxStartExercise.Checked = true;
+                        // The hunter count is stored starting at 1, while the list starts at 0.
+                        cmbBoxHunterNumber.SelectedIndex = (int)byFileByte[index2] - 1;
+                        // The estimate times are stored as ticks at three per second. Dividing by
+                        // 3 gives seconds, which are then split into minutes and seconds. For
+                        // example, 1800 ticks gives 600 s, which is 10 min 0 s.
+                        int num3 = (((int)byFileByte[index2 + 5] << 8) + (int)byFileByte[index2 + 4]) / 3;
+                        numUpDnEstimateSS1.Value = num3 / 60;
+                        numUpDnEstimateSS2.Value = num3 % 60;
+                        int num4 = (((int)byFileByte[index2 + 9] << 8) + (int)byFileByte[index2 + 8]) / 3;
+                        numUpDnEstimateS1.Value = num4 / 60;
+                        numUpDnEstimateS2.Value = num4 % 60;
+                        int num8 = (((int)byFileByte[index2 + 13] << 8) + (int)byFileByte[index2 + 12]) / 3;
+                        numUpDnEstimateA1.Value = num8 / 60;
+                        numUpDnEstimateA2.Value = num8 % 60;
+                        numUpDnEstimatePtS.Value = ((int)byFileByte[index2 + 17] << 8) + (int)byFileByte[index2 + 16];
+                        numUpDnEstimatePtA.Value = ((int)byFileByte[index2 + 21] << 8) + (int)byFileByte[index2 + 20];
+                        numUpDnEstimatePtB.Value = ((int)byFileByte[index2 + 25] << 8) + (int)byFileByte[index2 + 24];
+                        // The training lists are built only after all loadout arrays are filled,
+                        // because the init methods read them.
+                        TrainingWeaponInit();
+                        TrainingArmsInit();
+                        rdBtnArmor1.Checked = true;
+                    }
+                    else
+                        chkBoxStartExercise.Checked = false;
+                }
+            }
+        }
+    }
+}
