@@ -222,10 +222,9 @@ namespace MHP3TaskEdit
                 var psi = new ProcessStartInfo { FileName = "python",
                     WorkingDirectory = binToolDir, UseShellExecute = false, CreateNoWindow = true, RedirectStandardOutput = true, RedirectStandardError = true,
                     StandardOutputEncoding = Encoding.UTF8, StandardErrorEncoding = Encoding.UTF8 };
-                // ArgumentList passes each argument separately, so paths with spaces need no
-                // quoting.
-                psi.ArgumentList.Add(Path.Combine(binToolDir, "mhp3bin_auto.py"));
-                foreach (var x in args) psi.ArgumentList.Add(x);
+                // Each argument is quoted, so paths with spaces pass as one argument.
+                psi.Arguments = "\"" + Path.Combine(binToolDir, "mhp3bin_auto.py") + "\"";
+                foreach (var x in args) psi.Arguments += " \"" + x + "\"";
                 using (var pr = Process.Start(psi))
                 {
                     string o = pr.StandardOutput.ReadToEnd(), er = pr.StandardError.ReadToEnd(); pr.WaitForExit();

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 
@@ -9,6 +12,7 @@ namespace MHP3TaskEdit
     {
         private void DataLoadToControl(byte[] byFileByte)
         {
+            TaskByte = (byte[])byFileByte.Clone();      // 保存时以读入的字节为底
             int[] numArray = new int[7];
             checked
             {
@@ -1548,6 +1552,505 @@ namespace MHP3TaskEdit
                         chkBoxStartExercise.Checked = false;
                 }
             }
+        }
+
+        private byte[] TaskByte;        // 读入时的任务字节（DataLoadToControl 记下），保存时不显示的字节照它保留
+
+        /// <summary>
+        /// DataLoadToControl 的逆过程：以读入时的字节为底，把编辑器中的内容写回 DataLoadToControl 读取的位置和
+        /// 指针，再按 FileEx（"dat"、"mem"、"pat"、"mis"）写成 path。长度会变的表（文字、怪物、道具等）原处放得下
+        /// 就写在原处，放不下就接到末尾并改指针。返回写入的字节数，失败为 0。
+        /// </summary>
+        private int SaveTaskFile(string FileEx, string path)
+        {
+            byte[] o = TaskByte, b;
+            if (o == null || Array.IndexOf(new[] { "dat", "mem", "pat", "mis" }, FileEx) < 0)
+                return 0;
+            // 目标名称 -> 编号：返回 1 为怪物（编号 1..68），2 为道具，0 为没有；原来是道具的优先按道具找
+            int Target(string text, int oldKind, out int id)
+            {
+                int m = Array.IndexOf(strMonsterNames, text), r = Array.IndexOf(ResouresNames, text);
+                bool monster = m > 0 && m < 69 && !(oldKind == 2 && r > 0);
+                id = monster ? m : Math.Max(r, 0);
+                return monster ? 1 : r > 0 ? 2 : 0;
+            }
+            // 胜利条件：条件1 没有目标，且没有第2条件或条件2 也没有目标
+            int vid1, vid2, vk1 = Target(VicyTermCmbBox1.Text, o[188], out vid1), vk2 = Target(VicyTermCmbBox2.Text, o[196], out vid2);
+            if (vk1 == 0 && (SndVicyTermCmbBox.SelectedIndex <= 0 || vk2 == 0))
+            {
+                MessageBox.Show("没有设置胜利条件，没法完成任务。", "保存不成功", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return 0;
+            }
+            SaveProgressBar.Value = SaveProgressBar.Minimum;
+            SaveProgressBar.Visible = true;
+            b = (byte[])o.Clone();
+            HashSet<int> used = new HashSet<int>();     // 本次保存已写过的表的位置
+            // 小端写 n 字节；读 2 字节
+            void W(byte[] a, int p, int v, int n)
+            {
+                for (int i = 0; i < n; i++)
+                    a[p + i] = (byte)(v >> 8 * i);
+            }
+            int R(byte[] a, int p) => a[p] | a[p + 1] << 8;
+            // 新表：以旧位置 p（0 为没有）上的 oldLen 字节为底，长 newLen
+            byte[] Img(int p, int oldLen, int newLen)
+            {
+                byte[] a = new byte[newLen];
+                if (p > 0)
+                    Array.Copy(o, p, a, 0, Math.Min(Math.Min(oldLen, newLen), o.Length - p));
+                return a;
+            }
+            // 放置新表：原处放得下（或原表在末尾）且没被本次保存的别的表占用（或内容相同）就写在原处，否则接在末尾（4字节对齐）；返回位置
+            int Put(int p, int oldLen, byte[] a)
+            {
+                bool same = true;
+                for (int i = 0; i < a.Length && same; i++)
+                    same = p + i < b.Length && b[p + i] == a[i];
+                if (a.Length == 0)
+                    return p;
+                if (p <= 0 || used.Contains(p) && !same || a.Length > oldLen && p + oldLen < b.Length)
+                    p = (b.Length + 3) & ~3;
+                if (p + a.Length > b.Length)
+                    Array.Resize(ref b, p + a.Length);
+                a.CopyTo(b, p);
+                used.Add(p);
+                return p;
+            }
+
+            // 任务文字：六段以 0 结尾的 UTF-8 文字，补齐4字节后接六项指针表（各项首2字节为文字位置）；172 指向存放表位置之处
+            int info = R(o, 172), tab = info > 0 ? R(o, info) : 0, t0 = tab > 0 ? R(o, tab) : 0, tl = 0;
+            byte[][] txt = new byte[6][];
+            for (int i = 0; i < 6; i++)
+                tl += (txt[i] = Encoding.UTF8.GetBytes(TaskInfText[i].Text.Replace("\r\n", "\n") + "\0")).Length;
+            byte[] ta = new byte[(tl + 3) / 4 * 4 + 24];
+            if (tab > 0)
+                Array.Copy(o, tab, ta, ta.Length - 24, 24);     // 指针表的其余字节照旧
+            for (int i = 0, p = 0; i < 6; p += txt[i++].Length)
+                txt[i].CopyTo(ta, p);
+            int tp = Put(t0 > 0 && tab > t0 ? t0 : 0, tab + 24 - t0, ta);
+            for (int i = 0, p = tp; i < 6; p += txt[i++].Length)
+                W(b, tp + ta.Length - 24 + i * 4, p, 2);
+            if (info == 0)
+                W(b, 172, info = Put(0, 0, new byte[4]), 2);
+            W(b, info, tp + ta.Length - 24, 2);
+
+            // 基本设置。契约金、报酬金、工会点读入时超过 5000、60000、3000 的显示为上限：显示值没变就照旧
+            int rem = (int)RemuntNumUpDown.Value, cat = (int)CatCarNumUpDown.Value, pen = R(o, 160) | o[162] << 16;
+            W(b, 176, (int)SN_NumUpDown.Value, 2);
+            if ((int)ContractNumUpDown.Value != Math.Min(R(o, 152) | o[154] << 16, 5000))
+                W(b, 152, (int)ContractNumUpDown.Value, 3);
+            if (rem != Math.Min(R(o, 156) | o[158] << 16, 60000))
+                W(b, 156, rem, 3);
+            if ((int)UnionNumUpDown.Value != Math.Min(R(o, 124), 3000))
+                W(b, 124, (int)UnionNumUpDown.Value, 2);
+            // 猫车次数 = 报酬金 / 每次扣除的金额（最多 9）；扣除为 0 时读入不显示次数，照旧
+            if (pen > 0 && Math.Min((int)Convert.ToInt16(rem / (decimal)pen), 9) != cat)
+                W(b, 160, cat > 0 ? Math.Max(1, rem / cat) : 2 * rem + 1, 3);
+            // 时间限制：1800 tick 为 1 分钟
+            if ((R(o, 164) | o[166] << 16) / 1800 != (int)TimeNumUpDown.Value)
+                W(b, 164, (int)TimeNumUpDown.Value * 1800, 3);
+            W(b, 140, chkBoxDouNoTimeToDefer.Checked ? (int)numUpDnDouNoTimeToDefer.Value : 0, 1);
+            if (SndVicyTermCmbBox.SelectedIndex != Math.Max(o[187] - 1, 0))
+                b[187] = (byte)(SndVicyTermCmbBox.SelectedIndex + 1);
+            // 胜利条件：188/196 为种类（1 怪物、2 道具，其他为没有），192/200 为编号，194/202 为数量
+            NumericUpDown[] vn = { VicyTermNumUpDown1, VicyTermNumUpDown2 };
+            for (int i = 0; i < 2; i++)
+            {
+                int k = i == 0 ? vk1 : vk2, p = 188 + i * 8;
+                if (k > 0 || o[p] == 1 || o[p] == 2)
+                    b[p] = (byte)k;
+                if (k > 0)
+                {
+                    W(b, p + 4, i == 0 ? vid1 : vid2, 2);
+                    W(b, p + 6, (int)vn[i].Value, 1);
+                }
+            }
+            b[181] = (byte)OpenLimitCmbBox1.SelectedIndex;
+            // 第二参加限制：7 以上为下标 + 5，6 以下都显示为下标 0
+            if (OpenLimitCmbBox2.SelectedIndex != (o[182] > 6 ? o[182] - 5 : 0))
+                b[182] = (byte)(OpenLimitCmbBox2.SelectedIndex > 0 ? OpenLimitCmbBox2.SelectedIndex + 5 : 0);
+            b[178] = (byte)(StarGradeCmbBox.SelectedIndex + 1);
+            // 任务类型：132 为下标 5；否则低5位中的一位 1,2,4,8,16 为下标 0-4，都不是为 6；高3位照旧
+            int tt = TaskTypeCmbBox.SelectedIndex, ot = o[148] == 132 ? 5 : Array.IndexOf(new[] { 1, 2, 4, 8, 16 }, o[148] & 31);
+            if (tt != (ot < 0 ? 6 : ot))
+            {
+                int nt = o[148] & 0xE0 | (tt < 5 ? 1 << tt : 0);
+                b[148] = (byte)(tt == 5 ? 132 : nt == 132 ? 4 : nt);
+            }
+            // 环境：高、低半字节各为一位，下标 = 位号 + 1（0 为没有）
+            ComboBox[] env = { EnvironmentCmbBox1, EnvironmentCmbBox2 };
+            for (int i = 0, sft = 4; i < 2; i++, sft -= 4)
+            {
+                int nib = o[149] >> sft & 15, idx = env[i].SelectedIndex;
+                if (idx != (nib > 0 ? Convert.ToInt16(Math.Log(nib, 2.0)) + 1 : 0))
+                    b[149] = (byte)(b[149] & ~(15 << sft) | (idx > 0 ? 1 << idx - 1 : 0) << sft);
+            }
+            // 150：32 为都不出现，64 为山菜爷和猫次郎都出现，0 为只有猫次郎；其他值读入时不改选框，照旧
+            if (o[150] == 0 || o[150] == 32 || o[150] == 64)
+                b[150] = (byte)(CatChkBox.Checked ? (CaiYeChkBox.Checked ? 64 : 0) : CaiYeChkBox.Checked ? o[150] : 32);
+            // 151：低半字节为结束停留（每档 4），高半字节 2 为特殊BGM
+            int stay = (o[151] & 15) / 4 == cmBoxStopTime.SelectedIndex ? o[151] & 15 : cmBoxStopTime.SelectedIndex * 4;
+            b[151] = (byte)((chkBoxBGM.Checked ? 2 : o[151] >> 4 == 2 ? 0 : o[151] >> 4) << 4 | stay);
+            if (LandingCmbBox.SelectedIndex != Math.Min((int)o[147], 2))
+                b[147] = (byte)LandingCmbBox.SelectedIndex;
+            // 昼/夜：白天的地图 1-5、12 对应夜晚的 14-18、19
+            int map = o[180];
+            if ((map >= 1 && map <= 5 || map == 12) && MapTimeCmbBox.SelectedIndex == 1)
+                b[180] = (byte)(map == 12 ? 19 : map + 13);
+            else if (map >= 14 && map <= 19 && MapTimeCmbBox.SelectedIndex == 0)
+                b[180] = (byte)(map == 19 ? 12 : map - 13);
+            ComboBox[] icon = { MonsterIconCmbBox1, MonsterIconCmbBox2, MonsterIconCmbBox3, MonsterIconCmbBox4, MonsterIconCmbBox5 };
+            for (int i = 0; i < 5; i++)
+                b[208 + i * 2] = (byte)icon[i].SelectedIndex;
+            // 12、13 有非 0 即为 BOSSJUMP
+            if (!chkBoxBOSSJUMP.Checked)
+                b[12] = b[13] = 0;
+            else if (o[12] == 0 && o[13] == 0)
+                b[12] = 1;
+
+            // 大型怪物。能力值 8 字节一组：没有随机时按出场顺序用 48 起的 5 组，有随机时按场内序号用 48、56，随机怪物用 64 起
+            int mode = BossRandomSysRadioBtn3.Checked ? 3 : BossRandomSysRadioBtn2.Checked ? 2 : 1;
+            void Stats(int p, stcMonster m)
+            {
+                b[p] = (byte)m.volume;
+                b[p + 2] = (byte)m.volumeChange;
+                b[p + 3] = (byte)m.monsterHP;
+                b[p + 4] = (byte)m.AttackPower;
+                b[p + 5] = (byte)m.DefensePower;
+                b[p + 6] = (byte)m.Endurance;
+            }
+            // 怪物记录：+0 名称，+2 出场方式（小型为体型，+5 HP，+8 出场方式），+4 数量，+6 区域，+12 面向，+16/+20/+24 为 X/Z/Y
+            void Mon(byte[] a, int p, stcMonster m, bool small)
+            {
+                a[p] = (byte)m.nameValue;
+                a[p + 2] = (byte)(small ? m.volume : m.runningAppearance);
+                a[p + 4] = (byte)m.number;
+                a[p + 6] = (byte)m.point;
+                if (small)
+                {
+                    a[p + 5] = (byte)m.monsterHP;
+                    a[p + 8] = (byte)m.runningAppearance;
+                }
+                W(a, p + 12, m.toFace, 2);
+                BitConverter.GetBytes(m.X).CopyTo(a, p + 16);
+                BitConverter.GetBytes(m.Z).CopyTo(a, p + 20);
+                BitConverter.GetBytes(m.Y).CopyTo(a, p + 24);
+            }
+            // 5 场各 16 字节：首字节非 0 为有这一场，+12 指向最多 2 个 48 字节的记录，FF 结束。空位不写，后面的往前移
+            int bw = R(o, 32), cnt = 0;
+            if (bw == 0)
+                W(b, 32, bw = Put(0, 0, new byte[80]), 2);
+            for (int w = 0; w < 5; w++)
+            {
+                int h = bw + w * 16, p = b[h] > 0 ? R(b, h + 12) : 0, on = 0, n = 0;
+                int[] s = new int[2];
+                while (p > 0 && on < 2 && o[p + on * 48] != 0xFF)
+                    on++;
+                for (int i = 0; i < 2; i++)
+                    if (strBoss[w, i].nameValue > 0)
+                        s[n++] = i;
+                if (n == 0 && on == 0)
+                    continue;
+                byte[] a = Img(p, on * 48 + (on < 2 ? 1 : 0), n * 48 + (n < 2 ? 1 : 0));
+                for (int i = 0; i < n; i++, cnt++)
+                {
+                    Mon(a, i * 48, strBoss[w, s[i]], false);
+                    if (mode > 1 || cnt < 5)
+                        Stats(48 + (mode > 1 ? i : cnt) * 8, strBoss[w, s[i]]);
+                }
+                if (n < 2)
+                    a[n * 48] = 0xFF;
+                if (n > 0 && b[h] == 0)
+                    b[h] = 1;
+                W(b, h + 12, Put(p, on * 48 + (on < 2 ? 1 : 0), a), 2);
+            }
+            // 随机大型怪物：44 指向最多 3 个 52 字节的记录（+0 出现几率，+4 起同大型怪物记录），FF FF 结束；168 起 4 字节为乱入特殊值
+            int rb = R(o, 44), rn = 0, nr = 0;
+            while (rb > 0 && rn < 3 && R(o, rb + rn * 52) != 0xFFFF)
+                rn++;
+            while (mode > 1 && nr < 3 && randomBoss[nr].nameValue > 0)
+                nr++;
+            if (rb > 0 || nr > 0)
+            {
+                NumericUpDown[] ap = { AppearanceProbabilityNumUpD1, AppearanceProbabilityNumUpD2, AppearanceProbabilityNumUpD3 };
+                byte[] a = Img(rb, rn * 52 + (rn < 3 ? 2 : 0), nr * 52 + (nr < 3 ? 2 : 0));
+                for (int i = 0; i < nr; i++)
+                {
+                    W(a, i * 52, (int)ap[i].Value, 1);
+                    Mon(a, i * 52 + 4, randomBoss[i], false);
+                    Stats(64 + i * 8, randomBoss[i]);
+                }
+                if (nr < 3)
+                    W(a, nr * 52, 0xFFFF, 2);
+                W(b, 44, Put(rb, rn * 52 + (rn < 3 ? 2 : 0), a), 2);
+            }
+            W(b, 168, mode == 2 ? 0 : (int)Convert.ToUInt32("0" + BossRandomUnknowValueTextBox.Text, 16), 4);
+            if (mode > 1)
+            {
+                W(b, 132, (int)WarningUnionNumUpD.Value, 2);
+                W(b, 136, (int)WarningRemuntNumUpD.Value, 2);
+            }
+
+            // 小型怪物：基本数据在 88 起；36 指向 3 场的区域表（每区 16 字节，+12 指向最多 10 个 48 字节的记录，FF 结束）
+            W(b, 88, (int)DfVolumeNumUpD.Value, 1);
+            W(b, 91, (int)DfGradeNumUpDown.Value, 1);
+            W(b, 92, (int)DfAttackNumUpDown.Value, 1);
+            W(b, 93, (int)DfDefenseNumUpDown.Value, 1);
+            W(b, 94, (int)NumUpDownDfEndurance.Value, 1);
+            int df = R(o, 36), L = strMapPoint.Length;
+            bool dfPut = false;
+            byte[] rt = Img(df, 12, 12);
+            for (int r = 0; r < 3; r++)
+            {
+                int ra = R(rt, r * 4);
+                bool put = false;
+                byte[] at = Img(ra, L * 16, L * 16);
+                for (int ar = 0; ar < L; ar++)
+                {
+                    int p = R(at, ar * 16 + 12), on = 0, n = 0;
+                    int[] s = new int[10];
+                    while (p > 0 && on < 10 && o[p + on * 48] != 0xFF)
+                        on++;
+                    for (int i = 0; i < 10; i++)
+                        if (strDogfish[r, ar, i].nameValue > 0)
+                            s[n++] = i;
+                    if (n == 0 && on == 0)
+                        continue;
+                    byte[] a = Img(p, on * 48 + (on < 10 ? 1 : 0), n * 48 + (n < 10 ? 1 : 0));
+                    for (int i = 0; i < n; i++)
+                        Mon(a, i * 48, strDogfish[r, ar, s[i]], true);
+                    if (n < 10)
+                        a[n * 48] = 0xFF;
+                    W(at, ar * 16 + 12, Put(p, on * 48 + (on < 10 ? 1 : 0), a), 2);
+                    put = true;
+                }
+                if (ra > 0 || put)
+                {
+                    W(rt, r * 4, Put(ra, L * 16, at), 2);
+                    dfPut = true;
+                }
+            }
+            if (df > 0 || dfPut)
+                W(b, 36, Put(df, 12, rt), 2);
+            // 分布变化条件：108/116 为种类（非 0 为有，新设时 1 怪物、2 道具），112/120 为目标，114/122 为数量
+            ComboBox[] dc = { DfAddCmbBox1, DfAddCmbBox2 };
+            NumericUpDown[] dn = { DfAddNumNumUpDown1, DfAddNumNumUpDown2 };
+            for (int i = 0, nc = DogfRdButton3.Checked ? 2 : DogfRdButton2.Checked ? 1 : 0; i < 2; i++)
+            {
+                int p = 108 + i * 8, id, k = Target(dc[i].Text, o[p], out id);
+                if (i >= nc)
+                    b[p] = 0;
+                else
+                {
+                    if (b[p] == 0)
+                        b[p] = (byte)Math.Max(k, 1);
+                    W(b, p + 4, id, 2);
+                    W(b, p + 6, (int)dn[i].Value, 1);
+                }
+            }
+
+            // 支援道具：8 指向 8 字节的项（+1 数量，+4 指向 4 字节的道具：+0 编号、+2 数量），FF 00 结束。
+            // 项 0、1 为固定道具（项 1 的道具接在项 0 之后），项 2 起为条件配给：交纳条件用项 2，乱入配给用项 3
+            int sp = R(o, 8), te = 0, k0 = 0, kc = RadioBtnConditionsRation.Checked ? 2 : RadioBtnRandomSysRation.Checked ? 3 : 0;
+            int nb = (int)BaseRationNumUpD.Value;
+            while (te < 5 && !(o[sp + te * 8] == 0xFF && o[sp + te * 8 + 1] == 0))
+                te++;
+            for (int k = 2; k < te && k0 == 0; k++)
+                if (o[sp + k * 8 + 1] > 0 && R(o, sp + k * 8 + 4) > 0)
+                    k0 = k;
+            int ne = Math.Max(te, kc > 0 ? kc + 1 : nb > 0 ? 1 : 0), ob = te > 0 ? o[sp + 1] + (te > 1 && o[sp + 1] > 0 ? o[sp + 9] : 0) : 0;
+            byte[] sh = Img(sp, te * 8 + 2, ne * 8 + 2);
+            for (int k = te; k < ne; k++)
+                sh[k * 8] = sh[k * 8 + 1] = 0;
+            W(sh, ne * 8, 0xFF, 2);
+            if (ne > 0)
+            {
+                int n = Math.Min(nb + (ne > 1 && nb > 0 ? sh[9] : 0), 40);
+                byte[] a = Img(te > 0 ? R(o, sp + 4) : 0, ob * 4, n * 4);
+                for (int i = 0; i < n; i++)
+                {
+                    W(a, i * 4, strRation[i].nameValue, 2);
+                    W(a, i * 4 + 2, strRation[i].number, 1);
+                }
+                sh[1] = (byte)nb;
+                W(sh, 4, Put(te > 0 ? R(o, sp + 4) : 0, ob * 4, a), 2);
+            }
+            // 先找到的条件项才读入：之前的条件项数量清 0，没有条件配给时全部清 0
+            for (int k = 2; k < (kc > 0 ? kc : k0 > 0 ? ne : 0); k++)
+                if (R(sh, k * 8 + 4) > 0)
+                    sh[k * 8 + 1] = 0;
+            if (kc > 0)
+            {
+                int m = 0, om = k0 == kc ? sh[kc * 8 + 1] : 0, p = om > 0 ? R(sh, kc * 8 + 4) : 0;
+                for (int i = 32; i < 40; i++)
+                    if (strRation[i].nameValue > 0)
+                        m = i - 31;
+                byte[] a = Img(p, om * 4, m * 4);
+                for (int i = 0; i < m; i++)
+                {
+                    W(a, i * 4, strRation[32 + i].nameValue, 2);
+                    W(a, i * 4 + 2, strRation[32 + i].number, 1);
+                }
+                sh[kc * 8 + 1] = (byte)m;
+                W(sh, kc * 8 + 4, Put(p, om * 4, a), 2);
+                // 交纳条件：20、21 都非 0，22 为目标，24 为数量
+                if (kc == 2)
+                {
+                    int id, k = Target(CmbBoxConditionsRation.Text, b[20], out id);
+                    if (b[20] == 0)
+                        b[20] = (byte)Math.Max(k, 1);
+                    if (b[21] == 0)
+                        b[21] = 1;
+                    W(b, 22, id, 2);
+                    W(b, 24, (int)ConditionsRationCmbBoxNumUpD.Value, 1);
+                }
+            }
+            W(b, 8, Put(sp, te * 8 + 2, sh), 2);
+
+            // 采集：96 指向各区 4 字节的指针，指向 8 字节的采集点（+0 指向 4 字节的项：+0 几率、+1 数量、+2 编号，FF 结束；+4 最多、+6 最少次数）
+            int gp = R(o, 96);
+            for (int ar = 0; ar < L; ar++)
+                for (int k = 0; k < resourcesPoint[ar]; k++)
+                {
+                    int h = R(o, gp + ar * 4) + k * 8, p = R(o, h), on = 0, n = 0;
+                    W(b, h + 4, strResrPoint[ar, k].maxiNum, 1);
+                    W(b, h + 6, strResrPoint[ar, k].miniNum, 1);
+                    while (p > 0 && on < 15 && o[p + on * 4] != 0xFF)
+                        on++;
+                    for (int i = 0; i < 15; i++)
+                        if (strResources[ar, k, i].nameValue > 0)
+                            n = i + 1;
+                    if (p == 0 && n == 0)
+                        continue;
+                    byte[] a = Img(p, on * 4 + (on < 15 ? 1 : 0), n * 4 + (n < 15 ? 1 : 0));
+                    for (int i = 0; i < n; i++)
+                    {
+                        a[i * 4] = (byte)strResources[ar, k, i].RateOrTeam;
+                        a[i * 4 + 1] = (byte)strResources[ar, k, i].number;
+                        W(a, i * 4 + 2, strResources[ar, k, i].nameValue, 2);
+                    }
+                    if (n < 15)
+                        a[n * 4] = 0xFF;
+                    W(b, h, Put(p, on * 4 + (on < 15 ? 1 : 0), a), 2);
+                }
+
+            // 素材奖励：28 指向 12 字节的组（+3、+4 为数量修正，+8 指向 6 字节的项：+0 几率、+2 编号、+4 数量，FF FF 结束），FF 结束
+            int rw = R(o, 28);
+            W(b, rw + 4, (int)MaterialNumNumUpD1.Value, 1);
+            W(b, rw + 3, (int)MaterialNumNumUpD2.Value, 1);
+            for (int g = 0; g < 6 && o[rw + g * 12] != 0xFF; g++)
+            {
+                int p = R(o, rw + g * 12 + 8), on = 0, n = 0;
+                while (on < 20 && R(o, p + on * 6) != 0xFFFF)
+                    on++;
+                for (int i = 0; i < 20; i++)
+                    if (strMaterialReward[g, i].nameValue > 0)
+                        n = i + 1;
+                byte[] a = Img(p, on * 6 + (on < 20 ? 2 : 0), n * 6 + (n < 20 ? 2 : 0));
+                for (int i = 0; i < n; i++)
+                {
+                    a[i * 6] = (byte)strMaterialReward[g, i].RateOrTeam;
+                    W(a, i * 6 + 2, strMaterialReward[g, i].nameValue, 2);
+                    // 读入时 20 以上的数量显示为 1
+                    if (i >= on || a[i * 6 + 4] <= 20 || strMaterialReward[g, i].number != 1)
+                        a[i * 6 + 4] = (byte)strMaterialReward[g, i].number;
+                }
+                if (n < 20)
+                    W(a, n * 6, 0xFFFF, 2);
+                W(b, rw + g * 12 + 8, Put(p, on * 6 + (on < 20 ? 2 : 0), a), 2);
+            }
+
+            // 训练所：145 为 3 且 204 指向 5 人各 208 字节的设置。+0 人数，+4/+8/+12 评价时间（每秒 3），+16/+20/+24 评价点数；
+            // 每人 +29 起 6 件 12 字节的装备（+0 种类，+1 编号，+3 等级，+5/+7/+9 装饰珠 + 814），+101 为 101 时 +102 起为护石，+112 起 24 个 4 字节的道具
+            int xp = o[145] == 3 ? R(o, 204) : 0;
+            if (chkBoxStartExercise.Checked && HuntersArmsSet != null)
+            {
+                int Bead(int v) => v > 0 ? v + 814 : 0;
+                NumericUpDown[] et = { numUpDnEstimateSS1, numUpDnEstimateSS2, numUpDnEstimateS1, numUpDnEstimateS2, numUpDnEstimateA1, numUpDnEstimateA2,
+                    numUpDnEstimatePtS, numUpDnEstimatePtA, numUpDnEstimatePtB };
+                byte[] a = Img(xp, 1040, 1040);
+                a[0] = (byte)(cmbBoxHunterNumber.SelectedIndex + 1);
+                for (int i = 0; i < 3; i++)
+                {
+                    int sec = (int)et[i * 2].Value * 60 + (int)et[i * 2 + 1].Value;
+                    if (R(a, 4 + i * 4) / 3 != sec)
+                        W(a, 4 + i * 4, sec * 3, 2);
+                    W(a, 16 + i * 4, (int)et[6 + i].Value, 2);
+                }
+                for (int h = 0; h < 5; h++)
+                {
+                    int q = h * 208;
+                    stcSymbolSet c = SymbolSet[h];
+                    for (int e = 0, x = q + 29; e < 6; e++, x += 12)
+                    {
+                        stcExerciseArmsSet s = HuntersArmsSet[h, e];
+                        a[x] = (byte)(s.ArmsType > 10 ? s.ArmsType + 1 : s.ArmsType);     // 读入时 11 以上减 1
+                        W(a, x + 1, s.ArmsNameValue, 2);
+                        a[x + 3] = (byte)s.ArmsLV;
+                        W(a, x + 5, Bead(s.Bead01Value), 2);
+                        W(a, x + 7, Bead(s.Bead02Value), 2);
+                        W(a, x + 9, Bead(s.Bead03Value), 2);
+                    }
+                    // 护石：+102 低4位为种类 - 1；两技能点数各加 30 成 6 位：点数1 低4位在 +102 高4位、高2位在 +103 低2位，点数2 在 +103 高6位；
+                    // 技能1 为 +104 低7位，技能2 最低位在 +104 最高位、其余在 +105 低6位；+105 高2位为孔数
+                    if (c.Type > 0)
+                    {
+                        int p1 = c.SkillPiont1 + 30, p2 = c.SkillPiont2 + 30;
+                        a[q + 101] = 101;
+                        a[q + 102] = (byte)(c.Type - 1 | (p1 & 15) << 4);
+                        a[q + 103] = (byte)(p1 >> 4 & 3 | p2 << 2);
+                        a[q + 104] = (byte)(c.Skill01 & 127 | (c.Skill02 & 1) << 7);
+                        a[q + 105] = (byte)(c.Skill02 >> 1 & 63 | c.Hole << 6);
+                        W(a, q + 106, Bead(c.Bead01Value), 2);
+                        W(a, q + 108, Bead(c.Bead02Value), 2);
+                        W(a, q + 110, Bead(c.Bead03Value), 2);
+                    }
+                    else if (a[q + 101] == 101)
+                        a[q + 101] = 0;
+                    for (int k = 0; k < 24; k++)
+                    {
+                        W(a, q + 112 + k * 4, ExerciseBag[h, k].nameValue, 2);
+                        W(a, q + 114 + k * 4, ExerciseBag[h, k].number, 1);
+                    }
+                }
+                W(b, 204, Put(xp, 1040, a), 2);
+                b[145] = 3;
+            }
+            else if (xp > 0)
+                b[145] = 0;
+            SaveProgressBar.Value = (SaveProgressBar.Minimum + SaveProgressBar.Maximum) / 2;
+
+            byte[] f = b;
+            if (FileEx == "pat")
+            {
+                // pat：4 字节头为补丁写入的 PSP 内存地址 0x0967B440（CWCheat 偏移 0xE7B440 + 0x08800000，小端），打开时跳过
+                f = new byte[b.Length + 4];
+                W(f, 0, 0x0967B440, 4);
+                b.CopyTo(f, 4);
+            }
+            else if (FileEx == "mis")
+            {
+                // mis：20 字节 SHA-1 + 任务（补齐4字节），SHA-1 以 20 字节 0 代替自身算出；再逐字节换 aaaatobbbb，用打开时的密钥 ByteXXXXtoYYYY
+                f = new byte[20 + (b.Length + 3) / 4 * 4];
+                b.CopyTo(f, 20);
+                new SHA1CryptoServiceProvider().ComputeHash(f).CopyTo(f, 0);
+                for (int i = 0; i < f.Length; i++)
+                    f[i] = DataClass.aaaatobbbb[f[i]];
+                f = ByteXXXXtoYYYY(f, Convert.ToInt32("6A25" + "7319", 16));
+            }
+            try
+            {
+                // 只写打开：MONO_IOMAP 才会转换反斜杠路径（另存为 .mem 加前缀时的路径）
+                FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
+                fs.Write(f, 0, f.Length);
+                fs.Close();
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+            SaveProgressBar.Value = SaveProgressBar.Maximum;
+            return f.Length;
         }
     }
 }

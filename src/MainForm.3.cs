@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using ChineseConverter;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 

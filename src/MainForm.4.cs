@@ -1,5 +1,5 @@
-using ChineseConverter;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -47,7 +47,7 @@ namespace MHP3TaskEdit
 						// filled, so later calls skip loading.
 						return;
 					}
-					FileStream fileStream = new FileStream(text, FileMode.Open);
+					FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
 					StreamReader streamReader = new StreamReader(fileStream, Encoding.Default);
 					// The first line is a header and is discarded, so data line n fills slot n.
 					string text2 = streamReader.ReadLine();
@@ -180,6 +180,209 @@ namespace MHP3TaskEdit
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// Loads WeaponData, Beads and SkillSysStart once and fills the fixed pickers, then on every
+		/// call refills the weapon names for the current hunter's weapon kind, shows that weapon and
+		/// sets WeaponRange, which TrainingArmsInit builds the armour lists for.
+		/// </summary>
+		private void TrainingWeaponInit()
+		{
+			if (WeaponData == null)
+			{
+				// Kind k of cmbBoxWeaponType is stored as ArmsType k + 5. Slot 0 of each kind is its
+				// first row in Weapon.csv: the "no weapon" entry, whose StateAtt and Other hold the
+				// captions of those columns. Later rows of a kind fill slots 1, 2, ... in order.
+				WeaponData = new stcWeapon[12, 256];
+				int[] count = new int[12];
+				// Slot 0 is the empty hole; data line n of Beads.csv fills slot n. Unread slots keep
+				// empty strings, and the picker stops at the first one, so picker index = slot.
+				Beads = new stcBead[165];
+				for (int j = 0; j < 165; j++)
+				{
+					Beads[j].Name = (j == 0) ? "○" : "";
+					Beads[j].SkillSys1 = "";
+					Beads[j].SkillSys2 = "";
+				}
+				List<stcSkillSysStart> starts = new List<stcSkillSysStart>();
+				string[] files = new string[3] { "Weapon.csv", "Beads.csv", "SkillSysStart.csv" };
+				for (int i = 0; i < 3; i++)
+				{
+					string text = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\" + files[i];
+					if (!File.Exists(text))
+					{
+						MessageBox.Show(Path.GetFileName(text) + "文件不存在。\r\n无法导入数据", "数据初始化", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						continue;
+					}
+					FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
+					StreamReader streamReader = new StreamReader(fileStream, Encoding.Default);
+					// The first line is a header and is discarded.
+					string text2 = streamReader.ReadLine();
+					for (int j = 1; (text2 = streamReader.ReadLine()) != null; j++)
+					{
+						if (text2.Trim() == "")
+						{
+							continue;
+						}
+						string[] array = text2.Split(',');
+						switch (i)
+						{
+						case 0:
+							// kind, name, attack, state/element, other
+							int type = Convert.ToInt32(array[0]);
+							WeaponData[type, count[type]].Name = array[1];
+							WeaponData[type, count[type]].Attack = Convert.ToInt32(array[2]);
+							WeaponData[type, count[type]].StateAtt = array[3];
+							WeaponData[type, count[type]].Other = array[4];
+							count[type]++;
+							break;
+						case 1:
+							// name (its size is the digit second from the end), skill, point, skill, point
+							Beads[j].Name = array[0];
+							Beads[j].SkillSys1 = array[1].Trim();
+							Beads[j].SkillPoint1 = (array[2] != "") ? Convert.ToInt32(array[2]) : 0;
+							Beads[j].SkillSys2 = array[3].Trim();
+							Beads[j].SkillPoint2 = (array[4] != "") ? Convert.ToInt32(array[4]) : 0;
+							break;
+						case 2:
+							// skill system, start point (+10 and up or -10 and down), skill name
+							stcSkillSysStart start = new stcSkillSysStart();
+							start.SkillSystem = array[0].Trim();
+							start.StartPoint = Convert.ToInt32(array[1]);
+							start.SkillName = array[2];
+							starts.Add(start);
+							break;
+						}
+					}
+					streamReader.Close();
+					fileStream.Close();
+				}
+				SkillSysStart = starts.ToArray();
+				// Bowguns sit at 4 and 5 (rdBtnWeaponStrength_CheckedChanged), the bow at 11. The kinds
+				// are shown in the window's language of the moment.
+				cmbBoxWeaponType.Items.AddRange(Array.ConvertAll(new string[12] { "大剑", "太刀", "片手", "双剑", "轻弩", "重弩", "锤", "狩猎笛", "长枪", "铳枪", "剑斧", "弓" }, Localization.Tr));
+				for (int j = 0; j < 165 && Beads[j].Name != ""; j++)
+				{
+					cmbBoxFloatBeadInput.Items.Add(Beads[j].Name);
+				}
+				cmbBoxSymbolList01.Items.AddRange(DataClass.strSkillSystem);
+				cmbBoxSymbolList02.Items.AddRange(DataClass.strSkillSystem);
+			}
+			// The current hunter is the checked rdBtnArmor, the first when none is checked yet.
+			int hunter = rdBtnArmor2.Checked ? 1 : rdBtnArmor3.Checked ? 2 : rdBtnArmor4.Checked ? 3 : rdBtnArmor5.Checked ? 4 : 0;
+			int kind = HuntersArmsSet[hunter, 0].ArmsType - 5;
+			if (kind < 0 || kind > 11)
+			{
+				kind = -1;
+			}
+			WeaponRange = (kind == 4 || kind == 5 || kind == 11) ? "Long-range" : "Short-range";
+			cmbBoxWeaponName.Items.Clear();
+			for (int j = 0; kind >= 0 && j < 256 && WeaponData[kind, j].Name != null; j++)
+			{
+				cmbBoxWeaponName.Items.Add(WeaponData[kind, j].Name);
+			}
+			cmbBoxWeaponType.SelectedIndex = kind;
+			cmbBoxWeaponName.SelectedIndex = (HuntersArmsSet[hunter, 0].ArmsNameValue < cmbBoxWeaponName.Items.Count) ? HuntersArmsSet[hunter, 0].ArmsNameValue : -1;
+		}
+
+		/// <summary>
+		/// Shows the hunter's weapon (through TrainingWeaponInit, which also loads the tables on the
+		/// first call), the armour lists for its range, the armour, levels, the weapon's
+		/// strengthening and every decoration: "－" beyond a piece's holes, "○" for an empty hole.
+		/// The weapon has no hole count in WeaponData, so its three holes are always open.
+		/// </summary>
+		private void UpdataArmor(int hunter)
+		{
+			TrainingWeaponInit();
+			TrainingArmsInit();
+			chkBoxWeaponStrength.Checked = (HuntersArmsSet[hunter, 0].ArmsLV & 1) == 1;
+			rdBtnWeaponStrength1.Checked = (HuntersArmsSet[hunter, 0].ArmsLV & 176) == 0;
+			rdBtnWeaponStrength2.Checked = (HuntersArmsSet[hunter, 0].ArmsLV & 32) == 32;
+			rdBtnWeaponStrength3.Checked = (HuntersArmsSet[hunter, 0].ArmsLV & 144) != 0;
+			ComboBox[] boxes = new ComboBox[5] { cmbBoxBody, cmbBoxArm, cmbBoxWaist, cmbBoxLeg, cmbBoxHead };
+			NumericUpDown[] levels = new NumericUpDown[5] { numUpDnBodyLV, numUpDnArmLV, numUpDnWaistLV, numUpDnLegLV, numUpDnHeadLV };
+			for (int i = 0; i < 6; i++)
+			{
+				int holes = 3;
+				if (i > 0)
+				{
+					boxes[i - 1].Text = ArmorData[i - 1, HuntersArmsSet[hunter, i].ArmsNameValue].Name;
+					levels[i - 1].Value = HuntersArmsSet[hunter, i].ArmsLV + 1;
+					holes = ArmorData[i - 1, HuntersArmsSet[hunter, i].ArmsNameValue].Hole;
+				}
+				textBeadName[i, 0].Text = (holes > 0) ? Beads[HuntersArmsSet[hunter, i].Bead01Value].Name : "－";
+				textBeadName[i, 1].Text = (holes > 1) ? Beads[HuntersArmsSet[hunter, i].Bead02Value].Name : "－";
+				textBeadName[i, 2].Text = (holes > 2) ? Beads[HuntersArmsSet[hunter, i].Bead03Value].Name : "－";
+			}
+		}
+
+		/// <summary>
+		/// Rebuilds the 24 bag rows (number, item, count; an empty slot shows no count) and shows the
+		/// slot that numUpDnBagSN points at.
+		/// </summary>
+		private void UpdataBag(int hunter)
+		{
+			listViewBag.BeginUpdate();
+			listViewBag.Items.Clear();
+			for (int i = 0; i < 24; i++)
+			{
+				ListViewItem listViewItem = listViewBag.Items.Add(Convert.ToString(i + 1));
+				listViewItem.SubItems.Add(ResouresNames[ExerciseBag[hunter, i].nameValue]);
+				listViewItem.SubItems.Add((ExerciseBag[hunter, i].nameValue == 0) ? "" : Convert.ToString(ExerciseBag[hunter, i].number));
+			}
+			listViewBag.EndUpdate();
+			((Control)cmbBoxBagName).Text = ResouresNames[ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
+			numUpDnBagNum.Value = ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].number;
+		}
+
+		/// <summary>
+		/// Shows the hunter's charm: type, holes, both skills with their points and its decorations.
+		/// </summary>
+		private void UpdataSymbol(int hunter)
+		{
+			cmbBoxSymbolType.SelectedIndex = SymbolSet[hunter].Type;
+			cmbBoxSymbolHole.SelectedIndex = SymbolSet[hunter].Hole;
+			cmbBoxSymbolList01.SelectedIndex = SymbolSet[hunter].Skill01;
+			cmbBoxSymbolList02.SelectedIndex = SymbolSet[hunter].Skill02;
+			numUpDnSkillPiont01.Value = SymbolSet[hunter].SkillPiont1;
+			numUpDnSkillPiont02.Value = SymbolSet[hunter].SkillPiont2;
+			textBeadName[6, 0].Text = (SymbolSet[hunter].Hole > 0) ? Beads[SymbolSet[hunter].Bead01Value].Name : "－";
+			textBeadName[6, 1].Text = (SymbolSet[hunter].Hole > 1) ? Beads[SymbolSet[hunter].Bead02Value].Name : "－";
+			textBeadName[6, 2].Text = (SymbolSet[hunter].Hole > 2) ? Beads[SymbolSet[hunter].Bead03Value].Name : "－";
+		}
+
+		// 
+		// 武器種類選択: a new kind starts with no weapon; its names, the range and the armour
+		// lists follow it. Showing the stored kind (TrainingWeaponInit) stores nothing.
+		// 
+		private void cmbBoxWeaponType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (!chkBoxStartExercise.Checked || EditToolState != "Open" || cmbBoxWeaponType.SelectedIndex < 0)
+			{
+				return;
+			}
+			int i = rdBtnArmor2.Checked ? 1 : rdBtnArmor3.Checked ? 2 : rdBtnArmor4.Checked ? 3 : rdBtnArmor5.Checked ? 4 : 0;
+			if (HuntersArmsSet[i, 0].ArmsType == cmbBoxWeaponType.SelectedIndex + 5)
+			{
+				return;
+			}
+			HuntersArmsSet[i, 0].ArmsType = cmbBoxWeaponType.SelectedIndex + 5;
+			HuntersArmsSet[i, 0].ArmsNameValue = 0;
+			TrainingWeaponInit();
+			TrainingArmsInit();
+		}
+
+		// 
+		// 武器選択: the picker index is the weapon's slot in WeaponData (0 = no weapon).
+		// 
+		private void cmbBoxWeaponName_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (!chkBoxStartExercise.Checked || EditToolState != "Open" || cmbBoxWeaponName.SelectedIndex < 0)
+			{
+				return;
+			}
+			HuntersArmsSet[rdBtnArmor2.Checked ? 1 : rdBtnArmor3.Checked ? 2 : rdBtnArmor4.Checked ? 3 : rdBtnArmor5.Checked ? 4 : 0, 0].ArmsNameValue = cmbBoxWeaponName.SelectedIndex;
 		}
 
 		private void ClearControl()

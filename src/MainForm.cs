@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Drawing;
@@ -10,6 +11,58 @@ namespace MHP3TaskEdit
 {
     public partial class MainForm : Form
     {
+        private string EditToolState = "null";     // 编辑状态："null"未打开过、"Open"可编辑、"Wait..."、"Close"
+        private string TaskFileName = "";
+        private string Language;
+        private TextBox[] TaskInfText;
+        private TextBox[,] textBeadName;
+        private string[] ResouresNames = new string[DataClass.ResouresNameSimple.Length];
+        private string[] strMonsterNames = new string[DataClass.strMonsterNamesSimple.Length];
+        private string[] strMapPoint;
+        private static MapForm ShowMapForm;
+        private stcMonster[,] strBoss;
+        private stcMonster[] randomBoss;
+        private stcMonster[,,] strDogfish;
+        private stcResources[] strRation = new stcResources[40];
+        private stcResources[,] strMaterialReward = new stcResources[6, 20];
+        private stcResourceGathering[,] strResrPoint;
+        private stcResources[,,] strResources;
+        private int[] resourcesPoint;
+        // 训练所
+        private stcSymbolSet[] SymbolSet;
+        private stcExerciseArmsSet[,] HuntersArmsSet;
+        private stcResources[,] ExerciseBag;
+        private stcArms[,] ArmorData;
+        private stcBead[] Beads;
+        private stcWeapon[,] WeaponData;
+        private stcSkillSysStart[] SkillSysStart;
+        private string WeaponRange;
+        private int textBoxBeadIndex = 255;
+
+        public MainForm()
+        {
+            InitializeComponent();
+            Localization.Style(this);
+            Localization.Apply(this);
+        }
+
+        // 菜单——语言显示：English
+        private void EnglishToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EnglishToolStripMenuItem.Checked = !EnglishToolStripMenuItem.Checked;
+            Localization.English = EnglishToolStripMenuItem.Checked;
+            Localization.Apply(this);
+        }
+
+        // 菜单——クエスト一覧 / BIN作成
+        private void DataBinManagerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DataBinManager Manager = new DataBinManager(this);
+            Manager.Owner = this;
+            Manager.Location = new Point(Location.X + this.Size.Width, Location.Y);
+            Manager.Show();
+        }
+
         // 加载界面控件内容
         private void MainForm_Load(object sender, EventArgs e)
         {
@@ -131,7 +184,7 @@ namespace MHP3TaskEdit
             }
             if (File.Exists(path))
             {
-                FileStream TempFile = new FileStream(path, FileMode.Open);
+                FileStream TempFile = new FileStream(path, FileMode.Open, FileAccess.Read);
                 byte[] TempTask = new byte[Convert.ToInt32(TempFile.Length)];
                 TempFile.Read(TempTask, 0, Convert.ToInt32(TempFile.Length));
                 // 验证首8个字节
@@ -192,6 +245,7 @@ namespace MHP3TaskEdit
             openFileDialog1.FileName = "";
             openFileDialog1.CheckFileExists = true;
             openFileDialog1.ShowDialog();
+            string OldFileName = TaskFileName, OldTitle = this.Text;
             TaskFileName = openFileDialog1.FileName;
 
             if (TaskFileName != "")     // 如果打开了文件
@@ -233,7 +287,7 @@ namespace MHP3TaskEdit
                     this.Text = Path.GetFileName(TaskFileName) + " - MHP3任务创作工具";
 
                     // 释放CM模板文件
-                    FileStream _TempFile = new FileStream(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "template\\ConanEdogawa.dat", FileMode.Open);
+                    FileStream _TempFile = new FileStream(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "template\\ConanEdogawa.dat", FileMode.Open, FileAccess.Read);
                     // The buffer has a fixed size of 24592 (0x6010) bytes, so any in-range offset
                     // plus up to 3 more bytes stays inside it.
                     TempTask = new byte[24592];
@@ -356,16 +410,18 @@ namespace MHP3TaskEdit
                         {
                             MessageBox.Show("解密出错，无法识别该份文件。\r\n请检查文件的来源。", "打开文件", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             TempFile.Close();
+                            TaskFileName = OldFileName; this.Text = OldTitle;     // 打不开时保留原来的文件名和标题
                             return;
                         }
                     // The payload starts right after the 20 hash bytes.
-                    for (int i = 0; i < TempTask.Length - 20; i++)
+                    for (int i = 0; i < TempTask.Length; i++)
                         TempTask[i] = mis[i + 20];
                 }
                 else
                 {
                     MessageBox.Show("程序暂时无法识别此扩展名的任务文件，\r\n请重新确认。", "出错", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     TempFile.Close();
+                    TaskFileName = OldFileName; this.Text = OldTitle;
                     return;
                 }
                 TempFile.Close();
@@ -378,6 +434,7 @@ namespace MHP3TaskEdit
                     {
                         MessageBox.Show("程序暂时无法识别此任务文件的信息，\r\n请重新确认。", "出错", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         TempFile.Close();
+                        TaskFileName = OldFileName; this.Text = OldTitle;
                         return;
                     }
 
@@ -604,5 +661,109 @@ namespace MHP3TaskEdit
             AboutBox1 AboutBox = new AboutBox1();
             AboutBox.ShowDialog();      // 利用ShowDialog方法，以对话框方式显示
         }
+
+        // 怪物名称的资源控件：大型怪物、小型怪物和图标识别的名称列表
+        private void ResourceControlInit()
+        {
+            // BossNameCmbBox：空项，其后按编号顺序只列大型怪物（下标减一即strMonsterHPbase的下标）
+            string[] Bosses = new string[DataClass.strMonsterHPbase.Length + 1];
+            Bosses[0] = "";
+            for (int i = 0, j = 1; i < strMonsterNames.Length; i++)
+                if (DataClass.strMonsterNamesType[i] == 1)
+                    Bosses[j++] = strMonsterNames[i];
+            RefillNameList(BossNameCmbBox, Bosses);
+            // 小型怪物和图标识别：下标就是怪物编号
+            RefillNameList(DfNameCmbBox, strMonsterNames);
+            foreach (ComboBox Box in new ComboBox[] { MonsterIconCmbBox1, MonsterIconCmbBox2, MonsterIconCmbBox3, MonsterIconCmbBox4, MonsterIconCmbBox5 })
+                RefillNameList(Box, strMonsterNames);
+        }
+
+        // 道具名称的资源控件：胜利条件、杂鱼追加条件、条件配给（怪物和道具）以及训练所的道具袋
+        private void ResouresDataInit()
+        {
+            // 胜利条件：下标0～68是怪物编号（0为空），其后是道具1～732（下标减68）
+            List<string> Names = new List<string>(strMonsterNames);
+            for (int i = 1; i < ResouresNames.Length; i++)
+                Names.Add(ResouresNames[i]);
+            RefillNameList(VicyTermCmbBox1, Names.ToArray());
+            RefillNameList(VicyTermCmbBox2, Names.ToArray());
+            // 追加条件和条件配给：编号小于69是怪物，272以上是道具（下标加203）
+            Names.RemoveRange(strMonsterNames.Length, 271);
+            RefillNameList(DfAddCmbBox1, Names.ToArray());
+            RefillNameList(DfAddCmbBox2, Names.ToArray());
+            RefillNameList(CmbBoxConditionsRation, Names.ToArray());
+            // 道具袋：空项和可以带入的道具（类型的8位），只查前686项
+            Names.Clear();
+            for (int i = 0; i < 686; i++)
+                if (i == 0 || (DataClass.ResouresType[i] & 8) == 8)
+                    Names.Add(ResouresNames[i]);
+            RefillNameList(cmbBoxBagName, Names.ToArray());
+        }
+
+        // 重新填充名称列表并保留显示的选项：各语言的列表顺序相同，所以按原来的位置重新选中
+        private void RefillNameList(ComboBox Box, string[] Names)
+        {
+            int Index = Box.Items.IndexOf(Box.Text);
+            string Text = Box.Text;
+            Box.BeginUpdate();
+            Box.Items.Clear();
+            Box.Items.AddRange(Names);
+            if (Index >= 0 && Index < Names.Length)
+                Box.SelectedIndex = Index;
+            else
+                Box.Text = Text;
+            Box.EndUpdate();
+        }
+    }
+
+    public struct stcMonster
+    {
+        public int nameValue, number, point, monsterHP, volume, runningAppearance, Endurance, AttackPower, DefensePower, volumeChange, toFace;
+        public float X, Z, Y;
+    }
+
+    public struct stcResources
+    {
+        public int nameValue, number, RateOrTeam;
+    }
+
+    public struct stcResourceGathering
+    {
+        public int maxiNum, miniNum;
+    }
+
+    public struct stcSymbolSet
+    {
+        public int Type, Skill01, SkillPiont1, Skill02, SkillPiont2, Hole, Bead01Value, Bead02Value, Bead03Value;
+    }
+
+    public struct stcExerciseArmsSet
+    {
+        public int ArmsType, ArmsNameValue, ArmsLV, Bead01Value, Bead02Value, Bead03Value;
+    }
+
+    public struct stcArms
+    {
+        public string Name, SkillSys1, SkillSys2, SkillSys3, SkillSys4;
+        public byte Type, Hole;
+        public short Defense, SkillPoint1, SkillPoint2, SkillPoint3, SkillPoint4;
+    }
+
+    public struct stcBead
+    {
+        public string Name, SkillSys1, SkillSys2;
+        public int SkillPoint1, SkillPoint2;
+    }
+
+    public struct stcWeapon
+    {
+        public int Attack;
+        public string Name, StateAtt, Other;
+    }
+
+    public struct stcSkillSysStart
+    {
+        public string SkillSystem, SkillName;
+        public int StartPoint;
     }
 }

@@ -1,0 +1,1 @@
+namespace MHP3TaskEdit { public partial class MainForm { private int SaveTaskFile(string a, string b) { return 1; } } }

@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace MHP3TaskEdit
+{
+    static class Program
+    {
+        // 应用程序的主入口点。
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
