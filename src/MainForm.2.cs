@@ -1592,6 +1592,8 @@ namespace MHP3TaskEdit
                     a[p + i] = (byte)(v >> 8 * i);
             }
             int R(byte[] a, int p) => a[p] | a[p + 1] << 8;
+            // 写 2 字节的指针：v 先算出（Put 可能加长 b），再写进新的 b
+            void Ptr(int at, int v) => W(b, at, v, 2);
             // 新表：以旧位置 p（0 为没有）上的 oldLen 字节为底，长 newLen
             byte[] Img(int p, int oldLen, int newLen)
             {
@@ -1631,7 +1633,7 @@ namespace MHP3TaskEdit
             for (int i = 0, p = tp; i < 6; p += txt[i++].Length)
                 W(b, tp + ta.Length - 24 + i * 4, p, 2);
             if (info == 0)
-                W(b, 172, info = Put(0, 0, new byte[4]), 2);
+                Ptr(172, info = Put(0, 0, new byte[4]));
             W(b, info, tp + ta.Length - 24, 2);
 
             // 基本设置。契约金、报酬金、工会点读入时超过 5000、60000、3000 的显示为上限：显示值没变就照旧
@@ -1739,7 +1741,7 @@ namespace MHP3TaskEdit
             // 5 场各 16 字节：首字节非 0 为有这一场，+12 指向最多 2 个 48 字节的记录，FF 结束。空位不写，后面的往前移
             int bw = R(o, 32), cnt = 0;
             if (bw == 0)
-                W(b, 32, bw = Put(0, 0, new byte[80]), 2);
+                Ptr(32, bw = Put(0, 0, new byte[80]));
             for (int w = 0; w < 5; w++)
             {
                 int h = bw + w * 16, p = b[h] > 0 ? R(b, h + 12) : 0, on = 0, n = 0;
@@ -1762,7 +1764,7 @@ namespace MHP3TaskEdit
                     a[n * 48] = 0xFF;
                 if (n > 0 && b[h] == 0)
                     b[h] = 1;
-                W(b, h + 12, Put(p, on * 48 + (on < 2 ? 1 : 0), a), 2);
+                Ptr(h + 12, Put(p, on * 48 + (on < 2 ? 1 : 0), a));
             }
             // 随机大型怪物：44 指向最多 3 个 52 字节的记录（+0 出现几率，+4 起同大型怪物记录），FF FF 结束；168 起 4 字节为乱入特殊值
             int rb = R(o, 44), rn = 0, nr = 0;
@@ -1782,7 +1784,7 @@ namespace MHP3TaskEdit
                 }
                 if (nr < 3)
                     W(a, nr * 52, 0xFFFF, 2);
-                W(b, 44, Put(rb, rn * 52 + (rn < 3 ? 2 : 0), a), 2);
+                Ptr(44, Put(rb, rn * 52 + (rn < 3 ? 2 : 0), a));
             }
             W(b, 168, mode == 2 ? 0 : (int)Convert.ToUInt32("0" + BossRandomUnknowValueTextBox.Text, 16), 4);
             if (mode > 1)
@@ -1831,7 +1833,7 @@ namespace MHP3TaskEdit
                 }
             }
             if (df > 0 || dfPut)
-                W(b, 36, Put(df, 12, rt), 2);
+                Ptr(36, Put(df, 12, rt));
             // 分布变化条件：108/116 为种类（非 0 为有，新设时 1 怪物、2 道具），112/120 为目标，114/122 为数量
             ComboBox[] dc = { DfAddCmbBox1, DfAddCmbBox2 };
             NumericUpDown[] dn = { DfAddNumNumUpDown1, DfAddNumNumUpDown2 };
@@ -1905,7 +1907,7 @@ namespace MHP3TaskEdit
                     W(b, 24, (int)ConditionsRationCmbBoxNumUpD.Value, 1);
                 }
             }
-            W(b, 8, Put(sp, te * 8 + 2, sh), 2);
+            Ptr(8, Put(sp, te * 8 + 2, sh));
 
             // 采集：96 指向各区 4 字节的指针，指向 8 字节的采集点（+0 指向 4 字节的项：+0 几率、+1 数量、+2 编号，FF 结束；+4 最多、+6 最少次数）
             int gp = R(o, 96);
@@ -1931,7 +1933,7 @@ namespace MHP3TaskEdit
                     }
                     if (n < 15)
                         a[n * 4] = 0xFF;
-                    W(b, h, Put(p, on * 4 + (on < 15 ? 1 : 0), a), 2);
+                    Ptr(h, Put(p, on * 4 + (on < 15 ? 1 : 0), a));
                 }
 
             // 素材奖励：28 指向 12 字节的组（+3、+4 为数量修正，+8 指向 6 字节的项：+0 几率、+2 编号、+4 数量，FF FF 结束），FF 结束
@@ -1957,7 +1959,7 @@ namespace MHP3TaskEdit
                 }
                 if (n < 20)
                     W(a, n * 6, 0xFFFF, 2);
-                W(b, rw + g * 12 + 8, Put(p, on * 6 + (on < 20 ? 2 : 0), a), 2);
+                Ptr(rw + g * 12 + 8, Put(p, on * 6 + (on < 20 ? 2 : 0), a));
             }
 
             // 训练所：145 为 3 且 204 指向 5 人各 208 字节的设置。+0 人数，+4/+8/+12 评价时间（每秒 3），+16/+20/+24 评价点数；
@@ -2013,7 +2015,7 @@ namespace MHP3TaskEdit
                         W(a, q + 114 + k * 4, ExerciseBag[h, k].number, 1);
                     }
                 }
-                W(b, 204, Put(xp, 1040, a), 2);
+                Ptr(204, Put(xp, 1040, a));
                 b[145] = 3;
             }
             else if (xp > 0)

@@ -390,6 +390,7 @@ namespace MHP3TaskEdit
 			// Only an open quest has its inputs reset; the state becomes "Close" either way.
 			if (EditToolState == "Open")
 			{
+				EditToolState = "Close";	// 清空时的选框变化不再触发编辑处理（小型怪物区域已清空时会越界）
 				for (int i = 0; i < 6; i++)
 				{
 					TaskInfText[i].Text = "";

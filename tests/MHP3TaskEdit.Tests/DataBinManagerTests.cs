@@ -50,7 +50,7 @@ namespace MHP3TaskEdit.Tests
                 Press(m, "data.bin を開く");
                 string[] slots = Slots(m);
                 Assert.Equal(2, slots.Length);
-                Assert.StartsWith("slot03 [K003      ] ", slots[0]);
+                Assert.StartsWith("slot03 [          ] ", slots[0]);
                 Assert.StartsWith("slot40 ", slots[1]);
                 string questName = slots[0].Substring(20);
                 Assert.NotEqual("", questName);
@@ -58,7 +58,7 @@ namespace MHP3TaskEdit.Tests
                 m.Controls.OfType<ListBox>().Single().SelectedIndex = 0;
                 Press(m, "▲");
                 Assert.Equal("Open", Ui.Get<string>(f, "EditToolState"));
-                Assert.Equal(questName, Ui.Get<TextBox>(f, "task名称Text").Text);
+                Assert.Equal("[自] " + questName, Ui.Get<TextBox>(f, "task名称Text").Text);
 
                 Ui.Get<TextBox>(f, "task名称Text").Text = "Captured";
                 Ui.Answer(DialogResult.OK);

@@ -22,6 +22,16 @@ namespace MHP3TaskEdit.Tests
         public static readonly List<string> Messages = new List<string>();
         static Timer timer;
 
+        /// <summary>
+        /// The program appends "template\..." to ApplicationBase, which ends with a separator when the
+        /// .exe runs; the test domain's does not, so Mono's own setup of this domain gets one.
+        /// </summary>
+        static Ui()
+        {
+            var s = (AppDomainSetup)typeof(AppDomain).GetMethod("getSetup", Any).Invoke(AppDomain.CurrentDomain, null);
+            if (!s.ApplicationBase.EndsWith("/")) s.ApplicationBase += "/";
+        }
+
         public static MainForm Open()
         {
             var f = new MainForm();
@@ -37,7 +47,13 @@ namespace MHP3TaskEdit.Tests
             for (; t != null; t = t.BaseType) { var f = t.GetField(name, Any); if (f != null) return f; }
             throw new MissingFieldException(name);
         }
-        public static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a);
+        /// <summary>Calls a method of the object, looking in its base types too (FileDialog's handlers are private to it).</summary>
+        public static object Call(object o, string name, params object[] a)
+        {
+            var t = o.GetType();
+            while (t.GetMethod(name, Any) == null) t = t.BaseType;
+            return t.GetMethod(name, Any).Invoke(o, a);
+        }
 
         /// <summary>Clicks a menu item or button field of the form.</summary>
         public static void Click(object form, string name)
