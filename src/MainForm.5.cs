@@ -74,7 +74,7 @@ namespace MHP3TaskEdit
                                         bool sameName = this.strMonsterNames[this.strBoss[bossIndex, i].nameValue] == this.strMonsterNames[j];
                                         if (sameName)
                                         {
-                                            monsterHP = DataClass.strMonsterHPbase[this.BossNameCmbBox.SelectedIndex - 1] * DataClass.strMonsterHPTimes[this.strBoss[bossIndex, i].monsterHP];
+                                            monsterHP = DataClass.strMonsterHPbase[bossTypeCount - 1] * DataClass.strMonsterHPTimes[this.strBoss[bossIndex, i].monsterHP];
                                             break;
                                         }
                                     }

@@ -1721,6 +1721,7 @@ namespace MHP3TaskEdit
             this.RoundRdButton3.Location = new System.Drawing.Point(232, 16);
             this.RoundRdButton3.Name = "RoundRdButton3";
             this.RoundRdButton3.Text = "布置变更2";
+            this.RoundRdButton3.CheckedChanged += new System.EventHandler(this.DfPointCmbBox_SelectedIndexChanged);
             this.label57.AutoSize = true;
             this.label57.Location = new System.Drawing.Point(352, 18);
             this.label57.Name = "label57";

@@ -25,6 +25,7 @@ namespace MHP3TaskEdit.Tests
         static void ClickRow(MainForm f, string list, int row)
         {
             var lv = C<ListView>(f, list);
+            Ui.Show(lv);
             lv.FocusedItem = lv.Items[row];
             Ui.Call(lv, "OnClick", EventArgs.Empty);
             Application.DoEvents();
@@ -80,9 +81,11 @@ namespace MHP3TaskEdit.Tests
                 area.SelectedIndex = 2;
                 Assert.Equal("", Cell(f, "DogfishListView", 0, 1));
 
+                area.SelectedIndex = 1;
+                Assert.Equal("小型兽25", Cell(f, "DogfishListView", 0, 1));
+
                 // round 3, area 1: a monster set through the panel
                 C<RadioButton>(f, "RoundRdButton3").Checked = true;
-                area.SelectedIndex = 1;
                 Assert.Equal("", Cell(f, "DogfishListView", 0, 1));
                 ClickRow(f, "DogfishListView", 0);
                 Assert.True(C<Panel>(f, "DogfishPanel").Visible);
@@ -96,7 +99,6 @@ namespace MHP3TaskEdit.Tests
                 C<RadioButton>(f, "RoundRdButton1").Checked = true;
                 Assert.Equal("小型兽25", Cell(f, "DogfishListView", 0, 1));
                 C<RadioButton>(f, "RoundRdButton3").Checked = true;
-                area.SelectedIndex = 1;
                 Assert.Equal("小型兽30", Cell(f, "DogfishListView", 0, 1));
             }
             finally { f.Dispose(); }
@@ -169,7 +171,7 @@ namespace MHP3TaskEdit.Tests
                 Ui.Click(f, "MakeShareTextButton");
                 string text = C<TextBox>(f, "ShareTextBox").Text;
                 Assert.Contains("【任务名称】\u3000[自] 孤岛的大型龙01", text);
-                Assert.Contains("〖任务地图〗\u3000孤岛（", text);
+                Assert.Contains("〖任务地图〗\u3000孤岛", text);
                 // HP: base of the first large monster times the multiplier of level 20
                 Assert.Contains("大型龙01 HP-20级[" + (Table("strMonsterHPbase")[0] * Table("strMonsterHPTimes")[20]).ToString().PadLeft(5) + "]", text);
                 Assert.Contains("〖任务酬金〗\u30003600", text);

@@ -59,7 +59,15 @@ namespace MHP3TaskEdit.Tests
         public static void Click(object form, string name)
         {
             var c = Get<object>(form, name);
-            if (c is ToolStripItem ti) ti.PerformClick(); else ((Button)c).PerformClick();
+            if (c is ToolStripItem ti) ti.PerformClick(); else { Show((Button)c); ((Button)c).PerformClick(); }
+            Application.DoEvents();
+        }
+
+        /// <summary>Selects the tab pages that hold a control, as a user does before using it (a
+        /// button on a hidden page does not click, a list view there has no focused item).</summary>
+        public static void Show(Control c)
+        {
+            for (var p = c; p != null; p = p.Parent) if (p is TabPage tp) ((TabControl)tp.Parent).SelectedTab = tp;
             Application.DoEvents();
         }
 
