@@ -66,7 +66,8 @@ namespace MHP3TaskEdit
             // 下拉框固定选项的显示语言（保留原始选项，随显示切换刷新）
             if (c is ComboBox cb && cb.DropDownStyle == ComboBoxStyle.DropDownList && cb.DataSource == null && cb.Items.Count > 0)
             {
-                if (!OrigItems.ContainsKey(cb))
+                // A list the program has refilled since (a new quest's areas) is snapshotted again.
+                if (!OrigItems.ContainsKey(cb) || !Shows(cb, OrigItems[cb]))
                 {
                     // Items are stored as their ToString text. A null item is stored as null.
                     string[] o = new string[cb.Items.Count];
@@ -96,6 +97,14 @@ namespace MHP3TaskEdit
                 }
             }
         }
+        /// <summary>True when the text is the original or one of its translations.</summary>
+        static bool Shows(string text, string org) => text == org || (org != null && M.TryGetValue(org, out var a) && Array.IndexOf(a, text) >= 0);
+        static bool Shows(ComboBox cb, string[] org)
+        {
+            if (cb.Items.Count != org.Length) return false;
+            for (int i = 0; i < org.Length; i++) if (!Shows(cb.Items[i]?.ToString(), org[i])) return false;
+            return true;
+        }
         static void WalkItem(ToolStripItem it)
         {
             // The text is cached before translating. Later switches then start from the original
@@ -114,7 +123,8 @@ namespace MHP3TaskEdit
             string org = Orig[c];
             // Text is written only when the original is a key. Other captions keep whatever text
             // they currently show.
-            if (M.ContainsKey(org)) c.Text = Tr(org);
+            // A caption the program has replaced with data (the map name in MapLabel) is kept.
+            if (M.ContainsKey(org) && Shows(c.Text, org)) c.Text = Tr(org);
         }
         /// <summary>
         /// Sets the form's background and base font, then restyles every descendant. The colours do

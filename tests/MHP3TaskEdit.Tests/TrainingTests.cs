@@ -160,7 +160,7 @@ namespace MHP3TaskEdit.Tests
             // A template with a training block appended: hunter 1 has weapon 1 of kind 5 (a bowgun,
             // ArmsType 10), body slot 3 at level 3 with decoration 4 (814 + 4), a charm of type 1
             // with 技能系统002 +3 and decoration 1 in its one hole, and item 10 x5 in bag slot 1.
-            byte[] q = File.ReadAllBytes(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "template/01Isle.dat");
+            byte[] q = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template", "01Isle.dat"));
             int at = q.Length;
             Array.Resize(ref q, at + 5 * 208);
             q[145] = 3; q[204] = (byte)at; q[205] = (byte)(at >> 8);
