@@ -1606,10 +1606,10 @@ namespace MHP3TaskEdit
             int Put(int p, int oldLen, byte[] a)
             {
                 bool same = true;
-                for (int i = 0; i < a.Length && same; i++)
-                    same = p + i < b.Length && b[p + i] == a[i];
                 if (a.Length == 0)
                     return p;
+                for (int i = 0; i < a.Length && same; i++)
+                    same = p + i < b.Length && b[p + i] == a[i];
                 if (p <= 0 || used.Contains(p) && !same || a.Length > oldLen && p + oldLen < b.Length)
                     p = (b.Length + 3) & ~3;
                 if (p + a.Length > b.Length)
@@ -1740,9 +1740,12 @@ namespace MHP3TaskEdit
             }
             // 5 场各 16 字节：首字节非 0 为有这一场，+12 指向最多 2 个 48 字节的记录，FF 结束。空位不写，后面的往前移
             int bw = R(o, 32), cnt = 0;
-            if (bw == 0)
+            bool boss = false;
+            foreach (stcMonster m in strBoss)
+                boss |= m.nameValue > 0;
+            if (bw == 0 && boss)
                 Ptr(32, bw = Put(0, 0, new byte[80]));
-            for (int w = 0; w < 5; w++)
+            for (int w = 0; w < 5 && bw > 0; w++)
             {
                 int h = bw + w * 16, p = b[h] > 0 ? R(b, h + 12) : 0, on = 0, n = 0;
                 int[] s = new int[2];

@@ -197,6 +197,13 @@ namespace MHP3TaskEdit.Tests
                 Assert.True(File.Exists(prefixed));
                 Assert.False(File.Exists(path));
                 Assert.EndsWith("0xE7B440_quest.mem", C<string>(f, "TaskFileName"));
+
+                // Save writes back through the name built with a backslash
+                C<NumericUpDown>(f, "TimeNumUpDown").Value = 25;
+                Ui.Answer();
+                Ui.Click(f, "保存ToolStripMenuItem");
+                OpenTests.Open(f, prefixed);
+                Assert.Equal(25, Num(f, "TimeNumUpDown"));
             }
             finally { f.Dispose(); }
         }
