@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -155,25 +154,28 @@ namespace MHP3TaskEdit.Tests
         }
 
         [Fact]
-        public void LoadingATrainingQuestShowsHunter1sSet()
+        public void OpeningASavedTrainingQuestShowsHunter1sSet()
         {
-            // A template with a training block appended: hunter 1 has weapon 1 of kind 5 (a bowgun,
-            // ArmsType 10), body slot 3 at level 3 with decoration 4 (814 + 4), a charm of type 1
-            // with 技能系统002 +3 and decoration 1 in its one hole, and item 10 x5 in bag slot 1.
-            byte[] q = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template", "01Isle.dat"));
-            int at = q.Length;
-            Array.Resize(ref q, at + 5 * 208);
-            q[145] = 3; q[204] = (byte)at; q[205] = (byte)(at >> 8);
-            q[at] = 1;
-            q[at + 29] = 10; q[at + 30] = 1;
-            q[at + 42] = 3; q[at + 44] = 2; q[at + 46] = 818 & 255; q[at + 47] = 818 >> 8;
-            q[at + 101] = 101; q[at + 102] = 0x10; q[at + 103] = 122; q[at + 104] = 2; q[at + 105] = 0x40; q[at + 106] = 815 & 255; q[at + 107] = 815 >> 8;
-            q[at + 112] = 10; q[at + 114] = 5;
-            string path = Ui.Temp("training.dat");
-            File.WriteAllBytes(path, q);
-            var f = Ui.Open();
+            string path = Ui.Temp("training.pat");
+            var f = NewTraining();
             try
             {
+                Weapon(f, 5, 1);        // a bowgun: gunner armour
+                Armour(f, "cmbBoxBody", "射手胴甲");
+                G<NumericUpDown>(f, "numUpDnBodyLV").Value = 3;
+                Bead(f, "textBoxBead11", 4);
+                G<ComboBox>(f, "cmbBoxSymbolType").SelectedIndex = 1;
+                G<ComboBox>(f, "cmbBoxSymbolHole").SelectedIndex = 1;
+                G<ComboBox>(f, "cmbBoxSymbolList01").SelectedIndex = 2;
+                G<NumericUpDown>(f, "numUpDnSkillPiont01").Value = 3;
+                Bead(f, "textBoxBead61", 1);
+                G<ComboBox>(f, "cmbBoxBagName").Text = "药草010";
+                Ui.Call(f, "cmbBoxBagName_Leave", G<ComboBox>(f, "cmbBoxBagName"), EventArgs.Empty);
+                G<NumericUpDown>(f, "numUpDnBagNum").Value = 5;
+                G<RadioButton>(f, "rdBtnArmor2").Checked = true;
+                Ui.Answer(path);
+                Ui.Click(f, "另存为ToolStripMenuItem");
+
                 Ui.Answer(path);
                 Ui.Click(f, "打开ToolStripMenuItem");
                 Assert.True(G<CheckBox>(f, "chkBoxStartExercise").Checked);
