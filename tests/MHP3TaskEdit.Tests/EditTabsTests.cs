@@ -14,13 +14,6 @@ namespace MHP3TaskEdit.Tests
 
         public static int[] Table(string name) => (int[])typeof(MainForm).Assembly.GetType("MHP3TaskEdit.DataClass").GetField(name).GetValue(null);
 
-        static MainForm NewIsle()
-        {
-            var f = Ui.Open();
-            Ui.Click(f, "孤岛ToolStripMenuItem1");
-            return f;
-        }
-
         /// <summary>Clicks a row of a list view as a user does: focus the row, then click.</summary>
         static void ClickRow(MainForm f, string list, int row)
         {
@@ -34,7 +27,7 @@ namespace MHP3TaskEdit.Tests
         [Fact]
         public void LargeMonsterPanelEditsTheRowAndTheRandomBossButtonsEnableTheirInputs()
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 Assert.Equal("大型龙01", Cell(f, "BossListView", 0, 1));
@@ -71,7 +64,7 @@ namespace MHP3TaskEdit.Tests
         [Fact]
         public void SmallMonsterRoundsAndAreasShowTheirMonstersAndThePanelEditsThem()
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 Assert.Equal("小型兽25", Cell(f, "DogfishListView", 0, 1));
@@ -107,7 +100,7 @@ namespace MHP3TaskEdit.Tests
         [Fact]
         public void SupplyGatheringAndRewardListsShowTheQuestAndRatRewFilesReadBack()
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 Assert.Equal(("药剂001", "2"), (Cell(f, "BaseContrLstView1", 0, 1), Cell(f, "BaseContrLstView1", 0, 2)));
@@ -143,7 +136,7 @@ namespace MHP3TaskEdit.Tests
         [Fact]
         public void MapWindowOpensBesideTheFormAndALaterLoadRebuildsIt()
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 Ui.Click(f, "显示地图ToolStripMenuItem");
@@ -165,7 +158,7 @@ namespace MHP3TaskEdit.Tests
         [Fact]
         public void ShareTextDescribesTheQuestAndTurnsTraditional()
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 Ui.Click(f, "MakeShareTextButton");
@@ -187,7 +180,7 @@ namespace MHP3TaskEdit.Tests
         [Fact]
         public void DoubleClickingThePictureTogglesTheWidthAndCloseClearsTheEditor()
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 var pic = C<PictureBox>(f, "YukirinPicBox");

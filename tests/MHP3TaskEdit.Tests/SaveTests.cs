@@ -19,13 +19,6 @@ namespace MHP3TaskEdit.Tests
             Ui.Click(f, "另存为ToolStripMenuItem");
         }
 
-        static MainForm NewIsle()
-        {
-            var f = Ui.Open();
-            Ui.Click(f, "孤岛ToolStripMenuItem1");
-            return f;
-        }
-
         /// <summary>Edits every tab of a new 孤岛 quest, with lists that outgrow the template's.</summary>
         static void Edit(MainForm f)
         {
@@ -118,7 +111,7 @@ namespace MHP3TaskEdit.Tests
         [InlineData("dat")]
         public void SaveAsEachFormatAndOpenShowsEveryEdit(string ext)
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 Edit(f);
@@ -150,7 +143,7 @@ namespace MHP3TaskEdit.Tests
         [Fact]
         public void NoVictoryConditionIsRefusedAndNothingIsWritten()
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 C<ComboBox>(f, "VicyTermCmbBox1").SelectedIndex = 0;
@@ -166,7 +159,7 @@ namespace MHP3TaskEdit.Tests
         [Fact]
         public void SaveOfATemplateGoesToSaveAsAndSaveOfAnOpenedPatWritesBack()
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 string path = Ui.Temp("written.pat");
@@ -188,7 +181,7 @@ namespace MHP3TaskEdit.Tests
         [Fact]
         public void SaveAsMemWritesUnderThePrefixedNameWhenAsked()
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 string path = Ui.Temp("quest.mem"), prefixed = Ui.Temp("0xE7B440_quest.mem");
@@ -211,7 +204,7 @@ namespace MHP3TaskEdit.Tests
         [Fact]
         public void AMisWithOneByteChangedIsRefusedOnOpen()
         {
-            var f = NewIsle();
+            var f = Ui.NewIsle();
             try
             {
                 string path = Ui.Temp("changed.mis");

@@ -15,8 +15,7 @@ namespace MHP3TaskEdit.Tests
         /// <summary>A new quest from a template with 训练所任务 ticked: hunter 1, nothing equipped.</summary>
         static MainForm NewTraining()
         {
-            var f = Ui.Open();
-            Ui.Click(f, "孤岛ToolStripMenuItem1");
+            var f = Ui.NewIsle();
             G<CheckBox>(f, "chkBoxStartExercise").Checked = true;
             return f;
         }

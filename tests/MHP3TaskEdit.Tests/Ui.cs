@@ -40,6 +40,14 @@ namespace MHP3TaskEdit.Tests
             return f;
         }
 
+        /// <summary>A new quest through 新建任务 > 下位任务 > 孤岛.</summary>
+        public static MainForm NewIsle()
+        {
+            var f = Open();
+            Click(f, "孤岛ToolStripMenuItem1");
+            return f;
+        }
+
         public static T Get<T>(object o, string name) => (T)Field(o.GetType(), name).GetValue(o);
         public static void Set(object o, string name, object v) => Field(o.GetType(), name).SetValue(o, v);
         static FieldInfo Field(Type t, string name)
