@@ -150,11 +150,11 @@ namespace MHP3TaskEdit
             bool narrow = base.Size.Width < 900;
             if (narrow)
             {
-                base.Size = new Size(960, 542);
+                base.Size = new Size(960, 568);
             }
             else
             {
-                base.Size = new Size(586, 542);
+                base.Size = new Size(586, 568);
             }
         }
 

@@ -650,12 +650,12 @@ namespace MHP3TaskEdit
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(570, 24);
-            this.SaveProgressBar.Location = new System.Drawing.Point(6, 486);
+            this.SaveProgressBar.Location = new System.Drawing.Point(6, 512);
             this.SaveProgressBar.Name = "SaveProgressBar";
             this.SaveProgressBar.Size = new System.Drawing.Size(546, 14);
             this.SaveProgressBar.Visible = false;
             this.YukirinPicBox.BackColor = System.Drawing.Color.Lavender;
-            this.YukirinPicBox.Location = new System.Drawing.Point(560, 26);
+            this.YukirinPicBox.Location = new System.Drawing.Point(560, 52);
             this.YukirinPicBox.Name = "YukirinPicBox";
             this.YukirinPicBox.Size = new System.Drawing.Size(384, 477);
             this.YukirinPicBox.DoubleClick += new System.EventHandler(this.YukirinPicBox_DoubleClick);
@@ -667,14 +667,11 @@ namespace MHP3TaskEdit
             this.tabControl1.Controls.Add(this.tabPage6);
             this.tabControl1.Controls.Add(this.tabPage7);
             this.tabControl1.Controls.Add(this.tabPage8);
-            this.tabControl1.Location = new System.Drawing.Point(0, 26);
+            this.tabControl1.Location = new System.Drawing.Point(0, 52);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.Padding = new System.Drawing.Point(3, 3);
             this.tabControl1.Size = new System.Drawing.Size(558, 477);
             this.tabPage1.Controls.Add(this.groupBox1);
-            this.tabPage1.Controls.Add(this.label9);
-            this.tabPage1.Controls.Add(this.MapLabel);
-            this.tabPage1.Controls.Add(this.MapTimeCmbBox);
             this.tabPage1.Controls.Add(this.label10);
             this.tabPage1.Controls.Add(this.TaskTypeCmbBox);
             this.tabPage1.Controls.Add(this.label11);
@@ -904,18 +901,18 @@ namespace MHP3TaskEdit
             this.MonsterIconCmbBox5.Size = new System.Drawing.Size(80, 23);
             this.MonsterIconCmbBox5.Leave += new System.EventHandler(this.MonsterIconCmbBox_Leave);
             this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(274, 12);
+            this.label9.Location = new System.Drawing.Point(6, 30);
             this.label9.Name = "label9";
             this.label9.Text = "场景：";
             this.MapLabel.AutoSize = true;
-            this.MapLabel.Location = new System.Drawing.Point(360, 12);
+            this.MapLabel.Location = new System.Drawing.Point(92, 30);
             this.MapLabel.Name = "MapLabel";
             this.MapLabel.Text = "场景名称";
             this.MapTimeCmbBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.MapTimeCmbBox.Items.AddRange(new object[] {
             "昼",
             "夜"});
-            this.MapTimeCmbBox.Location = new System.Drawing.Point(462, 8);
+            this.MapTimeCmbBox.Location = new System.Drawing.Point(194, 26);
             this.MapTimeCmbBox.Name = "MapTimeCmbBox";
             this.MapTimeCmbBox.Size = new System.Drawing.Size(80, 23);
             this.MapTimeCmbBox.Visible = false;
@@ -2566,11 +2563,14 @@ namespace MHP3TaskEdit
             // MainForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(570, 503);
+            this.ClientSize = new System.Drawing.Size(570, 529);
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.SaveProgressBar);
             this.Controls.Add(this.YukirinPicBox);
             this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.MapLabel);
+            this.Controls.Add(this.MapTimeCmbBox);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "MainForm";
             this.Text = "MHP3任务创作工具 Ver 4.2";

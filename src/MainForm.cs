@@ -703,14 +703,14 @@ namespace MHP3TaskEdit
         // 重新填充名称列表并保留显示的选项：各语言的列表顺序相同，所以按原来的位置重新选中
         private void RefillNameList(ComboBox Box, string[] Names)
         {
-            int Index = Box.Items.IndexOf(Box.Text);
+            int Index = Box.SelectedIndex;
             string Text = Box.Text;
             Box.BeginUpdate();
             Box.Items.Clear();
             Box.Items.AddRange(Names);
             if (Index >= 0 && Index < Names.Length)
                 Box.SelectedIndex = Index;
-            else
+            else if (Text != "")        // 空白的文字会选中空项，没有选中的仍然不选
                 Box.Text = Text;
             Box.EndUpdate();
         }

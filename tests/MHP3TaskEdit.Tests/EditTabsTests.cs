@@ -178,6 +178,21 @@ namespace MHP3TaskEdit.Tests
         }
 
         [Fact]
+        public void ShareTextNamesTheTimeOfDayOnlyForAMapThatHasOne()
+        {
+            var f = Ui.NewIsle();
+            try
+            {
+                Ui.Click(f, "MakeShareTextButton");
+                Assert.Contains("〖任务地图〗\u3000孤岛（昼）\r\n", C<TextBox>(f, "ShareTextBox").Text);
+                Ui.Click(f, "斗技场ToolStripMenuItem");
+                Ui.Click(f, "MakeShareTextButton");
+                Assert.Contains("〖任务地图〗\u3000斗技场\r\n", C<TextBox>(f, "ShareTextBox").Text);
+            }
+            finally { f.Dispose(); }
+        }
+
+        [Fact]
         public void DoubleClickingThePictureTogglesTheWidthAndCloseClearsTheEditor()
         {
             var f = Ui.NewIsle();

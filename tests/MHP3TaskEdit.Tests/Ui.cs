@@ -20,6 +20,8 @@ namespace MHP3TaskEdit.Tests
         static readonly Queue<object> answers = new Queue<object>();
         /// <summary>Texts of the message boxes answered since the last Answer call.</summary>
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>Folders that the file dialogs answered since the last Answer call opened in.</summary>
+        public static readonly List<string> Folders = new List<string>();
         static Timer timer;
 
         /// <summary>
@@ -85,7 +87,7 @@ namespace MHP3TaskEdit.Tests
         /// </summary>
         public static void Answer(params object[] a)
         {
-            answers.Clear(); Messages.Clear();
+            answers.Clear(); Messages.Clear(); Folders.Clear();
             foreach (var x in a) answers.Enqueue(x);
             if (timer == null) { timer = new Timer { Interval = 30 }; timer.Tick += Tick; }
             timer.Start();
@@ -111,6 +113,7 @@ namespace MHP3TaskEdit.Tests
                 }
                 if (f.GetType().Name == "DialogForm" && Get<object>(f, "owner") is FileDialog d)
                 {
+                    Folders.Add((string)Ui.Call(Get<object>(d, "mwfFileView"), "get_CurrentRealFolder"));
                     string path = answers.Count > 0 ? answers.Dequeue() as string : null;
                     if (path == null) { Call(d, "OnClickCancelButton", null, EventArgs.Empty); return; }
                     Get<ComboBox>(d, "fileNameComboBox").Text = path;
