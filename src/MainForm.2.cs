@@ -1563,499 +1563,552 @@ namespace MHP3TaskEdit
         /// </summary>
         private int SaveTaskFile(string FileEx, string path)
         {
-            byte[] o = TaskByte, b;
-            if (o == null || Array.IndexOf(new[] { "dat", "mem", "pat", "mis" }, FileEx) < 0)
+            byte[] loadedBytes = TaskByte;
+            byte[] newBytes;
+            if (loadedBytes == null || Array.IndexOf(new[] { "dat", "mem", "pat", "mis" }, FileEx) < 0)
                 return 0;
             // 目标名称 -> 编号：返回 1 为怪物（编号 1..68），2 为道具，0 为没有；原来是道具的优先按道具找
-            int Target(string text, int oldKind, out int id)
+            int FindTarget(string targetName, int oldKind, out int targetId)
             {
-                int m = Array.IndexOf(strMonsterNames, text), r = Array.IndexOf(ResouresNames, text);
-                bool monster = m > 0 && m < 69 && !(oldKind == 2 && r > 0);
-                id = monster ? m : Math.Max(r, 0);
-                return monster ? 1 : r > 0 ? 2 : 0;
+                int monsterIndex = Array.IndexOf(strMonsterNames, targetName);
+                int itemIndex = Array.IndexOf(ResouresNames, targetName);
+                bool isMonster = monsterIndex > 0 && monsterIndex < 69 && !(oldKind == 2 && itemIndex > 0);
+                targetId = isMonster ? monsterIndex : Math.Max(itemIndex, 0);
+                return isMonster ? 1 : itemIndex > 0 ? 2 : 0;
             }
             // 胜利条件：条件1 没有目标，且没有第2条件或条件2 也没有目标
-            int vid1, vid2, vk1 = Target(VicyTermCmbBox1.Text, o[188], out vid1), vk2 = Target(VicyTermCmbBox2.Text, o[196], out vid2);
-            if (vk1 == 0 && (SndVicyTermCmbBox.SelectedIndex <= 0 || vk2 == 0))
+            int victoryId1;
+            int victoryId2;
+            int victoryKind1 = FindTarget(VicyTermCmbBox1.Text, loadedBytes[188], out victoryId1);
+            int victoryKind2 = FindTarget(VicyTermCmbBox2.Text, loadedBytes[196], out victoryId2);
+            if (victoryKind1 == 0 && (SndVicyTermCmbBox.SelectedIndex <= 0 || victoryKind2 == 0))
             {
                 MessageBox.Show("没有设置胜利条件，没法完成任务。", "保存不成功", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return 0;
             }
             SaveProgressBar.Value = SaveProgressBar.Minimum;
             SaveProgressBar.Visible = true;
-            b = (byte[])o.Clone();
-            HashSet<int> used = new HashSet<int>();     // 本次保存已写过的表的位置
-            // 小端写 n 字节；读 2 字节
-            void W(byte[] a, int p, int v, int n)
+            newBytes = (byte[])loadedBytes.Clone();
+            HashSet<int> usedPositions = new HashSet<int>();     // 本次保存已写过的表的位置
+            // 小端写 byteCount 字节；读 2 字节
+            void WriteLittleEndian(byte[] bytes, int position, int value, int byteCount)
             {
-                for (int i = 0; i < n; i++)
-                    a[p + i] = (byte)(v >> 8 * i);
+                for (int i = 0; i < byteCount; i++)
+                    bytes[position + i] = (byte)(value >> 8 * i);
             }
-            int R(byte[] a, int p) => a[p] | a[p + 1] << 8;
-            // 写 2 字节的指针：v 先算出（Put 可能加长 b），再写进新的 b
-            void Ptr(int at, int v) => W(b, at, v, 2);
-            // 新表：以旧位置 p（0 为没有）上的 oldLen 字节为底，长 newLen
-            byte[] Img(int p, int oldLen, int newLen)
+            int ReadWord(byte[] bytes, int position) => bytes[position] | bytes[position + 1] << 8;
+            // 写 2 字节的指针：value 先算出（PlaceTable 可能加长 newBytes），再写进新的 newBytes
+            void WritePointer(int position, int value) => WriteLittleEndian(newBytes, position, value, 2);
+            // 新表：以旧位置 oldPosition（0 为没有）上的 oldLength 字节为底，长 newLength
+            byte[] NewTableFromOld(int oldPosition, int oldLength, int newLength)
             {
-                byte[] a = new byte[newLen];
-                if (p > 0)
-                    Array.Copy(o, p, a, 0, Math.Min(Math.Min(oldLen, newLen), o.Length - p));
-                return a;
+                byte[] newTable = new byte[newLength];
+                if (oldPosition > 0)
+                    Array.Copy(loadedBytes, oldPosition, newTable, 0, Math.Min(Math.Min(oldLength, newLength), loadedBytes.Length - oldPosition));
+                return newTable;
             }
             // 放置新表：原处放得下（或原表在末尾）且没被本次保存的别的表占用（或内容相同）就写在原处，否则接在末尾（4字节对齐）；返回位置
-            int Put(int p, int oldLen, byte[] a)
+            int PlaceTable(int position, int oldLength, byte[] table)
             {
-                bool same = true;
-                if (a.Length == 0)
-                    return p;
-                for (int i = 0; i < a.Length && same; i++)
-                    same = p + i < b.Length && b[p + i] == a[i];
-                if (p <= 0 || used.Contains(p) && !same || a.Length > oldLen && p + oldLen < b.Length)
-                    p = (b.Length + 3) & ~3;
-                if (p + a.Length > b.Length)
-                    Array.Resize(ref b, p + a.Length);
-                a.CopyTo(b, p);
-                used.Add(p);
-                return p;
+                bool sameContent = true;
+                if (table.Length == 0)
+                    return position;
+                for (int i = 0; i < table.Length && sameContent; i++)
+                    sameContent = position + i < newBytes.Length && newBytes[position + i] == table[i];
+                if (position <= 0 || usedPositions.Contains(position) && !sameContent || table.Length > oldLength && position + oldLength < newBytes.Length)
+                    position = (newBytes.Length + 3) & ~3;
+                if (position + table.Length > newBytes.Length)
+                    Array.Resize(ref newBytes, position + table.Length);
+                table.CopyTo(newBytes, position);
+                usedPositions.Add(position);
+                return position;
             }
 
             // 任务文字：六段以 0 结尾的 UTF-8 文字，补齐4字节后接六项指针表（各项首2字节为文字位置）；172 指向存放表位置之处
-            int info = R(o, 172), tab = info > 0 ? R(o, info) : 0, t0 = tab > 0 ? R(o, tab) : 0, tl = 0;
-            byte[][] txt = new byte[6][];
+            int textInfoPosition = ReadWord(loadedBytes, 172);
+            int textTablePosition = textInfoPosition > 0 ? ReadWord(loadedBytes, textInfoPosition) : 0;
+            int firstTextPosition = textTablePosition > 0 ? ReadWord(loadedBytes, textTablePosition) : 0;
+            int textsLength = 0;
+            byte[][] texts = new byte[6][];
             for (int i = 0; i < 6; i++)
-                tl += (txt[i] = Encoding.UTF8.GetBytes(TaskInfText[i].Text.Replace("\r\n", "\n") + "\0")).Length;
-            byte[] ta = new byte[(tl + 3) / 4 * 4 + 24];
-            if (tab > 0)
-                Array.Copy(o, tab, ta, ta.Length - 24, 24);     // 指针表的其余字节照旧
-            for (int i = 0, p = 0; i < 6; p += txt[i++].Length)
-                txt[i].CopyTo(ta, p);
-            int tp = Put(t0 > 0 && tab > t0 ? t0 : 0, tab + 24 - t0, ta);
-            for (int i = 0, p = tp; i < 6; p += txt[i++].Length)
-                W(b, tp + ta.Length - 24 + i * 4, p, 2);
-            if (info == 0)
-                Ptr(172, info = Put(0, 0, new byte[4]));
-            W(b, info, tp + ta.Length - 24, 2);
+            {
+                texts[i] = Encoding.UTF8.GetBytes(TaskInfText[i].Text.Replace("\r\n", "\n") + "\0");
+                textsLength += texts[i].Length;
+            }
+            byte[] textBlock = new byte[(textsLength + 3) / 4 * 4 + 24];
+            if (textTablePosition > 0)
+                Array.Copy(loadedBytes, textTablePosition, textBlock, textBlock.Length - 24, 24);     // 指针表的其余字节照旧
+            for (int i = 0, textOffset = 0; i < 6; textOffset += texts[i++].Length)
+                texts[i].CopyTo(textBlock, textOffset);
+            int textBlockPosition = PlaceTable(firstTextPosition > 0 && textTablePosition > firstTextPosition ? firstTextPosition : 0, textTablePosition + 24 - firstTextPosition, textBlock);
+            for (int i = 0, textPosition = textBlockPosition; i < 6; textPosition += texts[i++].Length)
+                WriteLittleEndian(newBytes, textBlockPosition + textBlock.Length - 24 + i * 4, textPosition, 2);
+            if (textInfoPosition == 0)
+            {
+                textInfoPosition = PlaceTable(0, 0, new byte[4]);
+                WritePointer(172, textInfoPosition);
+            }
+            WriteLittleEndian(newBytes, textInfoPosition, textBlockPosition + textBlock.Length - 24, 2);
 
             // 基本设置。契约金、报酬金、工会点读入时超过 5000、60000、3000 的显示为上限：显示值没变就照旧
-            int rem = (int)RemuntNumUpDown.Value, cat = (int)CatCarNumUpDown.Value, pen = R(o, 160) | o[162] << 16;
-            W(b, 176, (int)SN_NumUpDown.Value, 2);
-            if ((int)ContractNumUpDown.Value != Math.Min(R(o, 152) | o[154] << 16, 5000))
-                W(b, 152, (int)ContractNumUpDown.Value, 3);
-            if (rem != Math.Min(R(o, 156) | o[158] << 16, 60000))
-                W(b, 156, rem, 3);
-            if ((int)UnionNumUpDown.Value != Math.Min(R(o, 124), 3000))
-                W(b, 124, (int)UnionNumUpDown.Value, 2);
+            int rewardMoney = (int)RemuntNumUpDown.Value;
+            int catCartCount = (int)CatCarNumUpDown.Value;
+            int cartPenalty = ReadWord(loadedBytes, 160) | loadedBytes[162] << 16;
+            WriteLittleEndian(newBytes, 176, (int)SN_NumUpDown.Value, 2);
+            if ((int)ContractNumUpDown.Value != Math.Min(ReadWord(loadedBytes, 152) | loadedBytes[154] << 16, 5000))
+                WriteLittleEndian(newBytes, 152, (int)ContractNumUpDown.Value, 3);
+            if (rewardMoney != Math.Min(ReadWord(loadedBytes, 156) | loadedBytes[158] << 16, 60000))
+                WriteLittleEndian(newBytes, 156, rewardMoney, 3);
+            if ((int)UnionNumUpDown.Value != Math.Min(ReadWord(loadedBytes, 124), 3000))
+                WriteLittleEndian(newBytes, 124, (int)UnionNumUpDown.Value, 2);
             // 猫车次数 = 报酬金 / 每次扣除的金额（最多 9）；扣除为 0 时读入不显示次数，照旧
-            if (pen > 0 && Math.Min((int)Convert.ToInt16(rem / (decimal)pen), 9) != cat)
-                W(b, 160, cat > 0 ? Math.Max(1, rem / cat) : 2 * rem + 1, 3);
+            if (cartPenalty > 0 && Math.Min((int)Convert.ToInt16(rewardMoney / (decimal)cartPenalty), 9) != catCartCount)
+                WriteLittleEndian(newBytes, 160, catCartCount > 0 ? Math.Max(1, rewardMoney / catCartCount) : 2 * rewardMoney + 1, 3);
             // 时间限制：1800 tick 为 1 分钟
-            if ((R(o, 164) | o[166] << 16) / 1800 != (int)TimeNumUpDown.Value)
-                W(b, 164, (int)TimeNumUpDown.Value * 1800, 3);
-            W(b, 140, chkBoxDouNoTimeToDefer.Checked ? (int)numUpDnDouNoTimeToDefer.Value : 0, 1);
-            if (SndVicyTermCmbBox.SelectedIndex != Math.Max(o[187] - 1, 0))
-                b[187] = (byte)(SndVicyTermCmbBox.SelectedIndex + 1);
+            if ((ReadWord(loadedBytes, 164) | loadedBytes[166] << 16) / 1800 != (int)TimeNumUpDown.Value)
+                WriteLittleEndian(newBytes, 164, (int)TimeNumUpDown.Value * 1800, 3);
+            WriteLittleEndian(newBytes, 140, chkBoxDouNoTimeToDefer.Checked ? (int)numUpDnDouNoTimeToDefer.Value : 0, 1);
+            if (SndVicyTermCmbBox.SelectedIndex != Math.Max(loadedBytes[187] - 1, 0))
+                newBytes[187] = (byte)(SndVicyTermCmbBox.SelectedIndex + 1);
             // 胜利条件：188/196 为种类（1 怪物、2 道具，其他为没有），192/200 为编号，194/202 为数量
-            NumericUpDown[] vn = { VicyTermNumUpDown1, VicyTermNumUpDown2 };
+            NumericUpDown[] victoryNumberBoxes = { VicyTermNumUpDown1, VicyTermNumUpDown2 };
             for (int i = 0; i < 2; i++)
             {
-                int k = i == 0 ? vk1 : vk2, p = 188 + i * 8;
-                if (k > 0 || o[p] == 1 || o[p] == 2)
-                    b[p] = (byte)k;
-                if (k > 0)
+                int victoryKind = i == 0 ? victoryKind1 : victoryKind2;
+                int conditionPosition = 188 + i * 8;
+                if (victoryKind > 0 || loadedBytes[conditionPosition] == 1 || loadedBytes[conditionPosition] == 2)
+                    newBytes[conditionPosition] = (byte)victoryKind;
+                if (victoryKind > 0)
                 {
-                    W(b, p + 4, i == 0 ? vid1 : vid2, 2);
-                    W(b, p + 6, (int)vn[i].Value, 1);
+                    WriteLittleEndian(newBytes, conditionPosition + 4, i == 0 ? victoryId1 : victoryId2, 2);
+                    WriteLittleEndian(newBytes, conditionPosition + 6, (int)victoryNumberBoxes[i].Value, 1);
                 }
             }
-            b[181] = (byte)OpenLimitCmbBox1.SelectedIndex;
+            newBytes[181] = (byte)OpenLimitCmbBox1.SelectedIndex;
             // 第二参加限制：7 以上为下标 + 5，6 以下都显示为下标 0
-            if (OpenLimitCmbBox2.SelectedIndex != (o[182] > 6 ? o[182] - 5 : 0))
-                b[182] = (byte)(OpenLimitCmbBox2.SelectedIndex > 0 ? OpenLimitCmbBox2.SelectedIndex + 5 : 0);
-            b[178] = (byte)(StarGradeCmbBox.SelectedIndex + 1);
+            if (OpenLimitCmbBox2.SelectedIndex != (loadedBytes[182] > 6 ? loadedBytes[182] - 5 : 0))
+                newBytes[182] = (byte)(OpenLimitCmbBox2.SelectedIndex > 0 ? OpenLimitCmbBox2.SelectedIndex + 5 : 0);
+            newBytes[178] = (byte)(StarGradeCmbBox.SelectedIndex + 1);
             // 任务类型：132 为下标 5；否则低5位中的一位 1,2,4,8,16 为下标 0-4，都不是为 6；高3位照旧
-            int tt = TaskTypeCmbBox.SelectedIndex, ot = o[148] == 132 ? 5 : Array.IndexOf(new[] { 1, 2, 4, 8, 16 }, o[148] & 31);
-            if (tt != (ot < 0 ? 6 : ot))
+            int taskTypeIndex = TaskTypeCmbBox.SelectedIndex;
+            int oldTaskTypeIndex = loadedBytes[148] == 132 ? 5 : Array.IndexOf(new[] { 1, 2, 4, 8, 16 }, loadedBytes[148] & 31);
+            if (taskTypeIndex != (oldTaskTypeIndex < 0 ? 6 : oldTaskTypeIndex))
             {
-                int nt = o[148] & 0xE0 | (tt < 5 ? 1 << tt : 0);
-                b[148] = (byte)(tt == 5 ? 132 : nt == 132 ? 4 : nt);
+                int newTaskType = loadedBytes[148] & 0xE0 | (taskTypeIndex < 5 ? 1 << taskTypeIndex : 0);
+                newBytes[148] = (byte)(taskTypeIndex == 5 ? 132 : newTaskType == 132 ? 4 : newTaskType);
             }
             // 环境：高、低半字节各为一位，下标 = 位号 + 1（0 为没有）
-            ComboBox[] env = { EnvironmentCmbBox1, EnvironmentCmbBox2 };
-            for (int i = 0, sft = 4; i < 2; i++, sft -= 4)
+            ComboBox[] environmentBoxes = { EnvironmentCmbBox1, EnvironmentCmbBox2 };
+            for (int i = 0, nibbleShift = 4; i < 2; i++, nibbleShift -= 4)
             {
-                int nib = o[149] >> sft & 15, idx = env[i].SelectedIndex;
-                if (idx != (nib > 0 ? Convert.ToInt16(Math.Log(nib, 2.0)) + 1 : 0))
-                    b[149] = (byte)(b[149] & ~(15 << sft) | (idx > 0 ? 1 << idx - 1 : 0) << sft);
+                int oldNibble = loadedBytes[149] >> nibbleShift & 15;
+                int environmentIndex = environmentBoxes[i].SelectedIndex;
+                if (environmentIndex != (oldNibble > 0 ? Convert.ToInt16(Math.Log(oldNibble, 2.0)) + 1 : 0))
+                    newBytes[149] = (byte)(newBytes[149] & ~(15 << nibbleShift) | (environmentIndex > 0 ? 1 << environmentIndex - 1 : 0) << nibbleShift);
             }
             // 150：32 为都不出现，64 为山菜爷和猫次郎都出现，0 为只有猫次郎；其他值读入时不改选框，照旧
-            if (o[150] == 0 || o[150] == 32 || o[150] == 64)
-                b[150] = (byte)(CatChkBox.Checked ? (CaiYeChkBox.Checked ? 64 : 0) : CaiYeChkBox.Checked ? o[150] : 32);
+            if (loadedBytes[150] == 0 || loadedBytes[150] == 32 || loadedBytes[150] == 64)
+                newBytes[150] = (byte)(CatChkBox.Checked ? (CaiYeChkBox.Checked ? 64 : 0) : CaiYeChkBox.Checked ? loadedBytes[150] : 32);
             // 151：低半字节为结束停留（每档 4），高半字节 2 为特殊BGM
-            int stay = (o[151] & 15) / 4 == cmBoxStopTime.SelectedIndex ? o[151] & 15 : cmBoxStopTime.SelectedIndex * 4;
-            b[151] = (byte)((chkBoxBGM.Checked ? 2 : o[151] >> 4 == 2 ? 0 : o[151] >> 4) << 4 | stay);
-            if (LandingCmbBox.SelectedIndex != Math.Min((int)o[147], 2))
-                b[147] = (byte)LandingCmbBox.SelectedIndex;
+            int stayTime = (loadedBytes[151] & 15) / 4 == cmBoxStopTime.SelectedIndex ? loadedBytes[151] & 15 : cmBoxStopTime.SelectedIndex * 4;
+            newBytes[151] = (byte)((chkBoxBGM.Checked ? 2 : loadedBytes[151] >> 4 == 2 ? 0 : loadedBytes[151] >> 4) << 4 | stayTime);
+            if (LandingCmbBox.SelectedIndex != Math.Min((int)loadedBytes[147], 2))
+                newBytes[147] = (byte)LandingCmbBox.SelectedIndex;
             // 昼/夜：白天的地图 1-5、12 对应夜晚的 14-18、19
-            int map = o[180];
-            if ((map >= 1 && map <= 5 || map == 12) && MapTimeCmbBox.SelectedIndex == 1)
-                b[180] = (byte)(map == 12 ? 19 : map + 13);
-            else if (map >= 14 && map <= 19 && MapTimeCmbBox.SelectedIndex == 0)
-                b[180] = (byte)(map == 19 ? 12 : map - 13);
-            ComboBox[] icon = { MonsterIconCmbBox1, MonsterIconCmbBox2, MonsterIconCmbBox3, MonsterIconCmbBox4, MonsterIconCmbBox5 };
+            int oldMap = loadedBytes[180];
+            if ((oldMap >= 1 && oldMap <= 5 || oldMap == 12) && MapTimeCmbBox.SelectedIndex == 1)
+                newBytes[180] = (byte)(oldMap == 12 ? 19 : oldMap + 13);
+            else if (oldMap >= 14 && oldMap <= 19 && MapTimeCmbBox.SelectedIndex == 0)
+                newBytes[180] = (byte)(oldMap == 19 ? 12 : oldMap - 13);
+            ComboBox[] iconBoxes = { MonsterIconCmbBox1, MonsterIconCmbBox2, MonsterIconCmbBox3, MonsterIconCmbBox4, MonsterIconCmbBox5 };
             for (int i = 0; i < 5; i++)
-                b[208 + i * 2] = (byte)icon[i].SelectedIndex;
+                newBytes[208 + i * 2] = (byte)iconBoxes[i].SelectedIndex;
             // 12、13 有非 0 即为 BOSSJUMP
             if (!chkBoxBOSSJUMP.Checked)
-                b[12] = b[13] = 0;
-            else if (o[12] == 0 && o[13] == 0)
-                b[12] = 1;
+            {
+                newBytes[12] = 0;
+                newBytes[13] = 0;
+            }
+            else if (loadedBytes[12] == 0 && loadedBytes[13] == 0)
+                newBytes[12] = 1;
 
             // 大型怪物。能力值 8 字节一组：没有随机时按出场顺序用 48 起的 5 组，有随机时按场内序号用 48、56，随机怪物用 64 起
-            int mode = BossRandomSysRadioBtn3.Checked ? 3 : BossRandomSysRadioBtn2.Checked ? 2 : 1;
-            void Stats(int p, stcMonster m)
+            int bossRandomMode = BossRandomSysRadioBtn3.Checked ? 3 : BossRandomSysRadioBtn2.Checked ? 2 : 1;
+            void WriteMonsterStats(int position, stcMonster monster)
             {
-                b[p] = (byte)m.volume;
-                b[p + 2] = (byte)m.volumeChange;
-                b[p + 3] = (byte)m.monsterHP;
-                b[p + 4] = (byte)m.AttackPower;
-                b[p + 5] = (byte)m.DefensePower;
-                b[p + 6] = (byte)m.Endurance;
+                newBytes[position] = (byte)monster.volume;
+                newBytes[position + 2] = (byte)monster.volumeChange;
+                newBytes[position + 3] = (byte)monster.monsterHP;
+                newBytes[position + 4] = (byte)monster.AttackPower;
+                newBytes[position + 5] = (byte)monster.DefensePower;
+                newBytes[position + 6] = (byte)monster.Endurance;
             }
             // 怪物记录：+0 名称，+2 出场方式（小型为体型，+5 HP，+8 出场方式），+4 数量，+6 区域，+12 面向，+16/+20/+24 为 X/Z/Y
-            void Mon(byte[] a, int p, stcMonster m, bool small)
+            void WriteMonsterRecord(byte[] table, int position, stcMonster monster, bool isSmall)
             {
-                a[p] = (byte)m.nameValue;
-                a[p + 2] = (byte)(small ? m.volume : m.runningAppearance);
-                a[p + 4] = (byte)m.number;
-                a[p + 6] = (byte)m.point;
-                if (small)
+                table[position] = (byte)monster.nameValue;
+                table[position + 2] = (byte)(isSmall ? monster.volume : monster.runningAppearance);
+                table[position + 4] = (byte)monster.number;
+                table[position + 6] = (byte)monster.point;
+                if (isSmall)
                 {
-                    a[p + 5] = (byte)m.monsterHP;
-                    a[p + 8] = (byte)m.runningAppearance;
+                    table[position + 5] = (byte)monster.monsterHP;
+                    table[position + 8] = (byte)monster.runningAppearance;
                 }
-                W(a, p + 12, m.toFace, 2);
-                BitConverter.GetBytes(m.X).CopyTo(a, p + 16);
-                BitConverter.GetBytes(m.Z).CopyTo(a, p + 20);
-                BitConverter.GetBytes(m.Y).CopyTo(a, p + 24);
+                WriteLittleEndian(table, position + 12, monster.toFace, 2);
+                BitConverter.GetBytes(monster.X).CopyTo(table, position + 16);
+                BitConverter.GetBytes(monster.Z).CopyTo(table, position + 20);
+                BitConverter.GetBytes(monster.Y).CopyTo(table, position + 24);
             }
             // 5 场各 16 字节：首字节非 0 为有这一场，+12 指向最多 2 个 48 字节的记录，FF 结束。空位不写，后面的往前移
-            int bw = R(o, 32), cnt = 0;
-            bool boss = false;
-            foreach (stcMonster m in strBoss)
-                boss |= m.nameValue > 0;
-            if (bw == 0 && boss)
-                Ptr(32, bw = Put(0, 0, new byte[80]));
-            for (int w = 0; w < 5 && bw > 0; w++)
+            int wavesPosition = ReadWord(loadedBytes, 32);
+            int bossCount = 0;
+            bool hasBoss = false;
+            foreach (stcMonster boss in strBoss)
+                hasBoss |= boss.nameValue > 0;
+            if (wavesPosition == 0 && hasBoss)
             {
-                int h = bw + w * 16, p = b[h] > 0 ? R(b, h + 12) : 0, on = 0, n = 0;
-                int[] s = new int[2];
-                while (p > 0 && on < 2 && o[p + on * 48] != 0xFF)
-                    on++;
+                wavesPosition = PlaceTable(0, 0, new byte[80]);
+                WritePointer(32, wavesPosition);
+            }
+            for (int wave = 0; wave < 5 && wavesPosition > 0; wave++)
+            {
+                int waveHeader = wavesPosition + wave * 16;
+                int recordsPosition = newBytes[waveHeader] > 0 ? ReadWord(newBytes, waveHeader + 12) : 0;
+                int oldCount = 0;
+                int newCount = 0;
+                int[] filledSlots = new int[2];
+                while (recordsPosition > 0 && oldCount < 2 && loadedBytes[recordsPosition + oldCount * 48] != 0xFF)
+                    oldCount++;
                 for (int i = 0; i < 2; i++)
-                    if (strBoss[w, i].nameValue > 0)
-                        s[n++] = i;
-                if (n == 0 && on == 0)
+                    if (strBoss[wave, i].nameValue > 0)
+                        filledSlots[newCount++] = i;
+                if (newCount == 0 && oldCount == 0)
                     continue;
-                byte[] a = Img(p, on * 48 + (on < 2 ? 1 : 0), n * 48 + (n < 2 ? 1 : 0));
-                for (int i = 0; i < n; i++, cnt++)
+                byte[] records = NewTableFromOld(recordsPosition, oldCount * 48 + (oldCount < 2 ? 1 : 0), newCount * 48 + (newCount < 2 ? 1 : 0));
+                for (int i = 0; i < newCount; i++, bossCount++)
                 {
-                    Mon(a, i * 48, strBoss[w, s[i]], false);
-                    if (mode > 1 || cnt < 5)
-                        Stats(48 + (mode > 1 ? i : cnt) * 8, strBoss[w, s[i]]);
+                    WriteMonsterRecord(records, i * 48, strBoss[wave, filledSlots[i]], false);
+                    if (bossRandomMode > 1 || bossCount < 5)
+                        WriteMonsterStats(48 + (bossRandomMode > 1 ? i : bossCount) * 8, strBoss[wave, filledSlots[i]]);
                 }
-                if (n < 2)
-                    a[n * 48] = 0xFF;
-                if (n > 0 && b[h] == 0)
-                    b[h] = 1;
-                Ptr(h + 12, Put(p, on * 48 + (on < 2 ? 1 : 0), a));
+                if (newCount < 2)
+                    records[newCount * 48] = 0xFF;
+                if (newCount > 0 && newBytes[waveHeader] == 0)
+                    newBytes[waveHeader] = 1;
+                WritePointer(waveHeader + 12, PlaceTable(recordsPosition, oldCount * 48 + (oldCount < 2 ? 1 : 0), records));
             }
             // 随机大型怪物：44 指向最多 3 个 52 字节的记录（+0 出现几率，+4 起同大型怪物记录），FF FF 结束；168 起 4 字节为乱入特殊值
-            int rb = R(o, 44), rn = 0, nr = 0;
-            while (rb > 0 && rn < 3 && R(o, rb + rn * 52) != 0xFFFF)
-                rn++;
-            while (mode > 1 && nr < 3 && randomBoss[nr].nameValue > 0)
-                nr++;
-            if (rb > 0 || nr > 0)
+            int randomBossPosition = ReadWord(loadedBytes, 44);
+            int oldRandomCount = 0;
+            int newRandomCount = 0;
+            while (randomBossPosition > 0 && oldRandomCount < 3 && ReadWord(loadedBytes, randomBossPosition + oldRandomCount * 52) != 0xFFFF)
+                oldRandomCount++;
+            while (bossRandomMode > 1 && newRandomCount < 3 && randomBoss[newRandomCount].nameValue > 0)
+                newRandomCount++;
+            if (randomBossPosition > 0 || newRandomCount > 0)
             {
-                NumericUpDown[] ap = { AppearanceProbabilityNumUpD1, AppearanceProbabilityNumUpD2, AppearanceProbabilityNumUpD3 };
-                byte[] a = Img(rb, rn * 52 + (rn < 3 ? 2 : 0), nr * 52 + (nr < 3 ? 2 : 0));
-                for (int i = 0; i < nr; i++)
+                NumericUpDown[] probabilityBoxes = { AppearanceProbabilityNumUpD1, AppearanceProbabilityNumUpD2, AppearanceProbabilityNumUpD3 };
+                byte[] records = NewTableFromOld(randomBossPosition, oldRandomCount * 52 + (oldRandomCount < 3 ? 2 : 0), newRandomCount * 52 + (newRandomCount < 3 ? 2 : 0));
+                for (int i = 0; i < newRandomCount; i++)
                 {
-                    W(a, i * 52, (int)ap[i].Value, 1);
-                    Mon(a, i * 52 + 4, randomBoss[i], false);
-                    Stats(64 + i * 8, randomBoss[i]);
+                    WriteLittleEndian(records, i * 52, (int)probabilityBoxes[i].Value, 1);
+                    WriteMonsterRecord(records, i * 52 + 4, randomBoss[i], false);
+                    WriteMonsterStats(64 + i * 8, randomBoss[i]);
                 }
-                if (nr < 3)
-                    W(a, nr * 52, 0xFFFF, 2);
-                Ptr(44, Put(rb, rn * 52 + (rn < 3 ? 2 : 0), a));
+                if (newRandomCount < 3)
+                    WriteLittleEndian(records, newRandomCount * 52, 0xFFFF, 2);
+                WritePointer(44, PlaceTable(randomBossPosition, oldRandomCount * 52 + (oldRandomCount < 3 ? 2 : 0), records));
             }
-            W(b, 168, mode == 2 ? 0 : (int)Convert.ToUInt32("0" + BossRandomUnknowValueTextBox.Text, 16), 4);
-            if (mode > 1)
+            WriteLittleEndian(newBytes, 168, bossRandomMode == 2 ? 0 : (int)Convert.ToUInt32("0" + BossRandomUnknowValueTextBox.Text, 16), 4);
+            if (bossRandomMode > 1)
             {
-                W(b, 132, (int)WarningUnionNumUpD.Value, 2);
-                W(b, 136, (int)WarningRemuntNumUpD.Value, 2);
+                WriteLittleEndian(newBytes, 132, (int)WarningUnionNumUpD.Value, 2);
+                WriteLittleEndian(newBytes, 136, (int)WarningRemuntNumUpD.Value, 2);
             }
 
             // 小型怪物：基本数据在 88 起；36 指向 3 场的区域表（每区 16 字节，+12 指向最多 10 个 48 字节的记录，FF 结束）
-            W(b, 88, (int)DfVolumeNumUpD.Value, 1);
-            W(b, 91, (int)DfGradeNumUpDown.Value, 1);
-            W(b, 92, (int)DfAttackNumUpDown.Value, 1);
-            W(b, 93, (int)DfDefenseNumUpDown.Value, 1);
-            W(b, 94, (int)NumUpDownDfEndurance.Value, 1);
-            int df = R(o, 36), L = strMapPoint.Length;
-            bool dfPut = false;
-            byte[] rt = Img(df, 12, 12);
-            for (int r = 0; r < 3; r++)
+            WriteLittleEndian(newBytes, 88, (int)DfVolumeNumUpD.Value, 1);
+            WriteLittleEndian(newBytes, 91, (int)DfGradeNumUpDown.Value, 1);
+            WriteLittleEndian(newBytes, 92, (int)DfAttackNumUpDown.Value, 1);
+            WriteLittleEndian(newBytes, 93, (int)DfDefenseNumUpDown.Value, 1);
+            WriteLittleEndian(newBytes, 94, (int)NumUpDownDfEndurance.Value, 1);
+            int roundsPosition = ReadWord(loadedBytes, 36);
+            int areaCount = strMapPoint.Length;
+            bool roundsPlaced = false;
+            byte[] roundsTable = NewTableFromOld(roundsPosition, 12, 12);
+            for (int round = 0; round < 3; round++)
             {
-                int ra = R(rt, r * 4);
-                bool put = false;
-                byte[] at = Img(ra, L * 16, L * 16);
-                for (int ar = 0; ar < L; ar++)
+                int areasPosition = ReadWord(roundsTable, round * 4);
+                bool areasPlaced = false;
+                byte[] areasTable = NewTableFromOld(areasPosition, areaCount * 16, areaCount * 16);
+                for (int area = 0; area < areaCount; area++)
                 {
-                    int p = R(at, ar * 16 + 12), on = 0, n = 0;
-                    int[] s = new int[10];
-                    while (p > 0 && on < 10 && o[p + on * 48] != 0xFF)
-                        on++;
+                    int recordsPosition = ReadWord(areasTable, area * 16 + 12);
+                    int oldCount = 0;
+                    int newCount = 0;
+                    int[] filledSlots = new int[10];
+                    while (recordsPosition > 0 && oldCount < 10 && loadedBytes[recordsPosition + oldCount * 48] != 0xFF)
+                        oldCount++;
                     for (int i = 0; i < 10; i++)
-                        if (strDogfish[r, ar, i].nameValue > 0)
-                            s[n++] = i;
-                    if (n == 0 && on == 0)
+                        if (strDogfish[round, area, i].nameValue > 0)
+                            filledSlots[newCount++] = i;
+                    if (newCount == 0 && oldCount == 0)
                         continue;
-                    byte[] a = Img(p, on * 48 + (on < 10 ? 1 : 0), n * 48 + (n < 10 ? 1 : 0));
-                    for (int i = 0; i < n; i++)
-                        Mon(a, i * 48, strDogfish[r, ar, s[i]], true);
-                    if (n < 10)
-                        a[n * 48] = 0xFF;
-                    W(at, ar * 16 + 12, Put(p, on * 48 + (on < 10 ? 1 : 0), a), 2);
-                    put = true;
+                    byte[] records = NewTableFromOld(recordsPosition, oldCount * 48 + (oldCount < 10 ? 1 : 0), newCount * 48 + (newCount < 10 ? 1 : 0));
+                    for (int i = 0; i < newCount; i++)
+                        WriteMonsterRecord(records, i * 48, strDogfish[round, area, filledSlots[i]], true);
+                    if (newCount < 10)
+                        records[newCount * 48] = 0xFF;
+                    WriteLittleEndian(areasTable, area * 16 + 12, PlaceTable(recordsPosition, oldCount * 48 + (oldCount < 10 ? 1 : 0), records), 2);
+                    areasPlaced = true;
                 }
-                if (ra > 0 || put)
+                if (areasPosition > 0 || areasPlaced)
                 {
-                    W(rt, r * 4, Put(ra, L * 16, at), 2);
-                    dfPut = true;
+                    WriteLittleEndian(roundsTable, round * 4, PlaceTable(areasPosition, areaCount * 16, areasTable), 2);
+                    roundsPlaced = true;
                 }
             }
-            if (df > 0 || dfPut)
-                Ptr(36, Put(df, 12, rt));
+            if (roundsPosition > 0 || roundsPlaced)
+                WritePointer(36, PlaceTable(roundsPosition, 12, roundsTable));
             // 分布变化条件：108/116 为种类（非 0 为有，新设时 1 怪物、2 道具），112/120 为目标，114/122 为数量
-            ComboBox[] dc = { DfAddCmbBox1, DfAddCmbBox2 };
-            NumericUpDown[] dn = { DfAddNumNumUpDown1, DfAddNumNumUpDown2 };
-            for (int i = 0, nc = DogfRdButton3.Checked ? 2 : DogfRdButton2.Checked ? 1 : 0; i < 2; i++)
+            ComboBox[] changeTargetBoxes = { DfAddCmbBox1, DfAddCmbBox2 };
+            NumericUpDown[] changeNumberBoxes = { DfAddNumNumUpDown1, DfAddNumNumUpDown2 };
+            int changeConditionCount = DogfRdButton3.Checked ? 2 : DogfRdButton2.Checked ? 1 : 0;
+            for (int i = 0; i < 2; i++)
             {
-                int p = 108 + i * 8, id, k = Target(dc[i].Text, o[p], out id);
-                if (i >= nc)
-                    b[p] = 0;
+                int conditionPosition = 108 + i * 8;
+                int targetId;
+                int targetKind = FindTarget(changeTargetBoxes[i].Text, loadedBytes[conditionPosition], out targetId);
+                if (i >= changeConditionCount)
+                    newBytes[conditionPosition] = 0;
                 else
                 {
-                    if (b[p] == 0)
-                        b[p] = (byte)Math.Max(k, 1);
-                    W(b, p + 4, id, 2);
-                    W(b, p + 6, (int)dn[i].Value, 1);
+                    if (newBytes[conditionPosition] == 0)
+                        newBytes[conditionPosition] = (byte)Math.Max(targetKind, 1);
+                    WriteLittleEndian(newBytes, conditionPosition + 4, targetId, 2);
+                    WriteLittleEndian(newBytes, conditionPosition + 6, (int)changeNumberBoxes[i].Value, 1);
                 }
             }
 
             // 支援道具：8 指向 8 字节的项（+1 数量，+4 指向 4 字节的道具：+0 编号、+2 数量），FF 00 结束。
             // 项 0、1 为固定道具（项 1 的道具接在项 0 之后），项 2 起为条件配给：交纳条件用项 2，乱入配给用项 3
-            int sp = R(o, 8), te = 0, k0 = 0, kc = RadioBtnConditionsRation.Checked ? 2 : RadioBtnRandomSysRation.Checked ? 3 : 0;
-            int nb = (int)BaseRationNumUpD.Value;
-            while (te < 5 && !(o[sp + te * 8] == 0xFF && o[sp + te * 8 + 1] == 0))
-                te++;
-            for (int k = 2; k < te && k0 == 0; k++)
-                if (o[sp + k * 8 + 1] > 0 && R(o, sp + k * 8 + 4) > 0)
-                    k0 = k;
-            int ne = Math.Max(te, kc > 0 ? kc + 1 : nb > 0 ? 1 : 0), ob = te > 0 ? o[sp + 1] + (te > 1 && o[sp + 1] > 0 ? o[sp + 9] : 0) : 0;
-            byte[] sh = Img(sp, te * 8 + 2, ne * 8 + 2);
-            for (int k = te; k < ne; k++)
-                sh[k * 8] = sh[k * 8 + 1] = 0;
-            W(sh, ne * 8, 0xFF, 2);
-            if (ne > 0)
+            int suppliesPosition = ReadWord(loadedBytes, 8);
+            int oldEntryCount = 0;
+            int oldConditionEntry = 0;
+            int conditionEntry = RadioBtnConditionsRation.Checked ? 2 : RadioBtnRandomSysRation.Checked ? 3 : 0;
+            int baseRationCount = (int)BaseRationNumUpD.Value;
+            while (oldEntryCount < 5 && !(loadedBytes[suppliesPosition + oldEntryCount * 8] == 0xFF && loadedBytes[suppliesPosition + oldEntryCount * 8 + 1] == 0))
+                oldEntryCount++;
+            for (int entry = 2; entry < oldEntryCount && oldConditionEntry == 0; entry++)
+                if (loadedBytes[suppliesPosition + entry * 8 + 1] > 0 && ReadWord(loadedBytes, suppliesPosition + entry * 8 + 4) > 0)
+                    oldConditionEntry = entry;
+            int newEntryCount = Math.Max(oldEntryCount, conditionEntry > 0 ? conditionEntry + 1 : baseRationCount > 0 ? 1 : 0);
+            int oldBaseItemCount = oldEntryCount > 0 ? loadedBytes[suppliesPosition + 1] + (oldEntryCount > 1 && loadedBytes[suppliesPosition + 1] > 0 ? loadedBytes[suppliesPosition + 9] : 0) : 0;
+            byte[] suppliesTable = NewTableFromOld(suppliesPosition, oldEntryCount * 8 + 2, newEntryCount * 8 + 2);
+            for (int entry = oldEntryCount; entry < newEntryCount; entry++)
             {
-                int n = Math.Min(nb + (ne > 1 && nb > 0 ? sh[9] : 0), 40);
-                byte[] a = Img(te > 0 ? R(o, sp + 4) : 0, ob * 4, n * 4);
-                for (int i = 0; i < n; i++)
+                suppliesTable[entry * 8] = 0;
+                suppliesTable[entry * 8 + 1] = 0;
+            }
+            WriteLittleEndian(suppliesTable, newEntryCount * 8, 0xFF, 2);
+            if (newEntryCount > 0)
+            {
+                int baseItemCount = Math.Min(baseRationCount + (newEntryCount > 1 && baseRationCount > 0 ? suppliesTable[9] : 0), 40);
+                byte[] baseItems = NewTableFromOld(oldEntryCount > 0 ? ReadWord(loadedBytes, suppliesPosition + 4) : 0, oldBaseItemCount * 4, baseItemCount * 4);
+                for (int i = 0; i < baseItemCount; i++)
                 {
-                    W(a, i * 4, strRation[i].nameValue, 2);
-                    W(a, i * 4 + 2, strRation[i].number, 1);
+                    WriteLittleEndian(baseItems, i * 4, strRation[i].nameValue, 2);
+                    WriteLittleEndian(baseItems, i * 4 + 2, strRation[i].number, 1);
                 }
-                sh[1] = (byte)nb;
-                W(sh, 4, Put(te > 0 ? R(o, sp + 4) : 0, ob * 4, a), 2);
+                suppliesTable[1] = (byte)baseRationCount;
+                WriteLittleEndian(suppliesTable, 4, PlaceTable(oldEntryCount > 0 ? ReadWord(loadedBytes, suppliesPosition + 4) : 0, oldBaseItemCount * 4, baseItems), 2);
             }
             // 先找到的条件项才读入：之前的条件项数量清 0，没有条件配给时全部清 0
-            for (int k = 2; k < (kc > 0 ? kc : k0 > 0 ? ne : 0); k++)
-                if (R(sh, k * 8 + 4) > 0)
-                    sh[k * 8 + 1] = 0;
-            if (kc > 0)
+            for (int entry = 2; entry < (conditionEntry > 0 ? conditionEntry : oldConditionEntry > 0 ? newEntryCount : 0); entry++)
+                if (ReadWord(suppliesTable, entry * 8 + 4) > 0)
+                    suppliesTable[entry * 8 + 1] = 0;
+            if (conditionEntry > 0)
             {
-                int m = 0, om = k0 == kc ? sh[kc * 8 + 1] : 0, p = om > 0 ? R(sh, kc * 8 + 4) : 0;
+                int conditionItemCount = 0;
+                int oldConditionItemCount = oldConditionEntry == conditionEntry ? suppliesTable[conditionEntry * 8 + 1] : 0;
+                int conditionItemsPosition = oldConditionItemCount > 0 ? ReadWord(suppliesTable, conditionEntry * 8 + 4) : 0;
                 for (int i = 32; i < 40; i++)
                     if (strRation[i].nameValue > 0)
-                        m = i - 31;
-                byte[] a = Img(p, om * 4, m * 4);
-                for (int i = 0; i < m; i++)
+                        conditionItemCount = i - 31;
+                byte[] conditionItems = NewTableFromOld(conditionItemsPosition, oldConditionItemCount * 4, conditionItemCount * 4);
+                for (int i = 0; i < conditionItemCount; i++)
                 {
-                    W(a, i * 4, strRation[32 + i].nameValue, 2);
-                    W(a, i * 4 + 2, strRation[32 + i].number, 1);
+                    WriteLittleEndian(conditionItems, i * 4, strRation[32 + i].nameValue, 2);
+                    WriteLittleEndian(conditionItems, i * 4 + 2, strRation[32 + i].number, 1);
                 }
-                sh[kc * 8 + 1] = (byte)m;
-                W(sh, kc * 8 + 4, Put(p, om * 4, a), 2);
+                suppliesTable[conditionEntry * 8 + 1] = (byte)conditionItemCount;
+                WriteLittleEndian(suppliesTable, conditionEntry * 8 + 4, PlaceTable(conditionItemsPosition, oldConditionItemCount * 4, conditionItems), 2);
                 // 交纳条件：20、21 都非 0，22 为目标，24 为数量
-                if (kc == 2)
+                if (conditionEntry == 2)
                 {
-                    int id, k = Target(CmbBoxConditionsRation.Text, b[20], out id);
-                    if (b[20] == 0)
-                        b[20] = (byte)Math.Max(k, 1);
-                    if (b[21] == 0)
-                        b[21] = 1;
-                    W(b, 22, id, 2);
-                    W(b, 24, (int)ConditionsRationCmbBoxNumUpD.Value, 1);
+                    int targetId;
+                    int targetKind = FindTarget(CmbBoxConditionsRation.Text, newBytes[20], out targetId);
+                    if (newBytes[20] == 0)
+                        newBytes[20] = (byte)Math.Max(targetKind, 1);
+                    if (newBytes[21] == 0)
+                        newBytes[21] = 1;
+                    WriteLittleEndian(newBytes, 22, targetId, 2);
+                    WriteLittleEndian(newBytes, 24, (int)ConditionsRationCmbBoxNumUpD.Value, 1);
                 }
             }
-            Ptr(8, Put(sp, te * 8 + 2, sh));
+            WritePointer(8, PlaceTable(suppliesPosition, oldEntryCount * 8 + 2, suppliesTable));
 
             // 采集：96 指向各区 4 字节的指针，指向 8 字节的采集点（+0 指向 4 字节的项：+0 几率、+1 数量、+2 编号，FF 结束；+4 最多、+6 最少次数）
-            int gp = R(o, 96);
-            for (int ar = 0; ar < L; ar++)
-                for (int k = 0; k < resourcesPoint[ar]; k++)
+            int gatheringPosition = ReadWord(loadedBytes, 96);
+            for (int area = 0; area < areaCount; area++)
+                for (int gatherPoint = 0; gatherPoint < resourcesPoint[area]; gatherPoint++)
                 {
-                    int h = R(o, gp + ar * 4) + k * 8, p = R(o, h), on = 0, n = 0;
-                    W(b, h + 4, strResrPoint[ar, k].maxiNum, 1);
-                    W(b, h + 6, strResrPoint[ar, k].miniNum, 1);
-                    while (p > 0 && on < 15 && o[p + on * 4] != 0xFF)
-                        on++;
+                    int pointPosition = ReadWord(loadedBytes, gatheringPosition + area * 4) + gatherPoint * 8;
+                    int itemsPosition = ReadWord(loadedBytes, pointPosition);
+                    int oldCount = 0;
+                    int newCount = 0;
+                    WriteLittleEndian(newBytes, pointPosition + 4, strResrPoint[area, gatherPoint].maxiNum, 1);
+                    WriteLittleEndian(newBytes, pointPosition + 6, strResrPoint[area, gatherPoint].miniNum, 1);
+                    while (itemsPosition > 0 && oldCount < 15 && loadedBytes[itemsPosition + oldCount * 4] != 0xFF)
+                        oldCount++;
                     for (int i = 0; i < 15; i++)
-                        if (strResources[ar, k, i].nameValue > 0)
-                            n = i + 1;
-                    if (p == 0 && n == 0)
+                        if (strResources[area, gatherPoint, i].nameValue > 0)
+                            newCount = i + 1;
+                    if (itemsPosition == 0 && newCount == 0)
                         continue;
-                    byte[] a = Img(p, on * 4 + (on < 15 ? 1 : 0), n * 4 + (n < 15 ? 1 : 0));
-                    for (int i = 0; i < n; i++)
+                    byte[] items = NewTableFromOld(itemsPosition, oldCount * 4 + (oldCount < 15 ? 1 : 0), newCount * 4 + (newCount < 15 ? 1 : 0));
+                    for (int i = 0; i < newCount; i++)
                     {
-                        a[i * 4] = (byte)strResources[ar, k, i].RateOrTeam;
-                        a[i * 4 + 1] = (byte)strResources[ar, k, i].number;
-                        W(a, i * 4 + 2, strResources[ar, k, i].nameValue, 2);
+                        items[i * 4] = (byte)strResources[area, gatherPoint, i].RateOrTeam;
+                        items[i * 4 + 1] = (byte)strResources[area, gatherPoint, i].number;
+                        WriteLittleEndian(items, i * 4 + 2, strResources[area, gatherPoint, i].nameValue, 2);
                     }
-                    if (n < 15)
-                        a[n * 4] = 0xFF;
-                    Ptr(h, Put(p, on * 4 + (on < 15 ? 1 : 0), a));
+                    if (newCount < 15)
+                        items[newCount * 4] = 0xFF;
+                    WritePointer(pointPosition, PlaceTable(itemsPosition, oldCount * 4 + (oldCount < 15 ? 1 : 0), items));
                 }
 
             // 素材奖励：28 指向 12 字节的组（+3、+4 为数量修正，+8 指向 6 字节的项：+0 几率、+2 编号、+4 数量，FF FF 结束），FF 结束
-            int rw = R(o, 28);
-            W(b, rw + 4, (int)MaterialNumNumUpD1.Value, 1);
-            W(b, rw + 3, (int)MaterialNumNumUpD2.Value, 1);
-            for (int g = 0; g < 6 && o[rw + g * 12] != 0xFF; g++)
+            int materialRewardsPosition = ReadWord(loadedBytes, 28);
+            WriteLittleEndian(newBytes, materialRewardsPosition + 4, (int)MaterialNumNumUpD1.Value, 1);
+            WriteLittleEndian(newBytes, materialRewardsPosition + 3, (int)MaterialNumNumUpD2.Value, 1);
+            for (int rewardGroup = 0; rewardGroup < 6 && loadedBytes[materialRewardsPosition + rewardGroup * 12] != 0xFF; rewardGroup++)
             {
-                int p = R(o, rw + g * 12 + 8), on = 0, n = 0;
-                while (on < 20 && R(o, p + on * 6) != 0xFFFF)
-                    on++;
+                int itemsPosition = ReadWord(loadedBytes, materialRewardsPosition + rewardGroup * 12 + 8);
+                int oldCount = 0;
+                int newCount = 0;
+                while (oldCount < 20 && ReadWord(loadedBytes, itemsPosition + oldCount * 6) != 0xFFFF)
+                    oldCount++;
                 for (int i = 0; i < 20; i++)
-                    if (strMaterialReward[g, i].nameValue > 0)
-                        n = i + 1;
-                byte[] a = Img(p, on * 6 + (on < 20 ? 2 : 0), n * 6 + (n < 20 ? 2 : 0));
-                for (int i = 0; i < n; i++)
+                    if (strMaterialReward[rewardGroup, i].nameValue > 0)
+                        newCount = i + 1;
+                byte[] items = NewTableFromOld(itemsPosition, oldCount * 6 + (oldCount < 20 ? 2 : 0), newCount * 6 + (newCount < 20 ? 2 : 0));
+                for (int i = 0; i < newCount; i++)
                 {
-                    a[i * 6] = (byte)strMaterialReward[g, i].RateOrTeam;
-                    W(a, i * 6 + 2, strMaterialReward[g, i].nameValue, 2);
+                    items[i * 6] = (byte)strMaterialReward[rewardGroup, i].RateOrTeam;
+                    WriteLittleEndian(items, i * 6 + 2, strMaterialReward[rewardGroup, i].nameValue, 2);
                     // 读入时 20 以上的数量显示为 1
-                    if (i >= on || a[i * 6 + 4] <= 20 || strMaterialReward[g, i].number != 1)
-                        a[i * 6 + 4] = (byte)strMaterialReward[g, i].number;
+                    if (i >= oldCount || items[i * 6 + 4] <= 20 || strMaterialReward[rewardGroup, i].number != 1)
+                        items[i * 6 + 4] = (byte)strMaterialReward[rewardGroup, i].number;
                 }
-                if (n < 20)
-                    W(a, n * 6, 0xFFFF, 2);
-                Ptr(rw + g * 12 + 8, Put(p, on * 6 + (on < 20 ? 2 : 0), a));
+                if (newCount < 20)
+                    WriteLittleEndian(items, newCount * 6, 0xFFFF, 2);
+                WritePointer(materialRewardsPosition + rewardGroup * 12 + 8, PlaceTable(itemsPosition, oldCount * 6 + (oldCount < 20 ? 2 : 0), items));
             }
 
             // 训练所：145 为 3 且 204 指向 5 人各 208 字节的设置。+0 人数，+4/+8/+12 评价时间（每秒 3），+16/+20/+24 评价点数；
             // 每人 +29 起 6 件 12 字节的装备（+0 种类，+1 编号，+3 等级，+5/+7/+9 装饰珠 + 814），+101 为 101 时 +102 起为护石，+112 起 24 个 4 字节的道具
-            int xp = o[145] == 3 ? R(o, 204) : 0;
+            int trainingPosition = loadedBytes[145] == 3 ? ReadWord(loadedBytes, 204) : 0;
             if (chkBoxStartExercise.Checked && HuntersArmsSet != null)
             {
-                int Bead(int v) => v > 0 ? v + 814 : 0;
-                NumericUpDown[] et = { numUpDnEstimateSS1, numUpDnEstimateSS2, numUpDnEstimateS1, numUpDnEstimateS2, numUpDnEstimateA1, numUpDnEstimateA2,
+                int EncodeBead(int beadValue) => beadValue > 0 ? beadValue + 814 : 0;
+                NumericUpDown[] estimateBoxes = { numUpDnEstimateSS1, numUpDnEstimateSS2, numUpDnEstimateS1, numUpDnEstimateS2, numUpDnEstimateA1, numUpDnEstimateA2,
                     numUpDnEstimatePtS, numUpDnEstimatePtA, numUpDnEstimatePtB };
-                byte[] a = Img(xp, 1040, 1040);
-                a[0] = (byte)(cmbBoxHunterNumber.SelectedIndex + 1);
+                byte[] training = NewTableFromOld(trainingPosition, 1040, 1040);
+                training[0] = (byte)(cmbBoxHunterNumber.SelectedIndex + 1);
                 for (int i = 0; i < 3; i++)
                 {
-                    int sec = (int)et[i * 2].Value * 60 + (int)et[i * 2 + 1].Value;
-                    if (R(a, 4 + i * 4) / 3 != sec)
-                        W(a, 4 + i * 4, sec * 3, 2);
-                    W(a, 16 + i * 4, (int)et[6 + i].Value, 2);
+                    int seconds = (int)estimateBoxes[i * 2].Value * 60 + (int)estimateBoxes[i * 2 + 1].Value;
+                    if (ReadWord(training, 4 + i * 4) / 3 != seconds)
+                        WriteLittleEndian(training, 4 + i * 4, seconds * 3, 2);
+                    WriteLittleEndian(training, 16 + i * 4, (int)estimateBoxes[6 + i].Value, 2);
                 }
-                for (int h = 0; h < 5; h++)
+                for (int hunter = 0; hunter < 5; hunter++)
                 {
-                    int q = h * 208;
-                    stcSymbolSet c = SymbolSet[h];
-                    for (int e = 0, x = q + 29; e < 6; e++, x += 12)
+                    int hunterOffset = hunter * 208;
+                    stcSymbolSet charm = SymbolSet[hunter];
+                    for (int equipment = 0, equipmentOffset = hunterOffset + 29; equipment < 6; equipment++, equipmentOffset += 12)
                     {
-                        stcExerciseArmsSet s = HuntersArmsSet[h, e];
-                        a[x] = (byte)(s.ArmsType > 10 ? s.ArmsType + 1 : s.ArmsType);     // 读入时 11 以上减 1
-                        W(a, x + 1, s.ArmsNameValue, 2);
-                        a[x + 3] = (byte)s.ArmsLV;
-                        W(a, x + 5, Bead(s.Bead01Value), 2);
-                        W(a, x + 7, Bead(s.Bead02Value), 2);
-                        W(a, x + 9, Bead(s.Bead03Value), 2);
+                        stcExerciseArmsSet arms = HuntersArmsSet[hunter, equipment];
+                        training[equipmentOffset] = (byte)(arms.ArmsType > 10 ? arms.ArmsType + 1 : arms.ArmsType);     // 读入时 11 以上减 1
+                        WriteLittleEndian(training, equipmentOffset + 1, arms.ArmsNameValue, 2);
+                        training[equipmentOffset + 3] = (byte)arms.ArmsLV;
+                        WriteLittleEndian(training, equipmentOffset + 5, EncodeBead(arms.Bead01Value), 2);
+                        WriteLittleEndian(training, equipmentOffset + 7, EncodeBead(arms.Bead02Value), 2);
+                        WriteLittleEndian(training, equipmentOffset + 9, EncodeBead(arms.Bead03Value), 2);
                     }
                     // 护石：+102 低4位为种类 - 1；两技能点数各加 30 成 6 位：点数1 低4位在 +102 高4位、高2位在 +103 低2位，点数2 在 +103 高6位；
                     // 技能1 为 +104 低7位，技能2 最低位在 +104 最高位、其余在 +105 低6位；+105 高2位为孔数
-                    if (c.Type > 0)
+                    if (charm.Type > 0)
                     {
-                        int p1 = c.SkillPiont1 + 30, p2 = c.SkillPiont2 + 30;
-                        a[q + 101] = 101;
-                        a[q + 102] = (byte)(c.Type - 1 | (p1 & 15) << 4);
-                        a[q + 103] = (byte)(p1 >> 4 & 3 | p2 << 2);
-                        a[q + 104] = (byte)(c.Skill01 & 127 | (c.Skill02 & 1) << 7);
-                        a[q + 105] = (byte)(c.Skill02 >> 1 & 63 | c.Hole << 6);
-                        W(a, q + 106, Bead(c.Bead01Value), 2);
-                        W(a, q + 108, Bead(c.Bead02Value), 2);
-                        W(a, q + 110, Bead(c.Bead03Value), 2);
+                        int skillPoints1 = charm.SkillPiont1 + 30;
+                        int skillPoints2 = charm.SkillPiont2 + 30;
+                        training[hunterOffset + 101] = 101;
+                        training[hunterOffset + 102] = (byte)(charm.Type - 1 | (skillPoints1 & 15) << 4);
+                        training[hunterOffset + 103] = (byte)(skillPoints1 >> 4 & 3 | skillPoints2 << 2);
+                        training[hunterOffset + 104] = (byte)(charm.Skill01 & 127 | (charm.Skill02 & 1) << 7);
+                        training[hunterOffset + 105] = (byte)(charm.Skill02 >> 1 & 63 | charm.Hole << 6);
+                        WriteLittleEndian(training, hunterOffset + 106, EncodeBead(charm.Bead01Value), 2);
+                        WriteLittleEndian(training, hunterOffset + 108, EncodeBead(charm.Bead02Value), 2);
+                        WriteLittleEndian(training, hunterOffset + 110, EncodeBead(charm.Bead03Value), 2);
                     }
-                    else if (a[q + 101] == 101)
-                        a[q + 101] = 0;
-                    for (int k = 0; k < 24; k++)
+                    else if (training[hunterOffset + 101] == 101)
+                        training[hunterOffset + 101] = 0;
+                    for (int bagSlot = 0; bagSlot < 24; bagSlot++)
                     {
-                        W(a, q + 112 + k * 4, ExerciseBag[h, k].nameValue, 2);
-                        W(a, q + 114 + k * 4, ExerciseBag[h, k].number, 1);
+                        WriteLittleEndian(training, hunterOffset + 112 + bagSlot * 4, ExerciseBag[hunter, bagSlot].nameValue, 2);
+                        WriteLittleEndian(training, hunterOffset + 114 + bagSlot * 4, ExerciseBag[hunter, bagSlot].number, 1);
                     }
                 }
-                Ptr(204, Put(xp, 1040, a));
-                b[145] = 3;
+                WritePointer(204, PlaceTable(trainingPosition, 1040, training));
+                newBytes[145] = 3;
             }
-            else if (xp > 0)
-                b[145] = 0;
+            else if (trainingPosition > 0)
+                newBytes[145] = 0;
             SaveProgressBar.Value = (SaveProgressBar.Minimum + SaveProgressBar.Maximum) / 2;
 
-            byte[] f = b;
+            byte[] fileBytes = newBytes;
             if (FileEx == "pat")
             {
                 // pat：4 字节头为补丁写入的 PSP 内存地址 0x0967B440（CWCheat 偏移 0xE7B440 + 0x08800000，小端），打开时跳过
-                f = new byte[b.Length + 4];
-                W(f, 0, 0x0967B440, 4);
-                b.CopyTo(f, 4);
+                fileBytes = new byte[newBytes.Length + 4];
+                WriteLittleEndian(fileBytes, 0, 0x0967B440, 4);
+                newBytes.CopyTo(fileBytes, 4);
             }
             else if (FileEx == "mis")
             {
                 // mis：20 字节 SHA-1 + 任务（补齐4字节），SHA-1 以 20 字节 0 代替自身算出；再逐字节换 aaaatobbbb，用打开时的密钥 ByteXXXXtoYYYY
-                f = new byte[20 + (b.Length + 3) / 4 * 4];
-                b.CopyTo(f, 20);
-                new SHA1CryptoServiceProvider().ComputeHash(f).CopyTo(f, 0);
-                for (int i = 0; i < f.Length; i++)
-                    f[i] = DataClass.aaaatobbbb[f[i]];
-                f = ByteXXXXtoYYYY(f, Convert.ToInt32("6A25" + "7319", 16));
+                fileBytes = new byte[20 + (newBytes.Length + 3) / 4 * 4];
+                newBytes.CopyTo(fileBytes, 20);
+                new SHA1CryptoServiceProvider().ComputeHash(fileBytes).CopyTo(fileBytes, 0);
+                for (int i = 0; i < fileBytes.Length; i++)
+                    fileBytes[i] = DataClass.aaaatobbbb[fileBytes[i]];
+                fileBytes = ByteXXXXtoYYYY(fileBytes, Convert.ToInt32("6A25" + "7319", 16));
             }
             try
             {
                 // 只写打开：MONO_IOMAP 才会转换反斜杠路径（另存为 .mem 加前缀时的路径）
-                FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
-                fs.Write(f, 0, f.Length);
-                fs.Close();
+                FileStream fileStream = new FileStream(path, FileMode.Create, FileAccess.Write);
+                fileStream.Write(fileBytes, 0, fileBytes.Length);
+                fileStream.Close();
             }
             catch (Exception)
             {
                 return 0;
             }
             SaveProgressBar.Value = SaveProgressBar.Maximum;
-            return f.Length;
+            return fileBytes.Length;
         }
     }
 }
