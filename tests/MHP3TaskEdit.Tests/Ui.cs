@@ -113,7 +113,7 @@ namespace MHP3TaskEdit.Tests
                 }
                 if (f.GetType().Name == "DialogForm" && Get<object>(f, "owner") is FileDialog d)
                 {
-                    Folders.Add((string)Ui.Call(Get<object>(d, "mwfFileView"), "get_CurrentRealFolder"));
+                    Folders.Add((string)Call(Get<object>(d, "mwfFileView"), "get_CurrentRealFolder"));
                     string path = answers.Count > 0 ? answers.Dequeue() as string : null;
                     if (path == null) { Call(d, "OnClickCancelButton", null, EventArgs.Empty); return; }
                     Get<ComboBox>(d, "fileNameComboBox").Text = path;
