@@ -9,8 +9,8 @@ namespace MHP3TaskEdit
 	public partial class MainForm : Form
 	{
 		/// <summary>
-		/// Loads the five armour tables once (ArmorData stays non-null afterwards), then rebuilds
-		/// all five armour pickers for the current WeaponRange on every call.
+		/// Loads the five armour tables once (ArmorData stays non-null afterwards unless a file is
+		/// missing), then rebuilds all five armour pickers for the current WeaponRange on every call.
 		/// </summary>
 		private void TrainingArmsInit()
 		{
@@ -43,8 +43,8 @@ namespace MHP3TaskEdit
 					if (!File.Exists(text))
 					{
 						MessageBox.Show(Path.GetFileName(text) + "文件不存在。\r\n无法导入数据", "数据初始化", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-						// Returning here leaves ArmorData allocated with only earlier parts
-						// filled, so later calls skip loading.
+						// The half-filled table is dropped, so the next call loads all five again.
+						ArmorData = null;
 						return;
 					}
 					FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
@@ -302,7 +302,8 @@ namespace MHP3TaskEdit
 			rdBtnWeaponStrength3.Checked = (HuntersArmsSet[hunter, 0].ArmsLV & 144) != 0;
 			ComboBox[] boxes = new ComboBox[5] { cmbBoxBody, cmbBoxArm, cmbBoxWaist, cmbBoxLeg, cmbBoxHead };
 			NumericUpDown[] levels = new NumericUpDown[5] { numUpDnBodyLV, numUpDnArmLV, numUpDnWaistLV, numUpDnLegLV, numUpDnHeadLV };
-			for (int i = 0; i < 6; i++)
+			// With an armour file missing there is no armour table, and only the weapon is shown.
+			for (int i = 0; i < (ArmorData == null ? 1 : 6); i++)
 			{
 				int holes = 3;
 				if (i > 0)

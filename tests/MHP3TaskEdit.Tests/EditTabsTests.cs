@@ -161,12 +161,17 @@ namespace MHP3TaskEdit.Tests
             var f = Ui.NewIsle();
             try
             {
+                ClickRow(f, "BossListView", 1);
+                C<ComboBox>(f, "BossNameCmbBox").SelectedIndex = 30;     // a second boss, 大型龙50
+                ClickRow(f, "BossListView", 0);                           // the name box shows the first again
                 Ui.Click(f, "MakeShareTextButton");
                 string text = C<TextBox>(f, "ShareTextBox").Text;
                 Assert.Contains("【任务名称】\u3000[自] 孤岛的大型龙01", text);
                 Assert.Contains("〖任务地图〗\u3000孤岛", text);
                 // HP: base of the first large monster times the multiplier of level 20
                 Assert.Contains("大型龙01 HP-20级[" + (Table("strMonsterHPbase")[0] * Table("strMonsterHPTimes")[20]).ToString().PadLeft(5) + "]", text);
+                // each boss its own base, not the one the name box shows
+                Assert.Contains("大型龙50 HP-0 级[" + (Table("strMonsterHPbase")[29] * Table("strMonsterHPTimes")[0]).ToString().PadLeft(5) + "]", text);
                 Assert.Contains("〖任务酬金〗\u30003600", text);
                 Assert.Contains(" 40％鳞片307 ×1个", text);
 

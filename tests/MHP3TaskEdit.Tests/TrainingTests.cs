@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -76,6 +77,30 @@ namespace MHP3TaskEdit.Tests
                 Assert.Equal(2, G<stcExerciseArmsSet[,]>(f, "HuntersArmsSet")[0, 2].Bead01Value);
             }
             finally { f.Dispose(); }
+        }
+
+        [Fact]
+        public void AMissingArmourFileIsReportedAndReadOnceItIsBack()
+        {
+            string leg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Arm_Wpn", "ArmorLeg.csv");
+            File.Move(leg, leg + ".away");
+            MainForm f = null;
+            try
+            {
+                Ui.Answer();
+                f = NewTraining();
+                Assert.Contains("ArmorLeg.csv文件不存在。\r\n无法导入数据", Ui.Messages);
+                G<RadioButton>(f, "rdBtnArmor2").Checked = true;
+                Assert.Equal("Open", G<string>(f, "EditToolState"));
+                File.Move(leg + ".away", leg);
+                G<RadioButton>(f, "rdBtnArmor1").Checked = true;
+                Assert.Contains("试作腿甲", Items(f, "cmbBoxLeg"));
+            }
+            finally
+            {
+                if (File.Exists(leg + ".away")) File.Move(leg + ".away", leg);
+                f?.Dispose();
+            }
         }
 
         [Fact]
