@@ -30,7 +30,7 @@ namespace MHP3TaskEdit
         /// Null for an empty slot or a length that would run past the quest area.
         /// </summary>
         public byte[] Get(int s) { int n = Size(s); if (n <= 0 || n > QMAX) return null; var o = new byte[n]; Array.Copy(D, s * MIB + QOFF, o, 0, n); return o; }
-        public string Name(int s) { var nb = new byte[12]; Array.Copy(D, s * MIB + NMOFF, nb, 0, 12); int z = Array.IndexOf(nb, (byte)0); return Encoding.ASCII.GetString(nb, 0, z < 0 ? 12 : z); }
+        public string Name(int s) { var nb = new byte[16]; Array.Copy(D, s * MIB + NMOFF, nb, 0, 16); int z = Array.IndexOf(nb, (byte)0); return Encoding.ASCII.GetString(nb, 0, z < 0 ? 16 : z); }
         public void Set(int s, byte[] q)
         {
             if (q.Length > QMAX) throw new Exception("quest too large");

@@ -227,7 +227,7 @@ namespace MHP3TaskEdit
                 foreach (var x in args) psi.Arguments += " \"" + x + "\"";
                 using (var pr = Process.Start(psi))
                 {
-                    string o = pr.StandardOutput.ReadToEnd(), er = pr.StandardError.ReadToEnd(); pr.WaitForExit();
+                    var err = pr.StandardError.ReadToEndAsync(); string o = pr.StandardOutput.ReadToEnd(), er = err.Result; pr.WaitForExit();
                     // Any nonzero exit shows both output streams and reports failure to the
                     // caller.
                     if (pr.ExitCode != 0) { MessageBox.Show("パイプライン失敗:\n" + o + "\n" + er, "エラー"); return false; }

@@ -399,8 +399,8 @@ namespace MHP3TaskEdit
                     DogfishListView.Items[i].SubItems[7].Text = "";
                     DogfishListView.Items[i].SubItems[8].Text = "";
                 }
-                DogfishListView.EndUpdate();
             }
+            DogfishListView.EndUpdate();
 
         }
 
@@ -653,8 +653,8 @@ namespace MHP3TaskEdit
                     DogfishListView.Items[i].SubItems[7].Text = "";
                     DogfishListView.Items[i].SubItems[8].Text = "";
                 }
-                DogfishListView.EndUpdate();
             }
+            DogfishListView.EndUpdate();
 
         }
 
@@ -698,8 +698,8 @@ namespace MHP3TaskEdit
                     DogfishListView.Items[i].SubItems[7].Text = "";
                     DogfishListView.Items[i].SubItems[8].Text = "";
                 }
-                DogfishListView.EndUpdate();
             }
+            DogfishListView.EndUpdate();
         }
     }
 }

@@ -47,8 +47,8 @@ namespace MHP3TaskEdit
 						ArmorData = null;
 						return;
 					}
-					FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
-					StreamReader streamReader = new StreamReader(fileStream, Encoding.Default);
+					using FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
+					using StreamReader streamReader = new StreamReader(fileStream, Encoding.Default);
 					// The first line is a header and is discarded, so data line n fills slot n.
 					string text2 = streamReader.ReadLine();
 					// Slot 0 of every part is the fixed "no equipment" entry and is never read
@@ -215,8 +215,8 @@ namespace MHP3TaskEdit
 						MessageBox.Show(Path.GetFileName(text) + "文件不存在。\r\n无法导入数据", "数据初始化", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						continue;
 					}
-					FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
-					StreamReader streamReader = new StreamReader(fileStream, Encoding.Default);
+					using FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
+					using StreamReader streamReader = new StreamReader(fileStream, Encoding.Default);
 					// The first line is a header and is discarded.
 					string text2 = streamReader.ReadLine();
 					for (int j = 1; (text2 = streamReader.ReadLine()) != null; j++)

@@ -230,7 +230,7 @@ namespace MHP3TaskEdit
                 bool hasFile = fileName != "";
                 if (hasFile)
                 {
-                    FileStream fileStream = new FileStream(fileName, FileMode.Open);
+                    FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                     fileStream.Seek(0L, SeekOrigin.Begin);
                     // A file shorter than 160 bytes leaves the rest of the buffer zero before
                     // decoding.
@@ -342,7 +342,7 @@ namespace MHP3TaskEdit
                 bool hasFile = fileName != "";
                 if (hasFile)
                 {
-                    FileStream fileStream = new FileStream(fileName, FileMode.Open);
+                    FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                     fileStream.Seek(0L, SeekOrigin.Begin);
                     fileStream.Read(array, 0, 80);
                     fileStream.Close();

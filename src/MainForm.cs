@@ -244,13 +244,14 @@ namespace MHP3TaskEdit
                 openFileDialog1.InitialDirectory = "";          // 空字符串表示上次打开的目录
             openFileDialog1.FileName = "";
             openFileDialog1.CheckFileExists = true;
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+                return;
             string OldFileName = TaskFileName, OldTitle = this.Text;
             TaskFileName = openFileDialog1.FileName;
 
             if (TaskFileName != "")     // 如果打开了文件
             {
-                FileStream TempFile = new FileStream(TaskFileName, FileMode.Open);
+                FileStream TempFile = new FileStream(TaskFileName, FileMode.Open, FileAccess.Read);
                 byte[] TempTask;
                 string Flag;
 
@@ -640,6 +641,7 @@ namespace MHP3TaskEdit
             else
             {
                 MessageBox.Show("无法识别文件的类型。保存失败。");
+                return;
             }
 
             // 保存生成任务文件
