@@ -34,7 +34,7 @@ namespace MHP3TaskEdit
             FindTools();
             int y = 8;
             AddBtn("BINを開く（復号して一覧）", 8, y, 314, () => OpenBin(), accent: true); y += 34;
-            AddBtn("data.bin を開く", 8, y, 152, () => OpenDataBin()); AddBtn("新規 data.bin", 166, y, 156, () => { db = DataBin.New(); dbPath = null; Refresh2(); }); y += 34;
+            AddBtn("data.bin を開く", 8, y, 152, () => OpenDataBin()); AddBtn("新規 data.bin", 166, y, 156, () => { db = DataBin.New(); dbPath = null; RefreshSlotList(); }); y += 34;
             info = new Label { Location = new Point(10, y), AutoSize = true, ForeColor = Color.DimGray, MaximumSize = new Size(310, 0) }; Controls.Add(info); y += 22;
             list = new ListBox { Location = new Point(8, y), Size = new Size(314, 360), Font = new Font("Consolas", 9f), BorderStyle = BorderStyle.FixedSingle };
             list.DoubleClick += (s, e) => LoadSelected(); Controls.Add(list);
@@ -42,7 +42,7 @@ namespace MHP3TaskEdit
             AddBtn("▲ 選択クエストを編集に読込", 8, y, 314, () => LoadSelected()); y += 34;
             AddBtn("▼ 編集中クエストをこの枠に取込", 8, y, 314, () => CaptureToSlot()); y += 34;
             AddBtn("★ 保存 → BIN まで一気に作成", 8, y, 314, () => BuildBin(), accent: true); y += 34;
-            Refresh2();
+            RefreshSlotList();
         }
         void AddBtn(string t, int x, int y, int w, Action fn, bool accent = false)
         {
@@ -78,7 +78,7 @@ namespace MHP3TaskEdit
         string binToolDir, gamekey, paramSfo;
         bool inited;
 
-        void Refresh2()
+        void RefreshSlotList()
         {
             list.Items.Clear();
             if (db == null) { info.Text = "data.bin 未読み込み"; return; }
@@ -110,7 +110,7 @@ namespace MHP3TaskEdit
                 // the BIN rather than the temp file.
                 if (RunPy("extract", dlg.FileName, key, tmp))
                 {
-                    db = DataBin.Load(tmp); dbPath = dlg.FileName; Refresh2();
+                    db = DataBin.Load(tmp); dbPath = dlg.FileName; RefreshSlotList();
                     MessageBox.Show("復号して一覧を読み込みました。", "完了");
                 }
             }
@@ -118,7 +118,7 @@ namespace MHP3TaskEdit
         void OpenDataBin()
         {
             using (var dlg = new OpenFileDialog { Filter = "data.bin|*.bin|all|*.*" })
-                if (dlg.ShowDialog() == DialogResult.OK) { db = DataBin.Load(dlg.FileName); dbPath = dlg.FileName; Refresh2(); }
+                if (dlg.ShowDialog() == DialogResult.OK) { db = DataBin.Load(dlg.FileName); dbPath = dlg.FileName; RefreshSlotList(); }
         }
 
         void RaiseRanges(Control c)
@@ -170,7 +170,7 @@ namespace MHP3TaskEdit
             if (!File.Exists(tmp) || new FileInfo(tmp).Length == 0) { MessageBox.Show("取込に失敗（編集内容を保存できません）。"); return; }
             // Throws when the quest exceeds QMAX; the handler added in AddBtn reports it.
             db.Set(s, File.ReadAllBytes(tmp));
-            Refresh2();
+            RefreshSlotList();
             MessageBox.Show($"slot{s} に取り込みました。", "完了");
         }
 

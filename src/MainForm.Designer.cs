@@ -211,7 +211,7 @@ namespace MHP3TaskEdit
             this.DfNameCmbBox = new System.Windows.Forms.ComboBox();
             this.label46 = new System.Windows.Forms.Label();
             this.DfNumNumUpD = new System.Windows.Forms.NumericUpDown();
-            this.button1 = new System.Windows.Forms.Button();
+            this.DogfishPanelCloseBtn = new System.Windows.Forms.Button();
             this.label47 = new System.Windows.Forms.Label();
             this.DfTypeNumUpD = new System.Windows.Forms.NumericUpDown();
             this.DfRoundTypeCmbBox = new System.Windows.Forms.ComboBox();
@@ -1487,7 +1487,7 @@ namespace MHP3TaskEdit
             this.DogfishPanel.Controls.Add(this.DfNameCmbBox);
             this.DogfishPanel.Controls.Add(this.label46);
             this.DogfishPanel.Controls.Add(this.DfNumNumUpD);
-            this.DogfishPanel.Controls.Add(this.button1);
+            this.DogfishPanel.Controls.Add(this.DogfishPanelCloseBtn);
             this.DogfishPanel.Controls.Add(this.label47);
             this.DogfishPanel.Controls.Add(this.DfTypeNumUpD);
             this.DogfishPanel.Controls.Add(this.DfRoundTypeCmbBox);
@@ -1534,11 +1534,11 @@ namespace MHP3TaskEdit
             this.DfNumNumUpD.Name = "DfNumNumUpD";
             this.DfNumNumUpD.Size = new System.Drawing.Size(46, 23);
             this.DfNumNumUpD.ValueChanged += new System.EventHandler(this.DfNumNumUpD_ValueChanged);
-            this.button1.Location = new System.Drawing.Point(366, 4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(32, 26);
-            this.button1.Text = "×";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.DogfishPanelCloseBtn.Location = new System.Drawing.Point(366, 4);
+            this.DogfishPanelCloseBtn.Name = "DogfishPanelCloseBtn";
+            this.DogfishPanelCloseBtn.Size = new System.Drawing.Size(32, 26);
+            this.DogfishPanelCloseBtn.Text = "×";
+            this.DogfishPanelCloseBtn.Click += new System.EventHandler(this.DogfishPanelCloseBtn_Click);
             this.label47.AutoSize = true;
             this.label47.Location = new System.Drawing.Point(4, 38);
             this.label47.Name = "label47";
@@ -3524,7 +3524,7 @@ namespace MHP3TaskEdit
         private System.Windows.Forms.ComboBox DfNameCmbBox;
         private System.Windows.Forms.Label label46;
         private System.Windows.Forms.NumericUpDown DfNumNumUpD;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button DogfishPanelCloseBtn;
         private System.Windows.Forms.Label label47;
         private System.Windows.Forms.NumericUpDown DfTypeNumUpD;
         private System.Windows.Forms.ComboBox DfRoundTypeCmbBox;

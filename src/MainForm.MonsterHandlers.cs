@@ -283,7 +283,7 @@ namespace MHP3TaskEdit
             DogfishSubItemClear();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void DogfishPanelCloseBtn_Click(object sender, EventArgs e)
         {
             DogfishPanel.Visible = false;
 

@@ -756,7 +756,7 @@ namespace MHP3TaskEdit
                             }
                         }
                     }
-                    BossRandomUnknowValueTextBox.Text = toHexString(byFileByte[171]) + toHexString(byFileByte[170]) + toHexString(byFileByte[169]) + toHexString(byFileByte[168]);
+                    BossRandomUnknowValueTextBox.Text = ToHexString(byFileByte[171]) + ToHexString(byFileByte[170]) + ToHexString(byFileByte[169]) + ToHexString(byFileByte[168]);
                     for (int index2 = 0; index2 < 3; ++index2)
                     {
                         ListViewItem listViewItem = new ListViewItem();
@@ -2088,13 +2088,13 @@ namespace MHP3TaskEdit
             }
             else if (FileEx == "mis")
             {
-                // mis：20 字节 SHA-1 + 任务（补齐4字节），SHA-1 以 20 字节 0 代替自身算出；再逐字节换 aaaatobbbb，用打开时的密钥 ByteXXXXtoYYYY
+                // mis：20 字节 SHA-1 + 任务（补齐4字节），SHA-1 以 20 字节 0 代替自身算出；再逐字节换 MisByteTable，用打开时的密钥 EncodeWords
                 fileBytes = new byte[20 + (newBytes.Length + 3) / 4 * 4];
                 newBytes.CopyTo(fileBytes, 20);
                 new SHA1CryptoServiceProvider().ComputeHash(fileBytes).CopyTo(fileBytes, 0);
                 for (int i = 0; i < fileBytes.Length; i++)
-                    fileBytes[i] = DataClass.aaaatobbbb[fileBytes[i]];
-                fileBytes = ByteXXXXtoYYYY(fileBytes, Convert.ToInt32("6A25" + "7319", 16));
+                    fileBytes[i] = DataClass.MisByteTable[fileBytes[i]];
+                fileBytes = EncodeWords(fileBytes, Convert.ToInt32("6A25" + "7319", 16));
             }
             try
             {

@@ -191,9 +191,9 @@ namespace MHP3TaskEdit
                             // The fourth byte is constant here. Loading ignores it for rations.
                             array[i * 4 + 3] = 26;
                         }
-                        // The key must match the one passed to ByteYYYYtoXXXX in the load
+                        // The key must match the one passed to DecodeWords in the load
                         // handlers, or saved files will decode to garbage.
-                        array = this.ByteXXXXtoYYYY(array, 2710769480L);
+                        array = this.EncodeWords(array, 2710769480L);
                         bool isNew = !File.Exists(fileName);
                         // A new file is created. An existing one is truncated first, so a shorter
                         // payload leaves no old bytes behind.
@@ -236,7 +236,7 @@ namespace MHP3TaskEdit
                     // decoding.
                     fileStream.Read(array, 0, 160);
                     fileStream.Close();
-                    array = this.ByteYYYYtoXXXX(array, 2710769480L);
+                    array = this.DecodeWords(array, 2710769480L);
                     checked
                     {
                         // Entries 0 to 19 fill the first list view and entries 20 to 39 fill the
@@ -307,7 +307,7 @@ namespace MHP3TaskEdit
                             array[i * 4 + 2] = Convert.ToByte(this.strMaterialReward[0, i].number);
                             array[i * 4 + 3] = Convert.ToByte(this.strMaterialReward[0, i].RateOrTeam);
                         }
-                        array = this.ByteXXXXtoYYYY(array, 2710769480L);
+                        array = this.EncodeWords(array, 2710769480L);
                         bool isNew = !File.Exists(fileName);
                         if (isNew)
                         {
@@ -346,7 +346,7 @@ namespace MHP3TaskEdit
                     fileStream.Seek(0L, SeekOrigin.Begin);
                     fileStream.Read(array, 0, 80);
                     fileStream.Close();
-                    array = this.ByteYYYYtoXXXX(array, 2710769480L);
+                    array = this.DecodeWords(array, 2710769480L);
                     checked
                     {
                         for (int i = 0; i < 20; i++)
@@ -377,11 +377,11 @@ namespace MHP3TaskEdit
 
         /// <summary>
         /// Encodes the buffer in place, four bytes at a time, and returns the same array. Each word
-        /// is passed through DataClass.tableA twice, XORed with the running key, and passed through
+        /// is passed through DataClass.WordTable twice, XORed with the running key, and passed through
         /// the table once more. The key for the next word is the XOR result, so every word depends
-        /// on all the words before it. A change to any step must be mirrored in ByteYYYYtoXXXX.
+        /// on all the words before it. A change to any step must be mirrored in DecodeWords.
         /// </summary>
-        private byte[] ByteXXXXtoYYYY(byte[] byData, long Key16)
+        private byte[] EncodeWords(byte[] byData, long key)
         {
             bool badLength = byData.Length % 4 != 0;
             checked
@@ -399,28 +399,28 @@ namespace MHP3TaskEdit
                     {
                         for (int j = 0; j < 4; j++)
                         {
-                            byData[i + j] = DataClass.tableA[(int)byData[i + j]];
+                            byData[i + j] = DataClass.WordTable[(int)byData[i + j]];
                         }
                         for (int j = 0; j < 4; j++)
                         {
-                            byData[i + j] = DataClass.tableA[(int)byData[i + j]];
+                            byData[i + j] = DataClass.WordTable[(int)byData[i + j]];
                         }
                         // The sum is negative when the top byte is 0x80 or above, so word and
                         // mixed can carry sign-extended high bits. Only the low 32 bits ever reach
                         // the output, because each byte below is masked with 255.
                         word = Convert.ToInt32((int)byData[i] + ((int)byData[i + 1] << 8) + ((int)byData[i + 2] << 16) + ((int)byData[i + 3] << 24));
-                        // Chaining step: the key becomes this word's XOR result. ByteYYYYtoXXXX
+                        // Chaining step: the key becomes this word's XOR result. DecodeWords
                         // recovers it as the value it reads before undoing the XOR, which is why
-                        // it assigns Key16 = word there.
-                        long mixed = Key16 ^ word;
-                        Key16 = mixed;
+                        // it assigns key = word there.
+                        long mixed = key ^ word;
+                        key = mixed;
                         byData[i] = Convert.ToByte(mixed & 255L);
                         byData[i + 1] = Convert.ToByte((mixed >> 8) & 255L);
                         byData[i + 2] = Convert.ToByte((mixed >> 16) & 255L);
                         byData[i + 3] = Convert.ToByte((mixed >> 24) & 255L);
                         for (int j = 0; j < 4; j++)
                         {
-                            byData[i + j] = DataClass.tableA[(int)byData[i + j]];
+                            byData[i + j] = DataClass.WordTable[(int)byData[i + j]];
                         }
                     }
                 }
@@ -429,11 +429,11 @@ namespace MHP3TaskEdit
         }
 
         /// <summary>
-        /// Reverses ByteXXXXtoYYYY for each word. It undoes the table once, undoes the XOR with the
-        /// running key, then undoes the table twice. Key16 has to be the same value that was used
+        /// Reverses EncodeWords for each word. It undoes the table once, undoes the XOR with the
+        /// running key, then undoes the table twice. The key has to be the same value that was used
         /// when encoding.
         /// </summary>
-        private byte[] ByteYYYYtoXXXX(byte[] byData, long Key16)
+        private byte[] DecodeWords(byte[] byData, long key)
         {
             bool badLength = byData.Length % 4 != 0;
             checked
@@ -455,55 +455,55 @@ namespace MHP3TaskEdit
                         // that appears nowhere in the table is left as it is.
                         for (int j = 0; j < 256; j++)
                         {
-                            if (!found[0] && byData[i] == DataClass.tableA[j])
+                            if (!found[0] && byData[i] == DataClass.WordTable[j])
                             {
                                 byData[i] = Convert.ToByte(j);
                                 found[0] = true;
                             }
-                            if (!found[1] && byData[i + 1] == DataClass.tableA[j])
+                            if (!found[1] && byData[i + 1] == DataClass.WordTable[j])
                             {
                                 byData[i + 1] = Convert.ToByte(j);
                                 found[1] = true;
                             }
-                            if (!found[2] && byData[i + 2] == DataClass.tableA[j])
+                            if (!found[2] && byData[i + 2] == DataClass.WordTable[j])
                             {
                                 byData[i + 2] = Convert.ToByte(j);
                                 found[2] = true;
                             }
-                            if (!found[3] && byData[i + 3] == DataClass.tableA[j])
+                            if (!found[3] && byData[i + 3] == DataClass.WordTable[j])
                             {
                                 byData[i + 3] = Convert.ToByte(j);
                                 found[3] = true;
                             }
                         }
                         word = Convert.ToInt32((int)byData[i] + ((int)byData[i + 1] << 8) + ((int)byData[i + 2] << 16) + ((int)byData[i + 3] << 24));
-                        long mixed = Key16 ^ word;
+                        long mixed = key ^ word;
                         byData[i] = Convert.ToByte(mixed & 255L);
                         byData[i + 1] = Convert.ToByte((mixed >> 8) & 255L);
                         byData[i + 2] = Convert.ToByte((mixed >> 16) & 255L);
                         byData[i + 3] = Convert.ToByte((mixed >> 24) & 255L);
                         // The next key is the word as it stood before the XOR, which equals the
                         // XOR result the encoder chained on.
-                        Key16 = word;
+                        key = word;
                         found = new bool[4];
                         for (int j = 0; j < 256; j++)
                         {
-                            if (!found[0] && byData[i] == DataClass.tableA[j])
+                            if (!found[0] && byData[i] == DataClass.WordTable[j])
                             {
                                 byData[i] = Convert.ToByte(j);
                                 found[0] = true;
                             }
-                            if (!found[1] && byData[i + 1] == DataClass.tableA[j])
+                            if (!found[1] && byData[i + 1] == DataClass.WordTable[j])
                             {
                                 byData[i + 1] = Convert.ToByte(j);
                                 found[1] = true;
                             }
-                            if (!found[2] && byData[i + 2] == DataClass.tableA[j])
+                            if (!found[2] && byData[i + 2] == DataClass.WordTable[j])
                             {
                                 byData[i + 2] = Convert.ToByte(j);
                                 found[2] = true;
                             }
-                            if (!found[3] && byData[i + 3] == DataClass.tableA[j])
+                            if (!found[3] && byData[i + 3] == DataClass.WordTable[j])
                             {
                                 byData[i + 3] = Convert.ToByte(j);
                                 found[3] = true;
@@ -512,22 +512,22 @@ namespace MHP3TaskEdit
                         found = new bool[4];
                         for (int j = 0; j < 256; j++)
                         {
-                            if (!found[0] && byData[i] == DataClass.tableA[j])
+                            if (!found[0] && byData[i] == DataClass.WordTable[j])
                             {
                                 byData[i] = Convert.ToByte(j);
                                 found[0] = true;
                             }
-                            if (!found[1] && byData[i + 1] == DataClass.tableA[j])
+                            if (!found[1] && byData[i + 1] == DataClass.WordTable[j])
                             {
                                 byData[i + 1] = Convert.ToByte(j);
                                 found[1] = true;
                             }
-                            if (!found[2] && byData[i + 2] == DataClass.tableA[j])
+                            if (!found[2] && byData[i + 2] == DataClass.WordTable[j])
                             {
                                 byData[i + 2] = Convert.ToByte(j);
                                 found[2] = true;
                             }
-                            if (!found[3] && byData[i + 3] == DataClass.tableA[j])
+                            if (!found[3] && byData[i + 3] == DataClass.WordTable[j])
                             {
                                 byData[i + 3] = Convert.ToByte(j);
                                 found[3] = true;
@@ -542,7 +542,7 @@ namespace MHP3TaskEdit
         /// <summary>
         /// Returns two uppercase hex digits, so zero gives "00" and 10 gives "0A".
         /// </summary>
-        public static string toHexString(byte data)
+        public static string ToHexString(byte data)
         {
             string text = "";
             bool nonZero = data > 0;

@@ -355,39 +355,39 @@ namespace MHP3TaskEdit
                     // 解密mis文件
                     byte[] mis = new byte[Convert.ToInt32(TempFile.Length)];
                     byte[] TempSHA1 = new byte[20] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };   // 校验前缀（占位值）
-                    string Str_mis_Length = "6A25";
+                    string Str_mis_Key = "6A25";
                     TempFile.Read(mis, 0, Convert.ToInt32(TempFile.Length));
                     // The two hex strings are joined and parsed as a single base-16 number, which
                     // Convert.ToInt32 accepts for up to 8 digits.
-                    long Convert_mis_Length = Convert.ToInt32(Str_mis_Length + Flag, 16);
+                    long MisKey = Convert.ToInt32(Str_mis_Key + Flag, 16);
                     byte[] SHA1 = new byte[20];
                     // This transform runs before the table substitution below. The hash is
                     // compared only after both steps have run over the whole buffer.
-                    mis = ByteYYYYtoXXXX(mis, Convert_mis_Length);
+                    mis = DecodeWords(mis, MisKey);
                     // 原始的XOR
                     for (int i = 0; i < mis.Length; i += 4)
                     {
                         bool[] IsExist = new bool[4];
                         for (int j = 0; j < 256; j++)
-                            if (IsExist[0] == false && mis[i] == DataClass.aaaatobbbb[j])
+                            if (IsExist[0] == false && mis[i] == DataClass.MisByteTable[j])
                             {
                                 mis[i] = Convert.ToByte(j);
                                 IsExist[0] = true;
                             }
                         for (int j = 0; j < 256; j++)
-                            if (IsExist[1] == false && mis[i + 1] == DataClass.aaaatobbbb[j])
+                            if (IsExist[1] == false && mis[i + 1] == DataClass.MisByteTable[j])
                             {
                                 mis[i + 1] = Convert.ToByte(j);
                                 IsExist[1] = true;
                             }
                         for (int j = 0; j < 256; j++)
-                            if (IsExist[2] == false && mis[i + 2] == DataClass.aaaatobbbb[j])
+                            if (IsExist[2] == false && mis[i + 2] == DataClass.MisByteTable[j])
                             {
                                 mis[i + 2] = Convert.ToByte(j);
                                 IsExist[2] = true;
                             }
                         for (int j = 0; j < 256; j++)
-                            if (IsExist[3] == false && mis[i + 3] == DataClass.aaaatobbbb[j])
+                            if (IsExist[3] == false && mis[i + 3] == DataClass.MisByteTable[j])
                             {
                                 mis[i + 3] = Convert.ToByte(j);
                                 IsExist[3] = true;

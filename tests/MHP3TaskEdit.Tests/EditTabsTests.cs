@@ -84,7 +84,7 @@ namespace MHP3TaskEdit.Tests
                 Assert.True(C<Panel>(f, "DogfishPanel").Visible);
                 C<ComboBox>(f, "DfNameCmbBox").SelectedIndex = 30;
                 C<NumericUpDown>(f, "DfNumNumUpD").Value = 4;
-                Ui.Click(f, "button1");
+                Ui.Click(f, "DogfishPanelCloseBtn");
                 Assert.False(C<Panel>(f, "DogfishPanel").Visible);
                 Assert.Equal((30, 4), (C<stcMonster[,,]>(f, "strDogfish")[2, 1, 0].nameValue, C<stcMonster[,,]>(f, "strDogfish")[2, 1, 0].number));
                 Assert.Equal("小型兽30", Cell(f, "DogfishListView", 0, 1));
