@@ -12,8 +12,7 @@ namespace MHP3TaskEdit
         {
             // Every handler acts only while EditToolState starts with "Open". Substring(0, 4)
             // throws if the state is ever shorter than four characters.
-            bool notOpen = this.EditToolState.Substring(0, 4) != "Open";
-            if (!notOpen)
+            if (this.EditToolState.Substring(0, 4) == "Open")
             {
                 this.ShareTextBox.Text = "========================================================================\r\n";
                 this.ShareTextBox.Text += "　    MHP3 任务创作工具（MHP3 Custom Quest Editor） Ver 4.2\r\n";
@@ -23,8 +22,7 @@ namespace MHP3TaskEdit
                 this.ShareTextBox.Text += (this.chkBoxStartExercise.Checked ? "【任务类型】\u3000训练所 " : "【任务类型】\u3000");
                 this.ShareTextBox.Text += this.TaskTypeCmbBox.Text + "\r\n";
                 this.ShareTextBox.Text += "〖任务地图〗\u3000" + this.MapLabel.Text;
-                bool timeVisible = this.MapTimeCmbBox.Visible;
-                if (timeVisible)
+                if (this.MapTimeCmbBox.Visible)
                 {
                     this.ShareTextBox.Text += "（" + this.MapTimeCmbBox.Text + "）\r\n";
                 }
@@ -50,13 +48,11 @@ namespace MHP3TaskEdit
                         {
                             // A group whose first slot is empty is skipped as a whole, even if its
                             // second slot is set.
-                            bool noBoss = this.strBoss[bossIndex, 0].nameValue <= 0;
-                            if (noBoss)
+                            if (this.strBoss[bossIndex, 0].nameValue <= 0)
                             {
                                 break;
                             }
-                            bool hasMonster = this.strBoss[bossIndex, i].nameValue > 0;
-                            if (hasMonster)
+                            if (this.strBoss[bossIndex, i].nameValue > 0)
                             {
                                 int monsterHP = 0;
                                 int bossTypeCount = 0;
@@ -67,12 +63,10 @@ namespace MHP3TaskEdit
                                 // matches, 0 is shown.
                                 for (int j = 0; j < this.strMonsterNames.Length; j++)
                                 {
-                                    bool isBossType = DataClass.strMonsterNamesType[j] == 1;
-                                    if (isBossType)
+                                    if (DataClass.strMonsterNamesType[j] == 1)
                                     {
                                         bossTypeCount++;
-                                        bool sameName = this.strMonsterNames[this.strBoss[bossIndex, i].nameValue] == this.strMonsterNames[j];
-                                        if (sameName)
+                                        if (this.strMonsterNames[this.strBoss[bossIndex, i].nameValue] == this.strMonsterNames[j])
                                         {
                                             monsterHP = DataClass.strMonsterHPbase[bossTypeCount - 1] * DataClass.strMonsterHPTimes[this.strBoss[bossIndex, i].monsterHP];
                                             break;
@@ -96,8 +90,7 @@ namespace MHP3TaskEdit
                     int n = 0;
                     while (n < 20 && this.strMaterialReward[0, n].nameValue > 0)
                     {
-                        bool longer = this.ResouresNames[this.strMaterialReward[0, n].nameValue].Length > nameWidth;
-                        if (longer)
+                        if (this.ResouresNames[this.strMaterialReward[0, n].nameValue].Length > nameWidth)
                         {
                             nameWidth = this.ResouresNames[this.strMaterialReward[0, n].nameValue].Length;
                         }
@@ -119,8 +112,7 @@ namespace MHP3TaskEdit
                         }
                         // Output stops after the last filled slot, so no trailing gap or line
                         // break is added. Slot 19 has no successor, so it always ends the list.
-                        bool lastItem = k < 19 && this.strMaterialReward[0, k + 1].nameValue <= 0;
-                        if (lastItem)
+                        if (k < 19 && this.strMaterialReward[0, k + 1].nameValue <= 0)
                         {
                             break;
                         }
@@ -135,8 +127,7 @@ namespace MHP3TaskEdit
                     }
                     // The text is built in simplified Chinese and converted as a whole at the end
                     // for the traditional UI.
-                    bool traditional = this.Language == "Traditional";
-                    if (traditional)
+                    if (this.Language == "Traditional")
                     {
                         this.ShareTextBox.Text = ChineseConverter.Convert(this.ShareTextBox.Text, ChineseConversionDirection.SimplifiedToTraditional);
                     }
@@ -147,8 +138,7 @@ namespace MHP3TaskEdit
         private void YukirinPicBox_DoubleClick(object sender, EventArgs e)
         {
             // Toggles between the wide and the narrow window layout.
-            bool narrow = base.Size.Width < 900;
-            if (narrow)
+            if (base.Size.Width < 900)
             {
                 base.Size = new Size(960, 568);
             }
@@ -160,8 +150,7 @@ namespace MHP3TaskEdit
 
         private void SaveBaseSetButton_Click(object sender, EventArgs e)
         {
-            bool notOpen = this.EditToolState.Substring(0, 4) != "Open";
-            if (!notOpen)
+            if (this.EditToolState.Substring(0, 4) == "Open")
             {
                 this.saveFileDialog1.Title = "保存配给用品";
                 this.saveFileDialog1.Filter = "配给用品文件(*.rat)|*.rat";
@@ -172,8 +161,7 @@ namespace MHP3TaskEdit
                 this.saveFileDialog1.FileName = "";
                 this.saveFileDialog1.ShowDialog();
                 string fileName = this.saveFileDialog1.FileName;
-                bool hasFile = fileName != "";
-                if (hasFile)
+                if (fileName != "")
                 {
                     // The layout is 40 ration entries of 4 bytes each, 160 bytes in all: name low
                     // byte, name high byte, count, and a fixed filler byte.
@@ -194,10 +182,9 @@ namespace MHP3TaskEdit
                         // The key must match the one passed to DecodeWords in the load
                         // handlers, or saved files will decode to garbage.
                         array = this.EncodeWords(array, 2710769480L);
-                        bool isNew = !File.Exists(fileName);
                         // A new file is created. An existing one is truncated first, so a shorter
                         // payload leaves no old bytes behind.
-                        if (isNew)
+                        if (!File.Exists(fileName))
                         {
                             FileStream fileStream = new FileStream(fileName, FileMode.CreateNew);
                             fileStream.Write(array, 0, array.Length);
@@ -216,8 +203,7 @@ namespace MHP3TaskEdit
 
         private void LoadBaseSetButton_Click(object sender, EventArgs e)
         {
-            bool notOpen = this.EditToolState.Substring(0, 4) != "Open";
-            if (!notOpen)
+            if (this.EditToolState.Substring(0, 4) == "Open")
             {
                 this.openFileDialog1.Title = "打开文件";
                 this.openFileDialog1.Filter = "配给用品文件(*.rat)|*.rat";
@@ -227,8 +213,7 @@ namespace MHP3TaskEdit
                 this.openFileDialog1.ShowDialog();
                 byte[] array = new byte[160];
                 string fileName = this.openFileDialog1.FileName;
-                bool hasFile = fileName != "";
-                if (hasFile)
+                if (fileName != "")
                 {
                     FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                     fileStream.Seek(0L, SeekOrigin.Begin);
@@ -247,8 +232,7 @@ namespace MHP3TaskEdit
                             this.strRation[i].number = (int)array[i * 4 + 2];
                             // A name value of zero or less marks an empty slot, so both columns
                             // are cleared.
-                            bool hasItem = this.strRation[i].nameValue > 0;
-                            if (hasItem)
+                            if (this.strRation[i].nameValue > 0)
                             {
                                 this.BaseContrLstView1.Items[i].SubItems[1].Text = this.ResouresNames[this.strRation[i].nameValue];
                                 this.BaseContrLstView1.Items[i].SubItems[2].Text = Convert.ToString(this.strRation[i].number);
@@ -263,8 +247,7 @@ namespace MHP3TaskEdit
                         {
                             this.strRation[i].nameValue = (int)array[i * 4] + ((int)array[i * 4 + 1] << 8);
                             this.strRation[i].number = (int)array[i * 4 + 2];
-                            bool hasItem = this.strRation[i].nameValue > 0;
-                            if (hasItem)
+                            if (this.strRation[i].nameValue > 0)
                             {
                                 this.BaseContrLstView2.Items[i - 20].SubItems[1].Text = this.ResouresNames[this.strRation[i].nameValue];
                                 this.BaseContrLstView2.Items[i - 20].SubItems[2].Text = Convert.ToString(this.strRation[i].number);
@@ -282,8 +265,7 @@ namespace MHP3TaskEdit
 
         private void SaveMaterialBtn_Click(object sender, EventArgs e)
         {
-            bool notOpen = this.EditToolState.Substring(0, 4) != "Open";
-            if (!notOpen)
+            if (this.EditToolState.Substring(0, 4) == "Open")
             {
                 this.saveFileDialog1.Title = "保存奖励用品";
                 this.saveFileDialog1.Filter = "奖励用品文件(*.rew)|*.rew";
@@ -291,8 +273,7 @@ namespace MHP3TaskEdit
                 this.saveFileDialog1.FileName = "";
                 this.saveFileDialog1.ShowDialog();
                 string fileName = this.saveFileDialog1.FileName;
-                bool hasFile = fileName != "";
-                if (hasFile)
+                if (fileName != "")
                 {
                     // The layout is 20 reward entries of 4 bytes each: name low byte, name high
                     // byte, count, and rate. Each value has to fit a byte, or Convert.ToByte
@@ -308,8 +289,7 @@ namespace MHP3TaskEdit
                             array[i * 4 + 3] = Convert.ToByte(this.strMaterialReward[0, i].RateOrTeam);
                         }
                         array = this.EncodeWords(array, 2710769480L);
-                        bool isNew = !File.Exists(fileName);
-                        if (isNew)
+                        if (!File.Exists(fileName))
                         {
                             FileStream fileStream = new FileStream(fileName, FileMode.CreateNew);
                             fileStream.Write(array, 0, array.Length);
@@ -328,8 +308,7 @@ namespace MHP3TaskEdit
 
         private void LoadMaterialBtn_Click(object sender, EventArgs e)
         {
-            bool notOpen = this.EditToolState.Substring(0, 4) != "Open";
-            if (!notOpen)
+            if (this.EditToolState.Substring(0, 4) == "Open")
             {
                 this.openFileDialog1.Title = "打开文件";
                 this.openFileDialog1.Filter = "奖励用品文件(*.rew)|*.rew";
@@ -339,8 +318,7 @@ namespace MHP3TaskEdit
                 this.openFileDialog1.ShowDialog();
                 byte[] array = new byte[80];
                 string fileName = this.openFileDialog1.FileName;
-                bool hasFile = fileName != "";
-                if (hasFile)
+                if (fileName != "")
                 {
                     FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                     fileStream.Seek(0L, SeekOrigin.Begin);
@@ -356,8 +334,7 @@ namespace MHP3TaskEdit
                             // For rewards the fourth byte is meaningful and is restored as the
                             // rate.
                             this.strMaterialReward[0, i].RateOrTeam = (int)array[i * 4 + 3];
-                            bool hasItem = this.strMaterialReward[0, i].nameValue > 0;
-                            if (hasItem)
+                            if (this.strMaterialReward[0, i].nameValue > 0)
                             {
                                 this.MaterialListView1.Items[i].SubItems[1].Text = this.ResouresNames[this.strMaterialReward[0, i].nameValue];
                                 this.MaterialListView1.Items[i].SubItems[2].Text = Convert.ToString(this.strMaterialReward[0, i].number);
@@ -383,12 +360,11 @@ namespace MHP3TaskEdit
         /// </summary>
         private byte[] EncodeWords(byte[] byData, long key)
         {
-            bool badLength = byData.Length % 4 != 0;
             checked
             {
                 // A length that is not a multiple of four is only reported. The array comes back
                 // unchanged, and the caller still writes it out.
-                if (badLength)
+                if (byData.Length % 4 != 0)
                 {
                     MessageBox.Show("字节长度出错。");
                 }
@@ -435,10 +411,9 @@ namespace MHP3TaskEdit
         /// </summary>
         private byte[] DecodeWords(byte[] byData, long key)
         {
-            bool badLength = byData.Length % 4 != 0;
             checked
             {
-                if (badLength)
+                if (byData.Length % 4 != 0)
                 {
                     MessageBox.Show("字节长度出错。");
                 }
@@ -545,13 +520,11 @@ namespace MHP3TaskEdit
         public static string ToHexString(byte data)
         {
             string text = "";
-            bool nonZero = data > 0;
-            if (nonZero)
+            if (data > 0)
             {
                 text = Convert.ToString(data, 16).ToUpper();
             }
-            bool tooShort = text.Length < 2;
-            if (tooShort)
+            if (text.Length < 2)
             {
                 text = text.PadLeft(2, '0');
             }
@@ -560,13 +533,11 @@ namespace MHP3TaskEdit
 
         private void 显示地图ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool notOpen = this.EditToolState.Substring(0, 4) != "Open";
-            if (!notOpen)
+            if (this.EditToolState.Substring(0, 4) == "Open")
             {
                 // Only one map window exists at a time. A closed window is disposed, so it is
                 // recreated on the next request.
-                bool noMapForm = MainForm.ShowMapForm == null || MainForm.ShowMapForm.IsDisposed;
-                if (noMapForm)
+                if (MainForm.ShowMapForm == null || MainForm.ShowMapForm.IsDisposed)
                 {
                     checked
                     {
@@ -590,35 +561,28 @@ namespace MHP3TaskEdit
         /// </summary>
         private void chkBoxStartExercise_CheckedChanged(object sender, EventArgs e)
         {
-            bool notOpen = this.EditToolState.Substring(0, 4) != "Open";
-            if (!notOpen)
+            if (this.EditToolState.Substring(0, 4) == "Open")
             {
-                bool started = this.chkBoxStartExercise.Checked;
-                if (started)
+                if (this.chkBoxStartExercise.Checked)
                 {
                     this.EnvironmentCmbBox1.SelectedIndex = 1;
-                    bool noSymbols = this.SymbolSet == null;
-                    if (noSymbols)
+                    if (this.SymbolSet == null)
                     {
                         this.SymbolSet = new stcSymbolSet[5];
                     }
-                    bool noArms = this.HuntersArmsSet == null;
-                    if (noArms)
+                    if (this.HuntersArmsSet == null)
                     {
                         this.HuntersArmsSet = new stcExerciseArmsSet[5, 6];
                     }
-                    bool noBag = this.ExerciseBag == null;
-                    if (noBag)
+                    if (this.ExerciseBag == null)
                     {
                         this.ExerciseBag = new stcResources[5, 24];
                     }
-                    bool noHunterNumber = this.cmbBoxHunterNumber.SelectedIndex < 0;
-                    if (noHunterNumber)
+                    if (this.cmbBoxHunterNumber.SelectedIndex < 0)
                     {
                         this.cmbBoxHunterNumber.SelectedIndex = 0;
                     }
-                    bool armor1Unchecked = !this.rdBtnArmor1.Checked;
-                    if (armor1Unchecked)
+                    if (!this.rdBtnArmor1.Checked)
                     {
                         this.rdBtnArmor1.Checked = true;
                     }
@@ -629,16 +593,14 @@ namespace MHP3TaskEdit
                     this.TrainingArmsInit();
                     // Falls back to the fourth hunter-count choice if no count is selected by this
                     // point.
-                    bool stillNoHunterNumber = this.cmbBoxHunterNumber.SelectedIndex < 0;
-                    if (stillNoHunterNumber)
+                    if (this.cmbBoxHunterNumber.SelectedIndex < 0)
                     {
                         this.cmbBoxHunterNumber.SelectedIndex = 3;
                     }
                 }
                 else
                 {
-                    bool stopped = !this.chkBoxStartExercise.Checked;
-                    if (stopped)
+                    if (!this.chkBoxStartExercise.Checked)
                     {
                         // Turning training off restores the default environment.
                         this.EnvironmentCmbBox1.SelectedIndex = 0;
@@ -654,8 +616,7 @@ namespace MHP3TaskEdit
         /// </summary>
         private void rdBtnArmor_CheckedChanged(object sender, EventArgs e)
         {
-            bool notStarted = !this.chkBoxStartExercise.Checked;
-            if (notStarted)
+            if (!this.chkBoxStartExercise.Checked)
             {
                 this.rdBtnArmor1.Checked = false;
                 this.rdBtnArmor2.Checked = false;
