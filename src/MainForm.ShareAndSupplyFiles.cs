@@ -165,35 +165,35 @@ namespace MHP3TaskEdit
                 {
                     // The layout is 40 ration entries of 4 bytes each, 160 bytes in all: name low
                     // byte, name high byte, count, and a fixed filler byte.
-                    byte[] array = new byte[160];
+                    byte[] rationBytes = new byte[160];
                     checked
                     {
                         for (int i = 0; i < 40; i++)
                         {
-                            array[i * 4] = Convert.ToByte(this.strRation[i].nameValue & 255);
+                            rationBytes[i * 4] = Convert.ToByte(this.strRation[i].nameValue & 255);
                             // Convert.ToByte throws OverflowException when nameValue is above
                             // 65535 or number is above 255. In that case nothing is written,
                             // because the file is only opened after encoding succeeds.
-                            array[i * 4 + 1] = Convert.ToByte(this.strRation[i].nameValue >> 8);
-                            array[i * 4 + 2] = Convert.ToByte(this.strRation[i].number);
+                            rationBytes[i * 4 + 1] = Convert.ToByte(this.strRation[i].nameValue >> 8);
+                            rationBytes[i * 4 + 2] = Convert.ToByte(this.strRation[i].number);
                             // The fourth byte is constant here. Loading ignores it for rations.
-                            array[i * 4 + 3] = 26;
+                            rationBytes[i * 4 + 3] = 26;
                         }
                         // The key must match the one passed to DecodeWords in the load
                         // handlers, or saved files will decode to garbage.
-                        array = this.EncodeWords(array, 2710769480L);
+                        rationBytes = this.EncodeWords(rationBytes, 2710769480L);
                         // A new file is created. An existing one is truncated first, so a shorter
                         // payload leaves no old bytes behind.
                         if (!File.Exists(fileName))
                         {
                             FileStream fileStream = new FileStream(fileName, FileMode.CreateNew);
-                            fileStream.Write(array, 0, array.Length);
+                            fileStream.Write(rationBytes, 0, rationBytes.Length);
                             fileStream.Close();
                         }
                         else
                         {
                             FileStream fileStream = new FileStream(fileName, FileMode.Truncate);
-                            fileStream.Write(array, 0, array.Length);
+                            fileStream.Write(rationBytes, 0, rationBytes.Length);
                             fileStream.Close();
                         }
                     }
@@ -211,7 +211,7 @@ namespace MHP3TaskEdit
                 this.openFileDialog1.FileName = "";
                 this.openFileDialog1.CheckFileExists = true;
                 this.openFileDialog1.ShowDialog();
-                byte[] array = new byte[160];
+                byte[] rationBytes = new byte[160];
                 string fileName = this.openFileDialog1.FileName;
                 if (fileName != "")
                 {
@@ -219,17 +219,17 @@ namespace MHP3TaskEdit
                     fileStream.Seek(0L, SeekOrigin.Begin);
                     // A file shorter than 160 bytes leaves the rest of the buffer zero before
                     // decoding.
-                    fileStream.Read(array, 0, 160);
+                    fileStream.Read(rationBytes, 0, 160);
                     fileStream.Close();
-                    array = this.DecodeWords(array, 2710769480L);
+                    rationBytes = this.DecodeWords(rationBytes, 2710769480L);
                     checked
                     {
                         // Entries 0 to 19 fill the first list view and entries 20 to 39 fill the
                         // second, at row i - 20.
                         for (int i = 0; i < 20; i++)
                         {
-                            this.strRation[i].nameValue = (int)array[i * 4] + ((int)array[i * 4 + 1] << 8);
-                            this.strRation[i].number = (int)array[i * 4 + 2];
+                            this.strRation[i].nameValue = rationBytes[i * 4] + (rationBytes[i * 4 + 1] << 8);
+                            this.strRation[i].number = rationBytes[i * 4 + 2];
                             // A name value of zero or less marks an empty slot, so both columns
                             // are cleared.
                             if (this.strRation[i].nameValue > 0)
@@ -245,8 +245,8 @@ namespace MHP3TaskEdit
                         }
                         for (int i = 20; i < 40; i++)
                         {
-                            this.strRation[i].nameValue = (int)array[i * 4] + ((int)array[i * 4 + 1] << 8);
-                            this.strRation[i].number = (int)array[i * 4 + 2];
+                            this.strRation[i].nameValue = rationBytes[i * 4] + (rationBytes[i * 4 + 1] << 8);
+                            this.strRation[i].number = rationBytes[i * 4 + 2];
                             if (this.strRation[i].nameValue > 0)
                             {
                                 this.BaseContrLstView2.Items[i - 20].SubItems[1].Text = this.ResouresNames[this.strRation[i].nameValue];
@@ -278,27 +278,27 @@ namespace MHP3TaskEdit
                     // The layout is 20 reward entries of 4 bytes each: name low byte, name high
                     // byte, count, and rate. Each value has to fit a byte, or Convert.ToByte
                     // throws.
-                    byte[] array = new byte[80];
+                    byte[] rewardBytes = new byte[80];
                     checked
                     {
                         for (int i = 0; i < 20; i++)
                         {
-                            array[i * 4] = Convert.ToByte(this.strMaterialReward[0, i].nameValue & 255);
-                            array[i * 4 + 1] = Convert.ToByte(this.strMaterialReward[0, i].nameValue >> 8);
-                            array[i * 4 + 2] = Convert.ToByte(this.strMaterialReward[0, i].number);
-                            array[i * 4 + 3] = Convert.ToByte(this.strMaterialReward[0, i].RateOrTeam);
+                            rewardBytes[i * 4] = Convert.ToByte(this.strMaterialReward[0, i].nameValue & 255);
+                            rewardBytes[i * 4 + 1] = Convert.ToByte(this.strMaterialReward[0, i].nameValue >> 8);
+                            rewardBytes[i * 4 + 2] = Convert.ToByte(this.strMaterialReward[0, i].number);
+                            rewardBytes[i * 4 + 3] = Convert.ToByte(this.strMaterialReward[0, i].RateOrTeam);
                         }
-                        array = this.EncodeWords(array, 2710769480L);
+                        rewardBytes = this.EncodeWords(rewardBytes, 2710769480L);
                         if (!File.Exists(fileName))
                         {
                             FileStream fileStream = new FileStream(fileName, FileMode.CreateNew);
-                            fileStream.Write(array, 0, array.Length);
+                            fileStream.Write(rewardBytes, 0, rewardBytes.Length);
                             fileStream.Close();
                         }
                         else
                         {
                             FileStream fileStream = new FileStream(fileName, FileMode.Truncate);
-                            fileStream.Write(array, 0, array.Length);
+                            fileStream.Write(rewardBytes, 0, rewardBytes.Length);
                             fileStream.Close();
                         }
                     }
@@ -316,24 +316,24 @@ namespace MHP3TaskEdit
                 this.openFileDialog1.FileName = "";
                 this.openFileDialog1.CheckFileExists = true;
                 this.openFileDialog1.ShowDialog();
-                byte[] array = new byte[80];
+                byte[] rewardBytes = new byte[80];
                 string fileName = this.openFileDialog1.FileName;
                 if (fileName != "")
                 {
                     FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                     fileStream.Seek(0L, SeekOrigin.Begin);
-                    fileStream.Read(array, 0, 80);
+                    fileStream.Read(rewardBytes, 0, 80);
                     fileStream.Close();
-                    array = this.DecodeWords(array, 2710769480L);
+                    rewardBytes = this.DecodeWords(rewardBytes, 2710769480L);
                     checked
                     {
                         for (int i = 0; i < 20; i++)
                         {
-                            this.strMaterialReward[0, i].nameValue = (int)array[i * 4] + ((int)array[i * 4 + 1] << 8);
-                            this.strMaterialReward[0, i].number = (int)array[i * 4 + 2];
+                            this.strMaterialReward[0, i].nameValue = rewardBytes[i * 4] + (rewardBytes[i * 4 + 1] << 8);
+                            this.strMaterialReward[0, i].number = rewardBytes[i * 4 + 2];
                             // For rewards the fourth byte is meaningful and is restored as the
                             // rate.
-                            this.strMaterialReward[0, i].RateOrTeam = (int)array[i * 4 + 3];
+                            this.strMaterialReward[0, i].RateOrTeam = rewardBytes[i * 4 + 3];
                             if (this.strMaterialReward[0, i].nameValue > 0)
                             {
                                 this.MaterialListView1.Items[i].SubItems[1].Text = this.ResouresNames[this.strMaterialReward[0, i].nameValue];
@@ -375,16 +375,16 @@ namespace MHP3TaskEdit
                     {
                         for (int j = 0; j < 4; j++)
                         {
-                            byData[i + j] = DataClass.WordTable[(int)byData[i + j]];
+                            byData[i + j] = DataClass.WordTable[byData[i + j]];
                         }
                         for (int j = 0; j < 4; j++)
                         {
-                            byData[i + j] = DataClass.WordTable[(int)byData[i + j]];
+                            byData[i + j] = DataClass.WordTable[byData[i + j]];
                         }
                         // The sum is negative when the top byte is 0x80 or above, so word and
                         // mixed can carry sign-extended high bits. Only the low 32 bits ever reach
                         // the output, because each byte below is masked with 255.
-                        word = Convert.ToInt32((int)byData[i] + ((int)byData[i + 1] << 8) + ((int)byData[i + 2] << 16) + ((int)byData[i + 3] << 24));
+                        word = Convert.ToInt32(byData[i] + (byData[i + 1] << 8) + (byData[i + 2] << 16) + (byData[i + 3] << 24));
                         // Chaining step: the key becomes this word's XOR result. DecodeWords
                         // recovers it as the value it reads before undoing the XOR, which is why
                         // it assigns key = word there.
@@ -396,7 +396,7 @@ namespace MHP3TaskEdit
                         byData[i + 3] = Convert.ToByte((mixed >> 24) & 255L);
                         for (int j = 0; j < 4; j++)
                         {
-                            byData[i + j] = DataClass.WordTable[(int)byData[i + j]];
+                            byData[i + j] = DataClass.WordTable[byData[i + j]];
                         }
                     }
                 }
@@ -451,7 +451,7 @@ namespace MHP3TaskEdit
                                 found[3] = true;
                             }
                         }
-                        word = Convert.ToInt32((int)byData[i] + ((int)byData[i + 1] << 8) + ((int)byData[i + 2] << 16) + ((int)byData[i + 3] << 24));
+                        word = Convert.ToInt32(byData[i] + (byData[i + 1] << 8) + (byData[i + 2] << 16) + (byData[i + 3] << 24));
                         long mixed = key ^ word;
                         byData[i] = Convert.ToByte(mixed & 255L);
                         byData[i + 1] = Convert.ToByte((mixed >> 8) & 255L);
@@ -519,16 +519,16 @@ namespace MHP3TaskEdit
         /// </summary>
         public static string ToHexString(byte data)
         {
-            string text = "";
+            string hex = "";
             if (data > 0)
             {
-                text = Convert.ToString(data, 16).ToUpper();
+                hex = Convert.ToString(data, 16).ToUpper();
             }
-            if (text.Length < 2)
+            if (hex.Length < 2)
             {
-                text = text.PadLeft(2, '0');
+                hex = hex.PadLeft(2, '0');
             }
-            return text;
+            return hex;
         }
 
         private void 显示地图ToolStripMenuItem_Click(object sender, EventArgs e)
