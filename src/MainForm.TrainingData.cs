@@ -19,88 +19,88 @@ namespace MHP3TaskEdit
 				ArmorData = new stcArms[5, 256];
 				for (int i = 0; i < 5; i++)
 				{
-					string text;
+					string path;
 					switch (i)
 					{
 					default:
 						return;
 					case 0:
-						text = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\ArmorBody.csv";
+						path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\ArmorBody.csv";
 						break;
 					case 1:
-						text = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\ArmorArm.csv";
+						path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\ArmorArm.csv";
 						break;
 					case 2:
-						text = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\ArmorWaist.csv";
+						path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\ArmorWaist.csv";
 						break;
 					case 3:
-						text = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\ArmorLeg.csv";
+						path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\ArmorLeg.csv";
 						break;
 					case 4:
-						text = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\ArmorHead.csv";
+						path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\ArmorHead.csv";
 						break;
 					}
-					if (!File.Exists(text))
+					if (!File.Exists(path))
 					{
-						MessageBox.Show(Path.GetFileName(text) + "文件不存在。\r\n无法导入数据", "数据初始化", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(Path.GetFileName(path) + "文件不存在。\r\n无法导入数据", "数据初始化", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						// The half-filled table is dropped, so the next call loads all five again.
 						ArmorData = null;
 						return;
 					}
-					using FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
+					using FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
 					using StreamReader streamReader = new StreamReader(fileStream, Encoding.Default);
 					// The first line is a header and is discarded, so data line n fills slot n.
-					string text2 = streamReader.ReadLine();
+					string line = streamReader.ReadLine();
 					// Slot 0 of every part is the fixed "no equipment" entry and is never read
 					// from the file.
 					ArmorData[i, 0].Name = "无装备";
 					for (int j = 1; j < 256; j++)
 					{
-						text2 = streamReader.ReadLine();
+						line = streamReader.ReadLine();
 						// Blank or missing lines leave an empty Name, which the picker loop skips,
 						// so files may hold fewer than 255 rows.
-						if (text2 != null && text2.Trim() != "")
+						if (line != null && line.Trim() != "")
 						{
 							// A line needs at least 14 columns; column 5 is never read.
-							string[] array = text2.Split(',');
-							ArmorData[i, j].Name = array[0];
+							string[] columns = line.Split(',');
+							ArmorData[i, j].Name = columns[0];
 							// Packs two CSV columns into one byte: column 1 in the low nibble,
 							// column 2 shifted into the high nibble, e.g. 1 and 2 give 0x21. A sum
 							// above 255 throws OverflowException.
-							ArmorData[i, j].Type = Convert.ToByte(checked(Convert.ToByte(array[1]) + (Convert.ToByte(array[2]) << 4)));
-							ArmorData[i, j].Hole = Convert.ToByte(array[3]);
-							ArmorData[i, j].Defense = Convert.ToInt16(array[4]);
-							ArmorData[i, j].SkillSys1 = array[6].Trim();
-							if (array[7] != "")
+							ArmorData[i, j].Type = Convert.ToByte(checked(Convert.ToByte(columns[1]) + (Convert.ToByte(columns[2]) << 4)));
+							ArmorData[i, j].Hole = Convert.ToByte(columns[3]);
+							ArmorData[i, j].Defense = Convert.ToInt16(columns[4]);
+							ArmorData[i, j].SkillSys1 = columns[6].Trim();
+							if (columns[7] != "")
 							{
-								ArmorData[i, j].SkillPoint1 = Convert.ToInt16(array[7]);
+								ArmorData[i, j].SkillPoint1 = Convert.ToInt16(columns[7]);
 							}
 							else
 							{
 								ArmorData[i, j].SkillPoint1 = 0;
 							}
-							ArmorData[i, j].SkillSys2 = array[8].Trim();
-							if (array[9] != "")
+							ArmorData[i, j].SkillSys2 = columns[8].Trim();
+							if (columns[9] != "")
 							{
-								ArmorData[i, j].SkillPoint2 = Convert.ToInt16(array[9]);
+								ArmorData[i, j].SkillPoint2 = Convert.ToInt16(columns[9]);
 							}
 							else
 							{
 								ArmorData[i, j].SkillPoint2 = 0;
 							}
-							ArmorData[i, j].SkillSys3 = array[10].Trim();
-							if (array[11] != "")
+							ArmorData[i, j].SkillSys3 = columns[10].Trim();
+							if (columns[11] != "")
 							{
-								ArmorData[i, j].SkillPoint3 = Convert.ToInt16(array[11]);
+								ArmorData[i, j].SkillPoint3 = Convert.ToInt16(columns[11]);
 							}
 							else
 							{
 								ArmorData[i, j].SkillPoint3 = 0;
 							}
-							ArmorData[i, j].SkillSys4 = array[12].Trim();
-							if (array[13] != "")
+							ArmorData[i, j].SkillSys4 = columns[12].Trim();
+							if (columns[13] != "")
 							{
-								ArmorData[i, j].SkillPoint4 = Convert.ToInt16(array[13]);
+								ArmorData[i, j].SkillPoint4 = Convert.ToInt16(columns[13]);
 							}
 							else
 							{
@@ -121,59 +121,59 @@ namespace MHP3TaskEdit
 			cmbBoxWaist.Items.Clear();
 			cmbBoxLeg.Items.Clear();
 			cmbBoxHead.Items.Clear();
-			for (int k = 0; k < 5; k++)
+			for (int part = 0; part < 5; part++)
 			{
-				for (int l = 0; l < 256; l++)
+				for (int slot = 0; slot < 256; slot++)
 				{
 					// Filtering by Name keeps picker indexes out of step with table slots once
 					// entries are skipped.
-					if (ArmorData[k, l].Name != "")
+					if (ArmorData[part, slot].Name != "")
 					{
 						if (WeaponRange == "Short-range")
 						{
 							// Melee list skips any entry with a low bit 0 or 1 set, or with bit 1
 							// of the high nibble set.
-							if ((ArmorData[k, l].Type & 3) != 0 || (ArmorData[k, l].Type >> 4 & 2) == 2)
+							if ((ArmorData[part, slot].Type & 3) != 0 || (ArmorData[part, slot].Type >> 4 & 2) == 2)
 							{
 								continue;
 							}
-							switch (k)
+							switch (part)
 							{
 							case 0:
-								cmbBoxBody.Items.Add(ArmorData[0, l].Name);
+								cmbBoxBody.Items.Add(ArmorData[0, slot].Name);
 								break;
 							case 1:
-								cmbBoxArm.Items.Add(ArmorData[1, l].Name);
+								cmbBoxArm.Items.Add(ArmorData[1, slot].Name);
 								break;
 							case 2:
-								cmbBoxWaist.Items.Add(ArmorData[2, l].Name);
+								cmbBoxWaist.Items.Add(ArmorData[2, slot].Name);
 								break;
 							case 3:
-								cmbBoxLeg.Items.Add(ArmorData[3, l].Name);
+								cmbBoxLeg.Items.Add(ArmorData[3, slot].Name);
 								break;
 							case 4:
-								cmbBoxHead.Items.Add(ArmorData[4, l].Name);
+								cmbBoxHead.Items.Add(ArmorData[4, slot].Name);
 								break;
 							}
 						}
-						else if ((ArmorData[k, l].Type & 3) == 0 && (ArmorData[k, l].Type >> 4 & 1) != 1)
+						else if ((ArmorData[part, slot].Type & 3) == 0 && (ArmorData[part, slot].Type >> 4 & 1) != 1)
 						{
-							switch (k)
+							switch (part)
 							{
 							case 0:
-								cmbBoxBody.Items.Add(ArmorData[0, l].Name);
+								cmbBoxBody.Items.Add(ArmorData[0, slot].Name);
 								break;
 							case 1:
-								cmbBoxArm.Items.Add(ArmorData[1, l].Name);
+								cmbBoxArm.Items.Add(ArmorData[1, slot].Name);
 								break;
 							case 2:
-								cmbBoxWaist.Items.Add(ArmorData[2, l].Name);
+								cmbBoxWaist.Items.Add(ArmorData[2, slot].Name);
 								break;
 							case 3:
-								cmbBoxLeg.Items.Add(ArmorData[3, l].Name);
+								cmbBoxLeg.Items.Add(ArmorData[3, slot].Name);
 								break;
 							case 4:
-								cmbBoxHead.Items.Add(ArmorData[4, l].Name);
+								cmbBoxHead.Items.Add(ArmorData[4, slot].Name);
 								break;
 							}
 						}
@@ -209,48 +209,48 @@ namespace MHP3TaskEdit
 				string[] files = new string[3] { "Weapon.csv", "Beads.csv", "SkillSysStart.csv" };
 				for (int i = 0; i < 3; i++)
 				{
-					string text = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\" + files[i];
-					if (!File.Exists(text))
+					string path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Arm_Wpn\\" + files[i];
+					if (!File.Exists(path))
 					{
-						MessageBox.Show(Path.GetFileName(text) + "文件不存在。\r\n无法导入数据", "数据初始化", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(Path.GetFileName(path) + "文件不存在。\r\n无法导入数据", "数据初始化", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						continue;
 					}
-					using FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
+					using FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
 					using StreamReader streamReader = new StreamReader(fileStream, Encoding.Default);
 					// The first line is a header and is discarded.
-					string text2 = streamReader.ReadLine();
-					for (int j = 1; (text2 = streamReader.ReadLine()) != null; j++)
+					string line = streamReader.ReadLine();
+					for (int j = 1; (line = streamReader.ReadLine()) != null; j++)
 					{
-						if (text2.Trim() == "")
+						if (line.Trim() == "")
 						{
 							continue;
 						}
-						string[] array = text2.Split(',');
+						string[] columns = line.Split(',');
 						switch (i)
 						{
 						case 0:
 							// kind, name, attack, state/element, other
-							int type = Convert.ToInt32(array[0]);
-							WeaponData[type, count[type]].Name = array[1];
-							WeaponData[type, count[type]].Attack = Convert.ToInt32(array[2]);
-							WeaponData[type, count[type]].StateAtt = array[3];
-							WeaponData[type, count[type]].Other = array[4];
+							int type = Convert.ToInt32(columns[0]);
+							WeaponData[type, count[type]].Name = columns[1];
+							WeaponData[type, count[type]].Attack = Convert.ToInt32(columns[2]);
+							WeaponData[type, count[type]].StateAtt = columns[3];
+							WeaponData[type, count[type]].Other = columns[4];
 							count[type]++;
 							break;
 						case 1:
 							// name (its size is the digit second from the end), skill, point, skill, point
-							Beads[j].Name = array[0];
-							Beads[j].SkillSys1 = array[1].Trim();
-							Beads[j].SkillPoint1 = (array[2] != "") ? Convert.ToInt32(array[2]) : 0;
-							Beads[j].SkillSys2 = array[3].Trim();
-							Beads[j].SkillPoint2 = (array[4] != "") ? Convert.ToInt32(array[4]) : 0;
+							Beads[j].Name = columns[0];
+							Beads[j].SkillSys1 = columns[1].Trim();
+							Beads[j].SkillPoint1 = (columns[2] != "") ? Convert.ToInt32(columns[2]) : 0;
+							Beads[j].SkillSys2 = columns[3].Trim();
+							Beads[j].SkillPoint2 = (columns[4] != "") ? Convert.ToInt32(columns[4]) : 0;
 							break;
 						case 2:
 							// skill system, start point (+10 and up or -10 and down), skill name
 							stcSkillSysStart start = new stcSkillSysStart();
-							start.SkillSystem = array[0].Trim();
-							start.StartPoint = Convert.ToInt32(array[1]);
-							start.SkillName = array[2];
+							start.SkillSystem = columns[0].Trim();
+							start.StartPoint = Convert.ToInt32(columns[1]);
+							start.SkillName = columns[2];
 							starts.Add(start);
 							break;
 						}
