@@ -46,45 +46,45 @@ namespace MHP3TaskEdit
 			}
 
 			ComboBox comboBox = (ComboBox)sender;
-			int num;
+			int part;
 			switch (((Control)comboBox).Name)
 			{
 				case "cmbBoxBody":
-					num = 0;
+					part = 0;
 					break;
 				case "cmbBoxArm":
-					num = 1;
+					part = 1;
 					break;
 				case "cmbBoxWaist":
-					num = 2;
+					part = 2;
 					break;
 				case "cmbBoxLeg":
-					num = 3;
+					part = 3;
 					break;
 				case "cmbBoxHead":
-					num = 4;
+					part = 4;
 					break;
 				default:
 					return;
 			}
 
-			bool flag = true;
-			// ArmorData has 256 entries per armor type. num picks the type, and the same type sits
-			// at column num+1 in HuntersArmsSet because column 0 is the weapon.
+			bool notFound = true;
+			// ArmorData has 256 entries per armor type. part picks the type, and the same type sits
+			// at column part+1 in HuntersArmsSet because column 0 is the weapon.
 			for (int j = 0; j < 256; j++)
 			{
-				if (ArmorData[num, j].Name != "")
+				if (ArmorData[part, j].Name != "")
 				{
-					if (ArmorData[num, j].Name.Length >= ((Control)comboBox).Text.Trim().Length)
+					if (ArmorData[part, j].Name.Length >= ((Control)comboBox).Text.Trim().Length)
 					{
-						if (ArmorData[num, j].Name.Substring(0, ((Control)comboBox).Text.Trim().Length) == ((Control)comboBox).Text.Trim())
+						if (ArmorData[part, j].Name.Substring(0, ((Control)comboBox).Text.Trim().Length) == ((Control)comboBox).Text.Trim())
 						{
 							// The first armor whose name starts with the trimmed typed text wins,
 							// by table order. Entries with empty names are skipped. An empty entry
 							// matches the first named armor.
-							HuntersArmsSet[i, num + 1].ArmsNameValue = j;
-							((Control)comboBox).Text = ArmorData[num, HuntersArmsSet[i, num + 1].ArmsNameValue].Name;
-							flag = false;
+							HuntersArmsSet[i, part + 1].ArmsNameValue = j;
+							((Control)comboBox).Text = ArmorData[part, HuntersArmsSet[i, part + 1].ArmsNameValue].Name;
+							notFound = false;
 							break;
 						}
 					}
@@ -93,42 +93,42 @@ namespace MHP3TaskEdit
 
 			// With no prefix match the box reverts to the stored armor's name and the decoration
 			// slots are left untouched.
-			if (flag)
+			if (notFound)
 			{
-				((Control)comboBox).Text = ArmorData[num, HuntersArmsSet[i, num + 1].ArmsNameValue].Name;
+				((Control)comboBox).Text = ArmorData[part, HuntersArmsSet[i, part + 1].ArmsNameValue].Name;
 				return;
 			}
 
 			// After a new armor is chosen, holes beyond the armor's Hole count are shown as "－"
 			// and their decoration values reset to 0. This keeps stored decorations within the
 			// holes the piece actually has.
-			switch (ArmorData[num, HuntersArmsSet[i, num + 1].ArmsNameValue].Hole)
+			switch (ArmorData[part, HuntersArmsSet[i, part + 1].ArmsNameValue].Hole)
 			{
 				case 0:
-					textBeadName[num + 1, 0].Text = "－";
-					textBeadName[num + 1, 1].Text = "－";
-					textBeadName[num + 1, 2].Text = "－";
-					HuntersArmsSet[i, num + 1].Bead01Value = 0;
-					HuntersArmsSet[i, num + 1].Bead02Value = 0;
-					HuntersArmsSet[i, num + 1].Bead03Value = 0;
+					textBeadName[part + 1, 0].Text = "－";
+					textBeadName[part + 1, 1].Text = "－";
+					textBeadName[part + 1, 2].Text = "－";
+					HuntersArmsSet[i, part + 1].Bead01Value = 0;
+					HuntersArmsSet[i, part + 1].Bead02Value = 0;
+					HuntersArmsSet[i, part + 1].Bead03Value = 0;
 					break;
 				case 1:
-					textBeadName[num + 1, 0].Text = Beads[HuntersArmsSet[i, num + 1].Bead01Value].Name;
-					textBeadName[num + 1, 1].Text = "－";
-					textBeadName[num + 1, 2].Text = "－";
-					HuntersArmsSet[i, num + 1].Bead02Value = 0;
-					HuntersArmsSet[i, num + 1].Bead03Value = 0;
+					textBeadName[part + 1, 0].Text = Beads[HuntersArmsSet[i, part + 1].Bead01Value].Name;
+					textBeadName[part + 1, 1].Text = "－";
+					textBeadName[part + 1, 2].Text = "－";
+					HuntersArmsSet[i, part + 1].Bead02Value = 0;
+					HuntersArmsSet[i, part + 1].Bead03Value = 0;
 					break;
 				case 2:
-					textBeadName[num + 1, 0].Text = Beads[HuntersArmsSet[i, num + 1].Bead01Value].Name;
-					textBeadName[num + 1, 1].Text = Beads[HuntersArmsSet[i, num + 1].Bead02Value].Name;
-					textBeadName[num + 1, 2].Text = "－";
-					HuntersArmsSet[i, num + 1].Bead03Value = 0;
+					textBeadName[part + 1, 0].Text = Beads[HuntersArmsSet[i, part + 1].Bead01Value].Name;
+					textBeadName[part + 1, 1].Text = Beads[HuntersArmsSet[i, part + 1].Bead02Value].Name;
+					textBeadName[part + 1, 2].Text = "－";
+					HuntersArmsSet[i, part + 1].Bead03Value = 0;
 					break;
 				case 3:
-					textBeadName[num + 1, 0].Text = Beads[HuntersArmsSet[i, num + 1].Bead01Value].Name;
-					textBeadName[num + 1, 1].Text = Beads[HuntersArmsSet[i, num + 1].Bead02Value].Name;
-					textBeadName[num + 1, 2].Text = Beads[HuntersArmsSet[i, num + 1].Bead03Value].Name;
+					textBeadName[part + 1, 0].Text = Beads[HuntersArmsSet[i, part + 1].Bead01Value].Name;
+					textBeadName[part + 1, 1].Text = Beads[HuntersArmsSet[i, part + 1].Bead02Value].Name;
+					textBeadName[part + 1, 2].Text = Beads[HuntersArmsSet[i, part + 1].Bead03Value].Name;
 					break;
 			}
 		}
@@ -817,7 +817,7 @@ namespace MHP3TaskEdit
 			}
 
 			ComboBox comboBox = (ComboBox)sender;
-			bool flag = false;
+			bool found = false;
 			int index = 0;
 
 			int j;
@@ -828,13 +828,13 @@ namespace MHP3TaskEdit
 				if (((Control)comboBox).Text == comboBox.Items[j].ToString())
 				{
 					index = j;
-					flag = true;
+					found = true;
 					break;
 				}
 
-				// After a prefix match sets the flag, later items are still scanned for an exact
+				// After a prefix match sets found, later items are still scanned for an exact
 				// match, and only an exact match can move the index.
-				if (flag)
+				if (found)
 				{
 					continue;
 				}
@@ -842,11 +842,11 @@ namespace MHP3TaskEdit
 				if (((Control)comboBox).Text.Length <= comboBox.Items[j].ToString().Length && ((Control)comboBox).Text == comboBox.Items[j].ToString().Substring(0, ((Control)comboBox).Text.Length))
 				{
 					index = j;
-					flag = true;
+					found = true;
 				}
 			}
 
-			if (flag)
+			if (found)
 			{
 				switch (((Control)comboBox).Name)
 				{
@@ -1081,59 +1081,59 @@ namespace MHP3TaskEdit
 			// textBoxBeadIndex packs the row in its upper bits and the hole in the low two bits.
 			// For example, 13 (textBoxBead32) gives row 3 and hole 1, and 26 (textBoxBead63) gives
 			// row 6, the charm, and hole 2.
-			int num = textBoxBeadIndex >> 2;
-			int num2 = textBoxBeadIndex & 0b11;
+			int row = textBoxBeadIndex >> 2;
+			int hole = textBoxBeadIndex & 0b11;
 			// Index 0 clears the hole and is never size-checked. Any other decoration has its size
 			// read from the second-to-last character of its name, and the sizes of the row's three
 			// holes may total at most 3.
 			if (((ComboBox)cmbBoxFloatBeadInput).SelectedIndex > 0)
 			{
-				int num3 = 0;
+				int usedSlots = 0;
 				for (int j = 0; j < 3; j++)
 				{
 					// Sibling holes that show a decoration name longer than 3 characters add that
 					// decoration's size. A "－" hole (one the armor lacks) counts as 1, so a 2-hole
 					// piece leaves room for only 2.
-					if (j != num2 && textBeadName[num, j].Text.Length > 3)
+					if (j != hole && textBeadName[row, j].Text.Length > 3)
 					{
-						num3 += Convert.ToInt16(textBeadName[num, j].Text.Substring(textBeadName[num, j].Text.Length - 2, 1));
+						usedSlots += Convert.ToInt16(textBeadName[row, j].Text.Substring(textBeadName[row, j].Text.Length - 2, 1));
 					}
-					else if (j != num2 && textBeadName[num, j].Text == "－")
+					else if (j != hole && textBeadName[row, j].Text == "－")
 					{
-						num3++;
+						usedSlots++;
 					}
 				}
 
 				// On overflow nothing is stored and focus returns to the hole's text box, so the
 				// stored value keeps its old decoration. For example, sizes 2 and 1 already placed
 				// plus a new size-1 gives 4, which is refused.
-				if (num3 + Convert.ToInt16(((Control)cmbBoxFloatBeadInput).Text.Substring(((Control)cmbBoxFloatBeadInput).Text.Length - 2, 1)) > 3)
+				if (usedSlots + Convert.ToInt16(((Control)cmbBoxFloatBeadInput).Text.Substring(((Control)cmbBoxFloatBeadInput).Text.Length - 2, 1)) > 3)
 				{
-					((Control)textBeadName[num, num2]).Focus();
+					((Control)textBeadName[row, hole]).Focus();
 					return;
 				}
 			}
 
-			// Rows 0 to 5 index HuntersArmsSet directly, since armor pieces sit at column num+1 in
+			// Rows 0 to 5 index HuntersArmsSet directly, since armor pieces sit at column part+1 in
 			// the other handlers. Row 6 is the charm, kept in SymbolSet.
-			if (num < 6)
+			if (row < 6)
 			{
-				switch (num2)
+				switch (hole)
 				{
 					case 0:
-						HuntersArmsSet[i, num].Bead01Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
+						HuntersArmsSet[i, row].Bead01Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
 						break;
 					case 1:
-						HuntersArmsSet[i, num].Bead02Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
+						HuntersArmsSet[i, row].Bead02Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
 						break;
 					case 2:
-						HuntersArmsSet[i, num].Bead03Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
+						HuntersArmsSet[i, row].Bead03Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
 						break;
 				}
 			}
 			else
 			{
-				switch (num2)
+				switch (hole)
 				{
 					case 0:
 						SymbolSet[i].Bead01Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
@@ -1147,8 +1147,8 @@ namespace MHP3TaskEdit
 				}
 			}
 
-			textBeadName[num, num2].Text = ((Control)cmbBoxFloatBeadInput).Text;
-			((Control)textBeadName[num, num2]).Focus();
+			textBeadName[row, hole].Text = ((Control)cmbBoxFloatBeadInput).Text;
+			((Control)textBeadName[row, hole]).Focus();
 		}
 	}
 }
