@@ -333,7 +333,7 @@ namespace MHP3TaskEdit
 				listViewItem.SubItems.Add((ExerciseBag[hunter, i].nameValue == 0) ? "" : Convert.ToString(ExerciseBag[hunter, i].number));
 			}
 			listViewBag.EndUpdate();
-			((Control)cmbBoxBagName).Text = ResouresNames[ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
+			cmbBoxBagName.Text = ResouresNames[ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
 			numUpDnBagNum.Value = ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].number;
 		}
 

@@ -47,7 +47,7 @@ namespace MHP3TaskEdit
 
 			ComboBox comboBox = (ComboBox)sender;
 			int part;
-			switch (((Control)comboBox).Name)
+			switch (comboBox.Name)
 			{
 				case "cmbBoxBody":
 					part = 0;
@@ -75,15 +75,15 @@ namespace MHP3TaskEdit
 			{
 				if (ArmorData[part, j].Name != "")
 				{
-					if (ArmorData[part, j].Name.Length >= ((Control)comboBox).Text.Trim().Length)
+					if (ArmorData[part, j].Name.Length >= comboBox.Text.Trim().Length)
 					{
-						if (ArmorData[part, j].Name.Substring(0, ((Control)comboBox).Text.Trim().Length) == ((Control)comboBox).Text.Trim())
+						if (ArmorData[part, j].Name.Substring(0, comboBox.Text.Trim().Length) == comboBox.Text.Trim())
 						{
 							// The first armor whose name starts with the trimmed typed text wins,
 							// by table order. Entries with empty names are skipped. An empty entry
 							// matches the first named armor.
 							HuntersArmsSet[i, part + 1].ArmsNameValue = j;
-							((Control)comboBox).Text = ArmorData[part, HuntersArmsSet[i, part + 1].ArmsNameValue].Name;
+							comboBox.Text = ArmorData[part, HuntersArmsSet[i, part + 1].ArmsNameValue].Name;
 							notFound = false;
 							break;
 						}
@@ -95,7 +95,7 @@ namespace MHP3TaskEdit
 			// slots are left untouched.
 			if (notFound)
 			{
-				((Control)comboBox).Text = ArmorData[part, HuntersArmsSet[i, part + 1].ArmsNameValue].Name;
+				comboBox.Text = ArmorData[part, HuntersArmsSet[i, part + 1].ArmsNameValue].Name;
 				return;
 			}
 
@@ -176,10 +176,10 @@ namespace MHP3TaskEdit
 			// The spin value is 1-based, and IndexOf returns -1 when nothing is focused, which
 			// becomes 0.
 			numUpDnBagSN.Value = listViewBag.Items.IndexOf(listViewBag.FocusedItem) + 1;
-			((Control)cmbBoxBagName).Text = ResouresNames[ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
+			cmbBoxBagName.Text = ResouresNames[ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
 			numUpDnBagNum.Value = ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].number;
 			EditToolState = "Open";
-			((Control)cmbBoxBagName).Focus();
+			cmbBoxBagName.Focus();
 		}
 
 		// 
@@ -220,7 +220,7 @@ namespace MHP3TaskEdit
 			}
 
 			EditToolState = "Wait...";
-			((Control)cmbBoxBagName).Text = ResouresNames[ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
+			cmbBoxBagName.Text = ResouresNames[ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
 			numUpDnBagNum.Value = ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].number;
 			EditToolState = "Open";
 		}
@@ -274,7 +274,7 @@ namespace MHP3TaskEdit
 					}
 				}
 
-				if (ResouresNames[j] == ((Control)cmbBoxBagName).Text)
+				if (ResouresNames[j] == cmbBoxBagName.Text)
 				{
 					ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue = j;
 					// Index 0 empties the slot, so the list row clears both its name and its count
@@ -345,7 +345,7 @@ namespace MHP3TaskEdit
 					}
 				}
 
-				if (ResouresNames[j] == ((Control)cmbBoxBagName).Text)
+				if (ResouresNames[j] == cmbBoxBagName.Text)
 				{
 					ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue = j;
 					if (j == 0)
@@ -367,14 +367,14 @@ namespace MHP3TaskEdit
 					}
 				}
 
-				if (!(ResouresNames[j].Length >= ((Control)cmbBoxBagName).Text.Length))
+				if (!(ResouresNames[j].Length >= cmbBoxBagName.Text.Length))
 				{
 					continue;
 				}
 
-				textLength = ((Control)cmbBoxBagName).Text.Length;
+				textLength = cmbBoxBagName.Text.Length;
 				resouresName = ResouresNames[j];
-				if (resouresName.Substring(0, textLength) != ((Control)cmbBoxBagName).Text)
+				if (resouresName.Substring(0, textLength) != cmbBoxBagName.Text)
 				{
 					continue;
 				}
@@ -391,7 +391,7 @@ namespace MHP3TaskEdit
 				}
 			}
 
-			((Control)cmbBoxBagName).Text = ResouresNames[ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
+			cmbBoxBagName.Text = ResouresNames[ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
 		}
 
 		// 
@@ -473,7 +473,7 @@ namespace MHP3TaskEdit
 				i = 4;
 			}
 
-			switch (((Control)(NumericUpDown)sender).Name)
+			switch (((NumericUpDown)sender).Name)
 			{
 				case "numUpDnHeadLV":
 					// The level spin boxes are 1-based and the stored ArmsLV is 0-based, so spin
@@ -581,7 +581,7 @@ namespace MHP3TaskEdit
 				i = 4;
 			}
 
-			switch (((Control)(RadioButton)sender).Name)
+			switch (((RadioButton)sender).Name)
 			{
 				case "rdBtnWeaponStrength1":
 					if (rdBtnWeaponStrength1.Checked == true)
@@ -766,7 +766,7 @@ namespace MHP3TaskEdit
 				i = 4;
 			}
 
-			switch (((Control)(ComboBox)sender).Name)
+			switch (((ComboBox)sender).Name)
 			{
 				case "cmbBoxSymbolList01":
 					SymbolSet[i].Skill01 = cmbBoxSymbolList01.SelectedIndex;
@@ -825,7 +825,7 @@ namespace MHP3TaskEdit
 			// taken. An empty text matches item 0.
 			for (j = 0; j < comboBox.Items.Count; j++)
 			{
-				if (((Control)comboBox).Text == comboBox.Items[j].ToString())
+				if (comboBox.Text == comboBox.Items[j].ToString())
 				{
 					index = j;
 					found = true;
@@ -839,7 +839,7 @@ namespace MHP3TaskEdit
 					continue;
 				}
 
-				if (((Control)comboBox).Text.Length <= comboBox.Items[j].ToString().Length && ((Control)comboBox).Text == comboBox.Items[j].ToString().Substring(0, ((Control)comboBox).Text.Length))
+				if (comboBox.Text.Length <= comboBox.Items[j].ToString().Length && comboBox.Text == comboBox.Items[j].ToString().Substring(0, comboBox.Text.Length))
 				{
 					index = j;
 					found = true;
@@ -848,7 +848,7 @@ namespace MHP3TaskEdit
 
 			if (found)
 			{
-				switch (((Control)comboBox).Name)
+				switch (comboBox.Name)
 				{
 					case "cmbBoxSymbolList01":
 						SymbolSet[i].Skill01 = index;
@@ -865,7 +865,7 @@ namespace MHP3TaskEdit
 			}
 
 			// With no match the skill is reset to index 0 rather than kept.
-			switch (((Control)comboBox).Name)
+			switch (comboBox.Name)
 			{
 				case "cmbBoxSymbolList01":
 					SymbolSet[i].Skill01 = 0;
@@ -917,7 +917,7 @@ namespace MHP3TaskEdit
 				i = 4;
 			}
 
-			switch (((Control)(NumericUpDown)sender).Name)
+			switch (((NumericUpDown)sender).Name)
 			{
 				case "numUpDnSkillPiont01":
 					// The points are narrowed to Int16, so the spin box's range must stay within
@@ -943,12 +943,12 @@ namespace MHP3TaskEdit
 			TextBox textBox = (TextBox)sender;
 			// "－" marks a hole the armor or charm does not have, so no decoration editor is
 			// offered for it.
-			if (((Control)textBox).Text == "－")
+			if (textBox.Text == "－")
 			{
 				return;
 			}
 
-			switch (((Control)textBox).Name)
+			switch (textBox.Name)
 			{
 				case "textBoxBead01":
 					textBoxBeadIndex = 0;
@@ -1036,9 +1036,9 @@ namespace MHP3TaskEdit
 				}
 			}
 
-			((Control)cmbBoxFloatBeadInput).Location = new Point(((Control)textBox).Location.X, ((Control)textBox).Location.Y);
-			((Control)cmbBoxFloatBeadInput).Visible = true;
-			((Control)cmbBoxFloatBeadInput).Text = ((Control)textBox).Text;
+			cmbBoxFloatBeadInput.Location = new Point(textBox.Location.X, textBox.Location.Y);
+			cmbBoxFloatBeadInput.Visible = true;
+			cmbBoxFloatBeadInput.Text = textBox.Text;
 		}
 
 		// 
@@ -1086,7 +1086,7 @@ namespace MHP3TaskEdit
 			// Index 0 clears the hole and is never size-checked. Any other decoration has its size
 			// read from the second-to-last character of its name, and the sizes of the row's three
 			// holes may total at most 3.
-			if (((ComboBox)cmbBoxFloatBeadInput).SelectedIndex > 0)
+			if (cmbBoxFloatBeadInput.SelectedIndex > 0)
 			{
 				int usedSlots = 0;
 				for (int j = 0; j < 3; j++)
@@ -1107,9 +1107,9 @@ namespace MHP3TaskEdit
 				// On overflow nothing is stored and focus returns to the hole's text box, so the
 				// stored value keeps its old decoration. For example, sizes 2 and 1 already placed
 				// plus a new size-1 gives 4, which is refused.
-				if (usedSlots + Convert.ToInt16(((Control)cmbBoxFloatBeadInput).Text.Substring(((Control)cmbBoxFloatBeadInput).Text.Length - 2, 1)) > 3)
+				if (usedSlots + Convert.ToInt16(cmbBoxFloatBeadInput.Text.Substring(cmbBoxFloatBeadInput.Text.Length - 2, 1)) > 3)
 				{
-					((Control)textBeadName[row, hole]).Focus();
+					textBeadName[row, hole].Focus();
 					return;
 				}
 			}
@@ -1121,13 +1121,13 @@ namespace MHP3TaskEdit
 				switch (hole)
 				{
 					case 0:
-						HuntersArmsSet[i, row].Bead01Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
+						HuntersArmsSet[i, row].Bead01Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 					case 1:
-						HuntersArmsSet[i, row].Bead02Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
+						HuntersArmsSet[i, row].Bead02Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 					case 2:
-						HuntersArmsSet[i, row].Bead03Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
+						HuntersArmsSet[i, row].Bead03Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 				}
 			}
@@ -1136,19 +1136,19 @@ namespace MHP3TaskEdit
 				switch (hole)
 				{
 					case 0:
-						SymbolSet[i].Bead01Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
+						SymbolSet[i].Bead01Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 					case 1:
-						SymbolSet[i].Bead02Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
+						SymbolSet[i].Bead02Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 					case 2:
-						SymbolSet[i].Bead03Value = ((ComboBox)cmbBoxFloatBeadInput).SelectedIndex;
+						SymbolSet[i].Bead03Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 				}
 			}
 
-			textBeadName[row, hole].Text = ((Control)cmbBoxFloatBeadInput).Text;
-			((Control)textBeadName[row, hole]).Focus();
+			textBeadName[row, hole].Text = cmbBoxFloatBeadInput.Text;
+			textBeadName[row, hole].Focus();
 		}
 	}
 }
