@@ -708,14 +708,10 @@ namespace MHP3TaskEdit
 			// ArmsType minus 5 gives the WeaponData row. When chkBoxWeaponStrength is ticked, 15
 			// is added to the attack shown; for example, a table attack of 180 is shown as 195.
 			textBoxSkillList.Text += ((!chkBoxWeaponStrength.Checked) ? Convert.ToString(WeaponData[checked(HuntersArmsSet[setIndex, 0].ArmsType - 5), HuntersArmsSet[setIndex, 0].ArmsNameValue].Attack) : Convert.ToString(checked(WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, HuntersArmsSet[setIndex, 0].ArmsNameValue].Attack + 15)));
-			TextBox textBox = textBoxSkillList;
-			string text = textBox.Text;
 			// Entry 0 of each WeaponData row gives the caption text for the StateAtt and Other
 			// columns, and the selected weapon's entry gives the value.
-			textBox.Text = text + "\r\n〖" + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, 0].StateAtt + "〗 " + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, HuntersArmsSet[setIndex, 0].ArmsNameValue].StateAtt;
-			TextBox textBox2 = textBoxSkillList;
-			text = textBox2.Text;
-			textBox2.Text = text + "\r\n〖" + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, 0].Other + "〗 " + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, HuntersArmsSet[setIndex, 0].ArmsNameValue].Other;
+			textBoxSkillList.Text += "\r\n〖" + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, 0].StateAtt + "〗 " + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, HuntersArmsSet[setIndex, 0].ArmsNameValue].StateAtt;
+			textBoxSkillList.Text += "\r\n〖" + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, 0].Other + "〗 " + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, HuntersArmsSet[setIndex, 0].ArmsNameValue].Other;
 			textBoxSkillList.Text += "\r\n〖初始防御力〗 ";
 			int defense = 0;
 			// The defence shown is the plain sum of the base defence of each equipped piece; empty
@@ -755,9 +751,7 @@ namespace MHP3TaskEdit
 					}
 					if (!notFound)
 					{
-						TextBox textBox3 = textBoxSkillList;
-						text = textBox3.Text;
-						textBox3.Text = text + "\r\n　" + SkillSysStart[best].SkillName + " (" + SkillSysStart[best].SkillSystem + "+" + Convert.ToString(skillPoints[i]) + ")";
+						textBoxSkillList.Text += "\r\n　" + SkillSysStart[best].SkillName + " (" + SkillSysStart[best].SkillSystem + "+" + Convert.ToString(skillPoints[i]) + ")";
 					}
 				}
 				else if (skillPoints[i] <= -10)
@@ -773,11 +767,9 @@ namespace MHP3TaskEdit
 					}
 					if (!notFound)
 					{
-						TextBox textBox4 = textBoxSkillList;
-						text = textBox4.Text;
 						// No "+" is added here, since the negative number already carries its
 						// minus sign.
-						textBox4.Text = text + "\r\n　" + SkillSysStart[best].SkillName + " (" + SkillSysStart[best].SkillSystem + Convert.ToString(skillPoints[i]) + ")";
+						textBoxSkillList.Text += "\r\n　" + SkillSysStart[best].SkillName + " (" + SkillSysStart[best].SkillSystem + Convert.ToString(skillPoints[i]) + ")";
 					}
 				}
 			}
