@@ -363,13 +363,13 @@ namespace MHP3TaskEdit
 			{
 				return;
 			}
-			int i = rdBtnArmor2.Checked ? 1 : rdBtnArmor3.Checked ? 2 : rdBtnArmor4.Checked ? 3 : rdBtnArmor5.Checked ? 4 : 0;
-			if (HuntersArmsSet[i, 0].ArmsType == cmbBoxWeaponType.SelectedIndex + 5)
+			int hunter = rdBtnArmor2.Checked ? 1 : rdBtnArmor3.Checked ? 2 : rdBtnArmor4.Checked ? 3 : rdBtnArmor5.Checked ? 4 : 0;
+			if (HuntersArmsSet[hunter, 0].ArmsType == cmbBoxWeaponType.SelectedIndex + 5)
 			{
 				return;
 			}
-			HuntersArmsSet[i, 0].ArmsType = cmbBoxWeaponType.SelectedIndex + 5;
-			HuntersArmsSet[i, 0].ArmsNameValue = 0;
+			HuntersArmsSet[hunter, 0].ArmsType = cmbBoxWeaponType.SelectedIndex + 5;
+			HuntersArmsSet[hunter, 0].ArmsNameValue = 0;
 			TrainingWeaponInit();
 			TrainingArmsInit();
 		}

@@ -1023,13 +1023,13 @@ namespace MHP3TaskEdit
 			// Same packing as the bead-change handler: the row is the index shifted right by 2 and
 			// the hole is the low two bits. A hover is ignored when any earlier hole in the row
 			// shows "○".
-			var beadHole = textBoxBeadIndex >> 2;
-			var holeCount = textBoxBeadIndex & 0b__11;
-			if (holeCount > 0)
+			var row = textBoxBeadIndex >> 2;
+			var hole = textBoxBeadIndex & 0b__11;
+			if (hole > 0)
 			{
-				for (int j = 0; j < holeCount; j++)
+				for (int j = 0; j < hole; j++)
 				{
-					if (textBeadName[beadHole, j].Text == "○")
+					if (textBeadName[row, j].Text == "○")
 					{
 						return;
 					}
