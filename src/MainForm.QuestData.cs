@@ -13,17 +13,17 @@ namespace MHP3TaskEdit
         private void DataLoadToControl(byte[] byFileByte)
         {
             TaskByte = (byte[])byFileByte.Clone();      // 保存时以读入的字节为底
-            int[] numArray = new int[7];
+            int[] textPositions = new int[7];
             checked
             {
                 // The little-endian word at 172 points to a table of six 4-byte entries. Each
                 // entry's first word is the start offset of one quest text.
-                int infoOffset = ((int)byFileByte[173] << 8) + (int)byFileByte[172];
+                int infoOffset = (byFileByte[173] << 8) + byFileByte[172];
                 if (infoOffset > 0)
                 {
-                    int[] numArray2 = new int[6]
+                    int[] textEntryPositions = new int[6]
                     {
-                        ((int) byFileByte[infoOffset + 1] << 8) + (int) byFileByte[infoOffset],
+                        (byFileByte[infoOffset + 1] << 8) + byFileByte[infoOffset],
             0,
             0,
             0,
@@ -32,88 +32,88 @@ namespace MHP3TaskEdit
                     };
                     // The table entries are 4 bytes apart. For example, a table at 0x400 has
                     // entries at 0x400, 0x404 and so on up to 0x414.
-                    for (int index2 = 1; index2 < 6; ++index2)
-                        numArray2[index2] = numArray2[index2 - 1] + 4;
-                    numArray[0] = ((int)byFileByte[numArray2[0] + 1] << 8) + (int)byFileByte[numArray2[0]];
-                    numArray[1] = ((int)byFileByte[numArray2[1] + 1] << 8) + (int)byFileByte[numArray2[1]];
-                    numArray[2] = ((int)byFileByte[numArray2[2] + 1] << 8) + (int)byFileByte[numArray2[2]];
-                    numArray[3] = ((int)byFileByte[numArray2[3] + 1] << 8) + (int)byFileByte[numArray2[3]];
-                    numArray[4] = ((int)byFileByte[numArray2[4] + 1] << 8) + (int)byFileByte[numArray2[4]];
-                    numArray[5] = ((int)byFileByte[numArray2[5] + 1] << 8) + (int)byFileByte[numArray2[5]];
+                    for (int entry = 1; entry < 6; ++entry)
+                        textEntryPositions[entry] = textEntryPositions[entry - 1] + 4;
+                    textPositions[0] = (byFileByte[textEntryPositions[0] + 1] << 8) + byFileByte[textEntryPositions[0]];
+                    textPositions[1] = (byFileByte[textEntryPositions[1] + 1] << 8) + byFileByte[textEntryPositions[1]];
+                    textPositions[2] = (byFileByte[textEntryPositions[2] + 1] << 8) + byFileByte[textEntryPositions[2]];
+                    textPositions[3] = (byFileByte[textEntryPositions[3] + 1] << 8) + byFileByte[textEntryPositions[3]];
+                    textPositions[4] = (byFileByte[textEntryPositions[4] + 1] << 8) + byFileByte[textEntryPositions[4]];
+                    textPositions[5] = (byFileByte[textEntryPositions[5] + 1] << 8) + byFileByte[textEntryPositions[5]];
                     // The seventh slot holds the table's own address. This lets text 5's length be
                     // taken as the table start minus its start, so the last string is taken to end
                     // where the table begins.
-                    numArray[6] = numArray2[0];
+                    textPositions[6] = textEntryPositions[0];
                 }
                 // Each text's length is the next start minus its own, so the texts must be stored
                 // back to back in this order. If infoOffset is 0, every bound is 0 and each text
                 // comes out empty.
-                for (int index2 = 0; index2 < 6; ++index2)
+                for (int text = 0; text < 6; ++text)
                 {
-                    byte[] bytes = new byte[numArray[index2 + 1] - numArray[index2]];
-                    for (int index3 = 0; index3 < numArray[index2 + 1] - numArray[index2]; ++index3)
-                        bytes[index3] = byFileByte[numArray[index2] + index3];
-                    TaskInfText[index2].Text = Encoding.UTF8.GetString(bytes);
+                    byte[] bytes = new byte[textPositions[text + 1] - textPositions[text]];
+                    for (int i = 0; i < textPositions[text + 1] - textPositions[text]; ++i)
+                        bytes[i] = byFileByte[textPositions[text] + i];
+                    TaskInfText[text].Text = Encoding.UTF8.GetString(bytes);
                     // The file stores bare line feeds. A multi-line TextBox needs CR LF, so the
                     // breaks are converted here.
-                    TaskInfText[index2].Text = TaskInfText[index2].Text.Replace("\n", "\r\n");
+                    TaskInfText[text].Text = TaskInfText[text].Text.Replace("\n", "\r\n");
                 }
                 // The name is always shown with the "[自]" tag. It is added only when it is not
                 // already present, so loading the same file twice does not stack the tag.
                 if (task名称Text.Text.Length < 3 || task名称Text.Text.Substring(0, 3) != "[自]")
-                    task名称Text.Text = "[自] ".ToString() + task名称Text.Text;
-                SN_NumUpDown.Value = (int)byFileByte[177] << 8 | (int)byFileByte[176];
+                    task名称Text.Text = "[自] " + task名称Text.Text;
+                SN_NumUpDown.Value = byFileByte[177] << 8 | byFileByte[176];
                 // Three little-endian bytes make up the fee. Values of 5000 and above are clamped
                 // so that they stay within the control's limit.
-                if (((int)byFileByte[154] << 16) + ((int)byFileByte[153] << 8) + (int)byFileByte[152] < 5000)
-                    ContractNumUpDown.Value = ((int)byFileByte[154] << 16) + ((int)byFileByte[153] << 8) + (int)byFileByte[152];
+                if ((byFileByte[154] << 16) + (byFileByte[153] << 8) + byFileByte[152] < 5000)
+                    ContractNumUpDown.Value = (byFileByte[154] << 16) + (byFileByte[153] << 8) + byFileByte[152];
                 else
                     ContractNumUpDown.Value = 5000M;
-                if (((int)byFileByte[158] << 16) + ((int)byFileByte[157] << 8) + (int)byFileByte[156] < 60000)
-                    RemuntNumUpDown.Value = ((int)byFileByte[158] << 16) + ((int)byFileByte[157] << 8) + (int)byFileByte[156];
+                if ((byFileByte[158] << 16) + (byFileByte[157] << 8) + byFileByte[156] < 60000)
+                    RemuntNumUpDown.Value = (byFileByte[158] << 16) + (byFileByte[157] << 8) + byFileByte[156];
                 else
                     RemuntNumUpDown.Value = 60000M;
-                if (((int)byFileByte[162] << 16) + ((int)byFileByte[161] << 8) + (int)byFileByte[160] != 0)
+                if ((byFileByte[162] << 16) + (byFileByte[161] << 8) + byFileByte[160] != 0)
                 {
                     // The cart count is the reward divided by the per-cart penalty, capped at 9.
                     // It is computed only when the penalty is non-zero, which avoids a divide by
                     // zero. For example, a reward of 9000 with a penalty of 3000 gives 3.
-                    if ((int)Convert.ToInt16(RemuntNumUpDown.Value / (decimal)(((int)byFileByte[162] << 16) + ((int)byFileByte[161] << 8) + (int)byFileByte[160])) < 9)
-                        CatCarNumUpDown.Value = Convert.ToInt16(RemuntNumUpDown.Value / (decimal)(((int)byFileByte[162] << 16) + ((int)byFileByte[161] << 8) + (int)byFileByte[160]));
+                    if (Convert.ToInt16(RemuntNumUpDown.Value / ((byFileByte[162] << 16) + (byFileByte[161] << 8) + byFileByte[160])) < 9)
+                        CatCarNumUpDown.Value = Convert.ToInt16(RemuntNumUpDown.Value / ((byFileByte[162] << 16) + (byFileByte[161] << 8) + byFileByte[160]));
                     else
                         CatCarNumUpDown.Value = 9M;
                 }
-                if (((int)byFileByte[125] << 8) + (int)byFileByte[124] < 3000)
-                    UnionNumUpDown.Value = ((int)byFileByte[125] << 8) + (int)byFileByte[124];
+                if ((byFileByte[125] << 8) + byFileByte[124] < 3000)
+                    UnionNumUpDown.Value = (byFileByte[125] << 8) + byFileByte[124];
                 else
                     UnionNumUpDown.Value = 3000M;
                 // The time limit is stored as ticks, and 1800 ticks make one minute, so the value
                 // shown is in whole minutes. For example, 90000 ticks gives 50.
-                TimeNumUpDown.Value = Convert.ToInt16((((int)byFileByte[166] << 16) + ((int)byFileByte[165] << 8) + (int)byFileByte[164]) / 1800);
+                TimeNumUpDown.Value = Convert.ToInt16(((byFileByte[166] << 16) + (byFileByte[165] << 8) + byFileByte[164]) / 1800);
                 numUpDnDouNoTimeToDefer.Value = byFileByte[140];
-                chkBoxDouNoTimeToDefer.Checked = byFileByte[140] > (byte)0;
-                if (byFileByte[187] > (byte)0)
-                    SndVicyTermCmbBox.SelectedIndex = (int)byFileByte[187] - 1;
+                chkBoxDouNoTimeToDefer.Checked = byFileByte[140] > 0;
+                if (byFileByte[187] > 0)
+                    SndVicyTermCmbBox.SelectedIndex = byFileByte[187] - 1;
                 else
                     SndVicyTermCmbBox.SelectedIndex = 0;
-                if (byFileByte[188] == (byte)1)
+                if (byFileByte[188] == 1)
                 {
                     // Kind 1 means a monster target, which uses a single-byte id. Ids of 69 and
                     // above are outside the monster name list.
-                    int num = (int)byFileByte[192];
-                    if (num < 69)
-                        VicyTermCmbBox1.Text = strMonsterNames[num];
+                    int targetId = byFileByte[192];
+                    if (targetId < 69)
+                        VicyTermCmbBox1.Text = strMonsterNames[targetId];
                     else
                         VicyTermCmbBox1.SelectedIndex = 0;
                     VicyTermNumUpDown1.Value = byFileByte[194];
                 }
-                else if (byFileByte[188] == (byte)2)
+                else if (byFileByte[188] == 2)
                 {
                     // Kind 2 means an item target, which uses a two-byte id. The largest index
                     // accepted here is 732.
-                    int index1 = ((int)byFileByte[193] << 8) + (int)byFileByte[192];
-                    if (index1 <= 732)
-                        VicyTermCmbBox1.Text = ResouresNames[index1];
+                    int targetId = (byFileByte[193] << 8) + byFileByte[192];
+                    if (targetId <= 732)
+                        VicyTermCmbBox1.Text = ResouresNames[targetId];
                     else
                         VicyTermCmbBox1.SelectedIndex = 0;
                     VicyTermNumUpDown1.Value = byFileByte[194];
@@ -123,20 +123,20 @@ namespace MHP3TaskEdit
                     VicyTermCmbBox1.SelectedIndex = 0;
                     VicyTermNumUpDown1.Value = 0M;
                 }
-                if (byFileByte[196] == (byte)1)
+                if (byFileByte[196] == 1)
                 {
-                    int num = (int)byFileByte[200];
-                    if (num < 69)
-                        VicyTermCmbBox2.Text = strMonsterNames[num];
+                    int targetId = byFileByte[200];
+                    if (targetId < 69)
+                        VicyTermCmbBox2.Text = strMonsterNames[targetId];
                     else
                         VicyTermCmbBox2.SelectedIndex = 0;
                     VicyTermNumUpDown2.Value = byFileByte[202];
                 }
-                else if (byFileByte[196] == (byte)2)
+                else if (byFileByte[196] == 2)
                 {
-                    int index1 = ((int)byFileByte[201] << 8) + (int)byFileByte[200];
-                    if (index1 <= 732)
-                        VicyTermCmbBox2.Text = ResouresNames[index1];
+                    int targetId = (byFileByte[201] << 8) + byFileByte[200];
+                    if (targetId <= 732)
+                        VicyTermCmbBox2.Text = ResouresNames[targetId];
                     else
                         VicyTermCmbBox2.SelectedIndex = 0;
                     VicyTermNumUpDown2.Value = byFileByte[202];
@@ -146,17 +146,17 @@ namespace MHP3TaskEdit
                     VicyTermCmbBox2.SelectedIndex = 0;
                     VicyTermNumUpDown2.Value = 0M;
                 }
-                OpenLimitCmbBox1.SelectedIndex = (int)byFileByte[181];
+                OpenLimitCmbBox1.SelectedIndex = byFileByte[181];
                 // Stored values up to 6 all mean the first entry. Above that, the list index is
                 // the value minus 5. For example, 7 gives index 2.
-                if (byFileByte[182] > (byte)6)
-                    OpenLimitCmbBox2.SelectedIndex = (int)byFileByte[182] - 5;
+                if (byFileByte[182] > 6)
+                    OpenLimitCmbBox2.SelectedIndex = byFileByte[182] - 5;
                 else
                     OpenLimitCmbBox2.SelectedIndex = 0;
-                StarGradeCmbBox.SelectedIndex = (int)byFileByte[178] - 1;
+                StarGradeCmbBox.SelectedIndex = byFileByte[178] - 1;
                 // The value 132 is a special task type and is checked before the low-5-bit switch.
                 // 132 & 31 is 4, so without this check it would be read as type index 2.
-                if (byFileByte[148] == (byte)132)
+                if (byFileByte[148] == 132)
                 {
                     TaskTypeCmbBox.SelectedIndex = 5;
                 }
@@ -164,7 +164,7 @@ namespace MHP3TaskEdit
                 {
                     // Only the low five bits carry the single-bit task type. Any value that is not
                     // exactly one of those bits falls to the last entry.
-                    switch (Convert.ToByte((int)byFileByte[148] & 31))
+                    switch (Convert.ToByte(byFileByte[148] & 31))
                     {
                         case 1:
                             TaskTypeCmbBox.SelectedIndex = 0;
@@ -188,14 +188,14 @@ namespace MHP3TaskEdit
                 }
                 EnvironmentCmbBox1.SelectedIndex = 0;
                 EnvironmentCmbBox2.SelectedIndex = 0;
-                if (byFileByte[149] > (byte)0)
+                if (byFileByte[149] > 0)
                 {
-                    int num = (int)byFileByte[149] >> 4 & 15;
-                    if (num > 0)
-                        EnvironmentCmbBox1.SelectedIndex = Convert.ToInt16(Math.Log((double)num, 2.0)) + 1;
-                    int index1 = (int)byFileByte[149] & 15;
-                    if (index1 > 0)
-                        EnvironmentCmbBox2.SelectedIndex = Convert.ToInt16(Math.Log((double)index1, 2.0)) + 1;
+                    int highNibble = byFileByte[149] >> 4 & 15;
+                    if (highNibble > 0)
+                        EnvironmentCmbBox1.SelectedIndex = Convert.ToInt16(Math.Log(highNibble, 2.0)) + 1;
+                    int lowNibble = byFileByte[149] & 15;
+                    if (lowNibble > 0)
+                        EnvironmentCmbBox2.SelectedIndex = Convert.ToInt16(Math.Log(lowNibble, 2.0)) + 1;
                 }
                 switch (byFileByte[150])
                 {
@@ -214,10 +214,10 @@ namespace MHP3TaskEdit
                 }
                 // The low nibble of byte 151 is stored in steps of 4, so dividing by 4 gives the
                 // combo index. The high nibble equal to 2 marks the music flag.
-                cmBoxStopTime.SelectedIndex = ((int)byFileByte[151] & 15) / 4;
-                chkBoxBGM.Checked = (int)byFileByte[151] >> 4 == 2;
-                if (byFileByte[147] < (byte)2)
-                    LandingCmbBox.SelectedIndex = (int)byFileByte[147];
+                cmBoxStopTime.SelectedIndex = (byFileByte[151] & 15) / 4;
+                chkBoxBGM.Checked = byFileByte[151] >> 4 == 2;
+                if (byFileByte[147] < 2)
+                    LandingCmbBox.SelectedIndex = byFileByte[147];
                 else
                     LandingCmbBox.SelectedIndex = 2;
                 switch (byFileByte[180])
@@ -521,19 +521,19 @@ namespace MHP3TaskEdit
                 // Each area list is filled once per map. The index of an area in these combos is
                 // the same as the point byte stored for a monster, so the order of strMapPoint
                 // must follow the file's area numbering, not the numbers in the area names.
-                for (int index = 0; index < strMapPoint.Length; ++index)
+                for (int area = 0; area < strMapPoint.Length; ++area)
                 {
-                    BPointCmbBox.Items.Add(strMapPoint[index]);
-                    DfPointCmbBox.Items.Add(strMapPoint[index]);
-                    RsrLandmassCmbBox.Items.Add(strMapPoint[index]);
+                    BPointCmbBox.Items.Add(strMapPoint[area]);
+                    DfPointCmbBox.Items.Add(strMapPoint[area]);
+                    RsrLandmassCmbBox.Items.Add(strMapPoint[area]);
                 }
-                MonsterIconCmbBox1.SelectedIndex = (int)byFileByte[208];
-                MonsterIconCmbBox2.SelectedIndex = (int)byFileByte[210];
-                MonsterIconCmbBox3.SelectedIndex = (int)byFileByte[212];
-                MonsterIconCmbBox4.SelectedIndex = (int)byFileByte[214];
-                MonsterIconCmbBox5.SelectedIndex = (int)byFileByte[216];
+                MonsterIconCmbBox1.SelectedIndex = byFileByte[208];
+                MonsterIconCmbBox2.SelectedIndex = byFileByte[210];
+                MonsterIconCmbBox3.SelectedIndex = byFileByte[212];
+                MonsterIconCmbBox4.SelectedIndex = byFileByte[214];
+                MonsterIconCmbBox5.SelectedIndex = byFileByte[216];
                 // Either non-zero byte sets the flag. The flag is never cleared here.
-                if (byFileByte[12] > (byte)0 || byFileByte[13] > (byte)0)
+                if (byFileByte[12] > 0 || byFileByte[13] > 0)
                     chkBoxBOSSJUMP.Checked = true;
                 randomBoss = new stcMonster[3];
                 for (int index = 0; index < 3; ++index)
