@@ -536,44 +536,44 @@ namespace MHP3TaskEdit
                 if (byFileByte[12] > 0 || byFileByte[13] > 0)
                     chkBoxBOSSJUMP.Checked = true;
                 randomBoss = new stcMonster[3];
-                for (int index = 0; index < 3; ++index)
+                for (int slot = 0; slot < 3; ++slot)
                 {
-                    randomBoss[index].nameValue = 0;
-                    randomBoss[index].number = 0;
-                    randomBoss[index].point = 0;
-                    randomBoss[index].monsterHP = 0;
-                    randomBoss[index].volume = 0;
-                    randomBoss[index].runningAppearance = 0;
-                    randomBoss[index].X = 0.0f;
-                    randomBoss[index].Z = 0.0f;
-                    randomBoss[index].Y = 0.0f;
-                    randomBoss[index].Endurance = 0;
-                    randomBoss[index].AttackPower = 0;
-                    randomBoss[index].DefensePower = 0;
-                    randomBoss[index].volumeChange = 0;
-                    randomBoss[index].toFace = 0;
+                    randomBoss[slot].nameValue = 0;
+                    randomBoss[slot].number = 0;
+                    randomBoss[slot].point = 0;
+                    randomBoss[slot].monsterHP = 0;
+                    randomBoss[slot].volume = 0;
+                    randomBoss[slot].runningAppearance = 0;
+                    randomBoss[slot].X = 0.0f;
+                    randomBoss[slot].Z = 0.0f;
+                    randomBoss[slot].Y = 0.0f;
+                    randomBoss[slot].Endurance = 0;
+                    randomBoss[slot].AttackPower = 0;
+                    randomBoss[slot].DefensePower = 0;
+                    randomBoss[slot].volumeChange = 0;
+                    randomBoss[slot].toFace = 0;
                 }
-                int randomBossOffset = ((int)byFileByte[45] << 8) + (int)byFileByte[44];
+                int randomBossOffset = (byFileByte[45] << 8) + byFileByte[44];
                 // An offset of 0, or a first entry starting with FF FF, means the quest has no
                 // random bosses.
-                if (randomBossOffset > 0 && ((int)byFileByte[randomBossOffset] != (int)byte.MaxValue || (int)byFileByte[randomBossOffset + 1] != (int)byte.MaxValue))
+                if (randomBossOffset > 0 && (byFileByte[randomBossOffset] != byte.MaxValue || byFileByte[randomBossOffset + 1] != byte.MaxValue))
                 {
                     // Any non-zero byte in the 4-byte value at 168 selects the third random mode,
                     // and all zeros select the second.
-                    if ((int)byFileByte[168] != 0 || (int)byFileByte[169] != 0 || ((int)byFileByte[170] != 0 || (int)byFileByte[171] != 0))
+                    if (byFileByte[168] != 0 || byFileByte[169] != 0 || (byFileByte[170] != 0 || byFileByte[171] != 0))
                         BossRandomSysRadioBtn3.Checked = true;
                     else
                         BossRandomSysRadioBtn2.Checked = true;
-                    WarningUnionNumUpD.Value = ((int)byFileByte[133] << 8) + (int)byFileByte[132];
-                    WarningRemuntNumUpD.Value = ((int)byFileByte[137] << 8) + (int)byFileByte[136];
-                    for (int index2 = 0; index2 < 3; ++index2)
+                    WarningUnionNumUpD.Value = (byFileByte[133] << 8) + byFileByte[132];
+                    WarningRemuntNumUpD.Value = (byFileByte[137] << 8) + byFileByte[136];
+                    for (int slot = 0; slot < 3; ++slot)
                     {
                         // Each random-boss entry is 52 bytes long, and FF FF at its start ends the
                         // list. Only the first entry's appearance rate is shown per control. The
                         // stats come from a separate 8-byte block per slot, starting at 64.
-                        if ((int)byFileByte[randomBossOffset + index2 * 52] != (int)byte.MaxValue || (int)byFileByte[randomBossOffset + 1 + index2 * 52] != (int)byte.MaxValue)
+                        if (byFileByte[randomBossOffset + slot * 52] != byte.MaxValue || byFileByte[randomBossOffset + 1 + slot * 52] != byte.MaxValue)
                         {
-                            switch (index2)
+                            switch (slot)
                             {
                                 case 0:
                                     AppearanceProbabilityNumUpD1.Value = byFileByte[randomBossOffset];
@@ -585,26 +585,26 @@ namespace MHP3TaskEdit
                                     AppearanceProbabilityNumUpD3.Value = byFileByte[randomBossOffset + 104];
                                     break;
                             }
-                            randomBoss[index2].nameValue = byFileByte[randomBossOffset + 4 + index2 * 52];
-                            randomBoss[index2].runningAppearance = byFileByte[randomBossOffset + 6 + index2 * 52];
-                            randomBoss[index2].number = byFileByte[randomBossOffset + 8 + index2 * 52];
-                            randomBoss[index2].point = byFileByte[randomBossOffset + 10 + index2 * 52];
-                            randomBoss[index2].toFace = ((int)byFileByte[randomBossOffset + 17 + index2 * 52] << 8) + (int)byFileByte[randomBossOffset + 16 + index2 * 52];
-                            randomBoss[index2].X = BitConverter.ToSingle(byFileByte, randomBossOffset + 20 + index2 * 52);
-                            randomBoss[index2].Z = BitConverter.ToSingle(byFileByte, randomBossOffset + 24 + index2 * 52);
-                            randomBoss[index2].Y = BitConverter.ToSingle(byFileByte, randomBossOffset + 28 + index2 * 52);
-                            randomBoss[index2].volume = byFileByte[64 + index2 * 8];
-                            randomBoss[index2].volumeChange = byFileByte[66 + index2 * 8];
-                            randomBoss[index2].monsterHP = byFileByte[67 + index2 * 8];
-                            randomBoss[index2].AttackPower = byFileByte[68 + index2 * 8];
-                            randomBoss[index2].DefensePower = byFileByte[69 + index2 * 8];
-                            randomBoss[index2].Endurance = byFileByte[70 + index2 * 8];
+                            randomBoss[slot].nameValue = byFileByte[randomBossOffset + 4 + slot * 52];
+                            randomBoss[slot].runningAppearance = byFileByte[randomBossOffset + 6 + slot * 52];
+                            randomBoss[slot].number = byFileByte[randomBossOffset + 8 + slot * 52];
+                            randomBoss[slot].point = byFileByte[randomBossOffset + 10 + slot * 52];
+                            randomBoss[slot].toFace = (byFileByte[randomBossOffset + 17 + slot * 52] << 8) + byFileByte[randomBossOffset + 16 + slot * 52];
+                            randomBoss[slot].X = BitConverter.ToSingle(byFileByte, randomBossOffset + 20 + slot * 52);
+                            randomBoss[slot].Z = BitConverter.ToSingle(byFileByte, randomBossOffset + 24 + slot * 52);
+                            randomBoss[slot].Y = BitConverter.ToSingle(byFileByte, randomBossOffset + 28 + slot * 52);
+                            randomBoss[slot].volume = byFileByte[64 + slot * 8];
+                            randomBoss[slot].volumeChange = byFileByte[66 + slot * 8];
+                            randomBoss[slot].monsterHP = byFileByte[67 + slot * 8];
+                            randomBoss[slot].AttackPower = byFileByte[68 + slot * 8];
+                            randomBoss[slot].DefensePower = byFileByte[69 + slot * 8];
+                            randomBoss[slot].Endurance = byFileByte[70 + slot * 8];
                         }
                         else
                         {
                             // If the very first entry is empty, the random system is switched off.
                             // Later empty entries only end the loop.
-                            if (index2 == 0 && (int)byFileByte[randomBossOffset + index2 * 52] == (int)byte.MaxValue && (int)byFileByte[randomBossOffset + 1 + index2 * 52] == (int)byte.MaxValue)
+                            if (slot == 0 && byFileByte[randomBossOffset + slot * 52] == byte.MaxValue && byFileByte[randomBossOffset + 1 + slot * 52] == byte.MaxValue)
                                 BossRandomSysRadioBtn1.Checked = true;
                             break;
                         }
@@ -612,133 +612,133 @@ namespace MHP3TaskEdit
                 }
                 else
                     BossRandomSysRadioBtn1.Checked = true;
-                int index4 = ((int)byFileByte[33] << 8) + (int)byFileByte[32];
+                int wavesPosition = (byFileByte[33] << 8) + byFileByte[32];
                 strBoss = new stcMonster[5, 2];
                 // If the boss table offset lies past the end of the file, the user is warned and
                 // every section from bosses onward is skipped.
-                if (index4 > byFileByte.Length)
+                if (wavesPosition > byFileByte.Length)
                 {
-                    int num = (int)MessageBox.Show("文件长度出错。请检查！");
+                    MessageBox.Show("文件长度出错。请检查！");
                 }
                 else
                 {
-                    for (int index2 = 0; index2 < 5; ++index2)
+                    for (int wave = 0; wave < 5; ++wave)
                     {
-                        for (int index3 = 0; index3 < 2; ++index3)
+                        for (int slot = 0; slot < 2; ++slot)
                         {
-                            strBoss[index2, index3].nameValue = 0;
-                            strBoss[index2, index3].number = 0;
-                            strBoss[index2, index3].point = 0;
-                            strBoss[index2, index3].monsterHP = 0;
-                            strBoss[index2, index3].volume = 0;
-                            strBoss[index2, index3].runningAppearance = 0;
-                            strBoss[index2, index3].X = 0.0f;
-                            strBoss[index2, index3].Z = 0.0f;
-                            strBoss[index2, index3].Y = 0.0f;
-                            strBoss[index2, index3].Endurance = 0;
-                            strBoss[index2, index3].AttackPower = 0;
-                            strBoss[index2, index3].DefensePower = 0;
-                            strBoss[index2, index3].volumeChange = 0;
-                            strBoss[index2, index3].toFace = 0;
+                            strBoss[wave, slot].nameValue = 0;
+                            strBoss[wave, slot].number = 0;
+                            strBoss[wave, slot].point = 0;
+                            strBoss[wave, slot].monsterHP = 0;
+                            strBoss[wave, slot].volume = 0;
+                            strBoss[wave, slot].runningAppearance = 0;
+                            strBoss[wave, slot].X = 0.0f;
+                            strBoss[wave, slot].Z = 0.0f;
+                            strBoss[wave, slot].Y = 0.0f;
+                            strBoss[wave, slot].Endurance = 0;
+                            strBoss[wave, slot].AttackPower = 0;
+                            strBoss[wave, slot].DefensePower = 0;
+                            strBoss[wave, slot].volumeChange = 0;
+                            strBoss[wave, slot].toFace = 0;
                         }
                     }
-                    if (index4 != 0)
+                    if (wavesPosition != 0)
                     {
-                        int num = 0;
-                        for (int index2 = 0; index2 < 5; ++index2)
+                        int bossCount = 0;
+                        for (int wave = 0; wave < 5; ++wave)
                         {
                             // There are five 16-byte wave headers. A first byte of 0 skips the
                             // wave, and a pointer of 0 stops the scan of later waves as well.
-                            if ((int)byFileByte[index4 + index2 * 16] > 0)
+                            if (byFileByte[wavesPosition + wave * 16] > 0)
                             {
-                                int index3 = ((int)byFileByte[index4 + 13 + index2 * 16] << 8) + (int)byFileByte[index4 + 12 + index2 * 16];
-                                if (index3 == 0)
+                                int recordsPosition = (byFileByte[wavesPosition + 13 + wave * 16] << 8) + byFileByte[wavesPosition + 12 + wave * 16];
+                                if (recordsPosition == 0)
                                     break;
                                 // Each wave holds up to two 48-byte boss records, and an id of FF
                                 // ends the wave early.
-                                for (int index5 = 0; index5 < 2 && (int)byFileByte[index3 + index5 * 48] != (int)byte.MaxValue; ++index5)
+                                for (int slot = 0; slot < 2 && byFileByte[recordsPosition + slot * 48] != byte.MaxValue; ++slot)
                                 {
-                                    strBoss[index2, index5].nameValue = byFileByte[index3 + index5 * 48];
-                                    strBoss[index2, index5].runningAppearance = byFileByte[index3 + 2 + index5 * 48];
-                                    strBoss[index2, index5].number = byFileByte[index3 + 4 + index5 * 48];
-                                    strBoss[index2, index5].point = byFileByte[index3 + 6 + index5 * 48];
-                                    strBoss[index2, index5].toFace = ((int)byFileByte[index3 + 13 + index5 * 48] << 8) + (int)byFileByte[index3 + 12 + index5 * 48];
-                                    strBoss[index2, index5].X = BitConverter.ToSingle(byFileByte, index3 + 16 + index5 * 48);
-                                    strBoss[index2, index5].Z = BitConverter.ToSingle(byFileByte, index3 + 20 + index5 * 48);
-                                    strBoss[index2, index5].Y = BitConverter.ToSingle(byFileByte, index3 + 24 + index5 * 48);
+                                    strBoss[wave, slot].nameValue = byFileByte[recordsPosition + slot * 48];
+                                    strBoss[wave, slot].runningAppearance = byFileByte[recordsPosition + 2 + slot * 48];
+                                    strBoss[wave, slot].number = byFileByte[recordsPosition + 4 + slot * 48];
+                                    strBoss[wave, slot].point = byFileByte[recordsPosition + 6 + slot * 48];
+                                    strBoss[wave, slot].toFace = (byFileByte[recordsPosition + 13 + slot * 48] << 8) + byFileByte[recordsPosition + 12 + slot * 48];
+                                    strBoss[wave, slot].X = BitConverter.ToSingle(byFileByte, recordsPosition + 16 + slot * 48);
+                                    strBoss[wave, slot].Z = BitConverter.ToSingle(byFileByte, recordsPosition + 20 + slot * 48);
+                                    strBoss[wave, slot].Y = BitConverter.ToSingle(byFileByte, recordsPosition + 24 + slot * 48);
                                     // Without random bosses, the stat blocks at 48 are consumed in
                                     // order across all waves by a running count. Only the first
                                     // five bosses get stats, and later ones keep zeros.
-                                    if (num < 5 && BossRandomSysRadioBtn1.Checked)
+                                    if (bossCount < 5 && BossRandomSysRadioBtn1.Checked)
                                     {
-                                        strBoss[index2, index5].volume = byFileByte[48 + num * 8];
-                                        strBoss[index2, index5].volumeChange = byFileByte[50 + num * 8];
-                                        strBoss[index2, index5].monsterHP = byFileByte[51 + num * 8];
-                                        strBoss[index2, index5].AttackPower = byFileByte[52 + num * 8];
-                                        strBoss[index2, index5].DefensePower = byFileByte[53 + num * 8];
-                                        strBoss[index2, index5].Endurance = byFileByte[54 + num * 8];
+                                        strBoss[wave, slot].volume = byFileByte[48 + bossCount * 8];
+                                        strBoss[wave, slot].volumeChange = byFileByte[50 + bossCount * 8];
+                                        strBoss[wave, slot].monsterHP = byFileByte[51 + bossCount * 8];
+                                        strBoss[wave, slot].AttackPower = byFileByte[52 + bossCount * 8];
+                                        strBoss[wave, slot].DefensePower = byFileByte[53 + bossCount * 8];
+                                        strBoss[wave, slot].Endurance = byFileByte[54 + bossCount * 8];
                                     }
                                     else if (!BossRandomSysRadioBtn1.Checked)
                                     {
-                                        strBoss[index2, index5].volume = byFileByte[48 + index5 * 8];
-                                        strBoss[index2, index5].volumeChange = byFileByte[50 + index5 * 8];
-                                        strBoss[index2, index5].monsterHP = byFileByte[51 + index5 * 8];
-                                        strBoss[index2, index5].AttackPower = byFileByte[52 + index5 * 8];
-                                        strBoss[index2, index5].DefensePower = byFileByte[53 + index5 * 8];
-                                        strBoss[index2, index5].Endurance = byFileByte[54 + index5 * 8];
+                                        strBoss[wave, slot].volume = byFileByte[48 + slot * 8];
+                                        strBoss[wave, slot].volumeChange = byFileByte[50 + slot * 8];
+                                        strBoss[wave, slot].monsterHP = byFileByte[51 + slot * 8];
+                                        strBoss[wave, slot].AttackPower = byFileByte[52 + slot * 8];
+                                        strBoss[wave, slot].DefensePower = byFileByte[53 + slot * 8];
+                                        strBoss[wave, slot].Endurance = byFileByte[54 + slot * 8];
                                     }
-                                    ++num;
+                                    ++bossCount;
                                 }
                             }
                         }
                     }
                     BossListView.Items.Clear();
                     BossListView.BeginUpdate();
-                    for (int index2 = 0; index2 < 5; ++index2)
+                    for (int wave = 0; wave < 5; ++wave)
                     {
-                        for (int index3 = 0; index3 < 2; ++index3)
+                        for (int slot = 0; slot < 2; ++slot)
                         {
                             ListViewItem listViewItem = new ListViewItem();
                             // Rows are numbered 1 to 10 as wave*2 + slot + 1. Random bosses follow
                             // as rows 11 to 13.
-                            listViewItem.Text = Convert.ToString(index2 * 2 + index3 + 1);
-                            if (strBoss[index2, index3].nameValue > 0)
+                            listViewItem.Text = Convert.ToString(wave * 2 + slot + 1);
+                            if (strBoss[wave, slot].nameValue > 0)
                             {
                                 ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = strMonsterNames[strBoss[index2, index3].nameValue];
+                                listViewSubItem.Text = strMonsterNames[strBoss[wave, slot].nameValue];
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].number);
+                                listViewSubItem.Text = Convert.ToString(strBoss[wave, slot].number);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].monsterHP);
+                                listViewSubItem.Text = Convert.ToString(strBoss[wave, slot].monsterHP);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].AttackPower);
+                                listViewSubItem.Text = Convert.ToString(strBoss[wave, slot].AttackPower);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].DefensePower);
+                                listViewSubItem.Text = Convert.ToString(strBoss[wave, slot].DefensePower);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].Endurance);
+                                listViewSubItem.Text = Convert.ToString(strBoss[wave, slot].Endurance);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].volume);
+                                listViewSubItem.Text = Convert.ToString(strBoss[wave, slot].volume);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].volumeChange);
+                                listViewSubItem.Text = Convert.ToString(strBoss[wave, slot].volumeChange);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = strMapPoint[strBoss[index2, index3].point];
+                                listViewSubItem.Text = strMapPoint[strBoss[wave, slot].point];
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].X);
+                                listViewSubItem.Text = Convert.ToString(strBoss[wave, slot].X);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].Z);
+                                listViewSubItem.Text = Convert.ToString(strBoss[wave, slot].Z);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strBoss[index2, index3].Y);
+                                listViewSubItem.Text = Convert.ToString(strBoss[wave, slot].Y);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 BossListView.Items.Add(listViewItem);
                             }
@@ -746,7 +746,7 @@ namespace MHP3TaskEdit
                             {
                                 // Empty rows still get all 13 sub-items so that every row has the
                                 // same column count.
-                                for (int index5 = 0; index5 < 13; ++index5)
+                                for (int column = 0; column < 13; ++column)
                                 {
                                     ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
                                     listViewSubItem.Text = "";
@@ -757,53 +757,53 @@ namespace MHP3TaskEdit
                         }
                     }
                     BossRandomUnknowValueTextBox.Text = ToHexString(byFileByte[171]) + ToHexString(byFileByte[170]) + ToHexString(byFileByte[169]) + ToHexString(byFileByte[168]);
-                    for (int index2 = 0; index2 < 3; ++index2)
+                    for (int slot = 0; slot < 3; ++slot)
                     {
                         ListViewItem listViewItem = new ListViewItem();
-                        listViewItem.Text = Convert.ToString(11 + index2);
-                        if (randomBoss[index2].nameValue > 0)
+                        listViewItem.Text = Convert.ToString(11 + slot);
+                        if (randomBoss[slot].nameValue > 0)
                         {
                             ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = strMonsterNames[randomBoss[index2].nameValue];
+                            listViewSubItem.Text = strMonsterNames[randomBoss[slot].nameValue];
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].number);
+                            listViewSubItem.Text = Convert.ToString(randomBoss[slot].number);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].monsterHP);
+                            listViewSubItem.Text = Convert.ToString(randomBoss[slot].monsterHP);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].AttackPower);
+                            listViewSubItem.Text = Convert.ToString(randomBoss[slot].AttackPower);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].DefensePower);
+                            listViewSubItem.Text = Convert.ToString(randomBoss[slot].DefensePower);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].Endurance);
+                            listViewSubItem.Text = Convert.ToString(randomBoss[slot].Endurance);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].volume);
+                            listViewSubItem.Text = Convert.ToString(randomBoss[slot].volume);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].volumeChange);
+                            listViewSubItem.Text = Convert.ToString(randomBoss[slot].volumeChange);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = strMapPoint[randomBoss[index2].point];
+                            listViewSubItem.Text = strMapPoint[randomBoss[slot].point];
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].X);
+                            listViewSubItem.Text = Convert.ToString(randomBoss[slot].X);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].Z);
+                            listViewSubItem.Text = Convert.ToString(randomBoss[slot].Z);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(randomBoss[index2].Y);
+                            listViewSubItem.Text = Convert.ToString(randomBoss[slot].Y);
                             listViewItem.SubItems.Add(listViewSubItem);
                             BossListView.Items.Add(listViewItem);
                         }
                         else
                         {
-                            for (int index3 = 0; index3 < 13; ++index3)
+                            for (int column = 0; column < 13; ++column)
                             {
                                 ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
                                 listViewSubItem.Text = "";
@@ -815,10 +815,10 @@ namespace MHP3TaskEdit
                     BossListView.EndUpdate();
                     // Rows 2-3, 6-7 and 10-11 are shaded, plus the last row, 12. The rows must
                     // already exist at this point, which is why this runs after both fill loops.
-                    for (int index2 = 1; index2 < 6; index2 += 2)
+                    for (int rowPair = 1; rowPair < 6; rowPair += 2)
                     {
-                        BossListView.Items[index2 * 2].BackColor = Color.PowderBlue;
-                        BossListView.Items[index2 * 2 + 1].BackColor = Color.PowderBlue;
+                        BossListView.Items[rowPair * 2].BackColor = Color.PowderBlue;
+                        BossListView.Items[rowPair * 2 + 1].BackColor = Color.PowderBlue;
                     }
                     BossListView.Items[12].BackColor = Color.PowderBlue;
                     DfVolumeNumUpD.Value = byFileByte[88];
@@ -829,26 +829,26 @@ namespace MHP3TaskEdit
                     // Byte 108 enables the first extra condition and byte 116 the second. The
                     // second also enables the first's controls, so the second block must run after
                     // the first.
-                    if (byFileByte[108] > (byte)0)
+                    if (byFileByte[108] > 0)
                     {
                         DogfRdButton2.Checked = true;
                         RoundRdButton2.Enabled = true;
                         DfAddCmbBox1.Enabled = true;
                         DfAddNumNumUpDown1.Enabled = true;
-                        int index2 = ((int)byFileByte[113] << 8) + (int)byFileByte[112];
+                        int targetId = (byFileByte[113] << 8) + byFileByte[112];
                         // Ids below 69 are monsters, and ids of 272 and above are items. Anything
                         // between falls back to the first entry.
-                        if (index2 < 69)
-                            DfAddCmbBox1.Text = strMonsterNames[index2];
-                        else if (index2 >= 272)
-                            DfAddCmbBox1.Text = ResouresNames[index2];
+                        if (targetId < 69)
+                            DfAddCmbBox1.Text = strMonsterNames[targetId];
+                        else if (targetId >= 272)
+                            DfAddCmbBox1.Text = ResouresNames[targetId];
                         else
                             DfAddCmbBox1.SelectedIndex = 0;
                         DfAddNumNumUpDown1.Value = byFileByte[114];
                         DfAddCmbBox2.SelectedIndex = 0;
                         DfAddNumNumUpDown2.Value = 0M;
                     }
-                    if (byFileByte[116] > (byte)0)
+                    if (byFileByte[116] > 0)
                     {
                         DogfRdButton3.Checked = true;
                         RoundRdButton2.Enabled = true;
@@ -857,11 +857,11 @@ namespace MHP3TaskEdit
                         DfAddCmbBox2.Enabled = true;
                         DfAddNumNumUpDown1.Enabled = true;
                         DfAddNumNumUpDown2.Enabled = true;
-                        int index2 = ((int)byFileByte[121] << 8) + (int)byFileByte[120];
-                        if (index2 < 69)
-                            DfAddCmbBox2.Text = strMonsterNames[index2];
-                        else if (index2 >= 272)
-                            DfAddCmbBox2.Text = ResouresNames[index2];
+                        int targetId = (byFileByte[121] << 8) + byFileByte[120];
+                        if (targetId < 69)
+                            DfAddCmbBox2.Text = strMonsterNames[targetId];
+                        else if (targetId >= 272)
+                            DfAddCmbBox2.Text = ResouresNames[targetId];
                         else
                             DfAddCmbBox2.SelectedIndex = 0;
                         DfAddNumNumUpDown2.Value = byFileByte[122];
