@@ -866,61 +866,61 @@ namespace MHP3TaskEdit
                             DfAddCmbBox2.SelectedIndex = 0;
                         DfAddNumNumUpDown2.Value = byFileByte[122];
                     }
-                    int index6 = ((int)byFileByte[37] << 8) + (int)byFileByte[36];
+                    int roundsPosition = (byFileByte[37] << 8) + byFileByte[36];
                     // Small monsters are kept per round (3), per area and per slot (10).
                     strDogfish = new stcMonster[3, strMapPoint.Length, 10];
-                    for (int index2 = 0; index2 < 3; ++index2)
+                    for (int round = 0; round < 3; ++round)
                     {
-                        for (int index3 = 0; index3 < strMapPoint.Length; ++index3)
+                        for (int area = 0; area < strMapPoint.Length; ++area)
                         {
-                            for (int index5 = 0; index5 < 10; ++index5)
+                            for (int slot = 0; slot < 10; ++slot)
                             {
-                                strDogfish[index2, index3, index5].nameValue = 0;
-                                strDogfish[index2, index3, index5].number = 0;
-                                strDogfish[index2, index3, index5].point = 0;
-                                strDogfish[index2, index3, index5].monsterHP = 0;
-                                strDogfish[index2, index3, index5].volume = 0;
-                                strDogfish[index2, index3, index5].runningAppearance = 0;
-                                strDogfish[index2, index3, index5].X = 0.0f;
-                                strDogfish[index2, index3, index5].Z = 0.0f;
-                                strDogfish[index2, index3, index5].Y = 0.0f;
-                                strDogfish[index2, index3, index5].toFace = 0;
+                                strDogfish[round, area, slot].nameValue = 0;
+                                strDogfish[round, area, slot].number = 0;
+                                strDogfish[round, area, slot].point = 0;
+                                strDogfish[round, area, slot].monsterHP = 0;
+                                strDogfish[round, area, slot].volume = 0;
+                                strDogfish[round, area, slot].runningAppearance = 0;
+                                strDogfish[round, area, slot].X = 0.0f;
+                                strDogfish[round, area, slot].Z = 0.0f;
+                                strDogfish[round, area, slot].Y = 0.0f;
+                                strDogfish[round, area, slot].toFace = 0;
                             }
                         }
                     }
-                    if (index6 != 0)
+                    if (roundsPosition != 0)
                     {
-                        int[] numArray3 = new int[3];
-                        for (int index2 = 0; index2 < 3; ++index2)
-                            numArray3[index2] = ((int)byFileByte[index6 + 1 + index2 * 4] << 8) + (int)byFileByte[index6 + index2 * 4];
-                        for (int index2 = 0; index2 < 3; ++index2)
+                        int[] areasPositions = new int[3];
+                        for (int round = 0; round < 3; ++round)
+                            areasPositions[round] = (byFileByte[roundsPosition + 1 + round * 4] << 8) + byFileByte[roundsPosition + round * 4];
+                        for (int round = 0; round < 3; ++round)
                         {
-                            for (int index3 = 0; index3 < strMapPoint.Length; ++index3)
+                            for (int area = 0; area < strMapPoint.Length; ++area)
                             {
-                                int index5 = ((int)byFileByte[numArray3[index2] + 13 + index3 * 16] << 8) + (int)byFileByte[numArray3[index2] + 12 + index3 * 16];
-                                if (index5 != 0)
+                                int recordsPosition = (byFileByte[areasPositions[round] + 13 + area * 16] << 8) + byFileByte[areasPositions[round] + 12 + area * 16];
+                                if (recordsPosition != 0)
                                 {
                                     // Each small-monster record is 48 bytes long, and an id of FF
                                     // ends the area's list.
-                                    for (int index7 = 0; index7 < 10 && (int)byFileByte[index5 + index7 * 48] != (int)byte.MaxValue; ++index7)
+                                    for (int slot = 0; slot < 10 && byFileByte[recordsPosition + slot * 48] != byte.MaxValue; ++slot)
                                     {
-                                        strDogfish[index2, index3, index7].nameValue = byFileByte[index5 + index7 * 48];
+                                        strDogfish[round, area, slot].nameValue = byFileByte[recordsPosition + slot * 48];
                                         // An out-of-range id is reported and then reset to 0, so
                                         // the later name lookup does not index past the list.
-                                        if (strDogfish[index2, index3, index7].nameValue < 0 || strDogfish[index2, index3, index7].nameValue >= strMonsterNames.Length)
+                                        if (strDogfish[round, area, slot].nameValue < 0 || strDogfish[round, area, slot].nameValue >= strMonsterNames.Length)
                                         {
-                                            MessageBox.Show("怪物编号不在正常范围之内。\r\n请通知作者修正。 \r\n \r\n 怪物编号：" + Convert.ToString(strDogfish[index2, index3, index7].nameValue), "出错", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                            strDogfish[index2, index3, index7].nameValue = 0;
+                                            MessageBox.Show("怪物编号不在正常范围之内。\r\n请通知作者修正。 \r\n \r\n 怪物编号：" + Convert.ToString(strDogfish[round, area, slot].nameValue), "出错", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                            strDogfish[round, area, slot].nameValue = 0;
                                         }
-                                        strDogfish[index2, index3, index7].number = byFileByte[index5 + 4 + index7 * 48];
-                                        strDogfish[index2, index3, index7].point = byFileByte[index5 + 6 + index7 * 48];
-                                        strDogfish[index2, index3, index7].monsterHP = byFileByte[index5 + 5 + index7 * 48];
-                                        strDogfish[index2, index3, index7].volume = byFileByte[index5 + 2 + index7 * 48];
-                                        strDogfish[index2, index3, index7].runningAppearance = byFileByte[index5 + 8 + index7 * 48];
-                                        strDogfish[index2, index3, index7].toFace = ((int)byFileByte[index5 + 13 + index7 * 48] << 8) + (int)byFileByte[index5 + 12 + index7 * 48];
-                                        strDogfish[index2, index3, index7].X = BitConverter.ToSingle(byFileByte, index5 + 16 + index7 * 48);
-                                        strDogfish[index2, index3, index7].Z = BitConverter.ToSingle(byFileByte, index5 + 20 + index7 * 48);
-                                        strDogfish[index2, index3, index7].Y = BitConverter.ToSingle(byFileByte, index5 + 24 + index7 * 48);
+                                        strDogfish[round, area, slot].number = byFileByte[recordsPosition + 4 + slot * 48];
+                                        strDogfish[round, area, slot].point = byFileByte[recordsPosition + 6 + slot * 48];
+                                        strDogfish[round, area, slot].monsterHP = byFileByte[recordsPosition + 5 + slot * 48];
+                                        strDogfish[round, area, slot].volume = byFileByte[recordsPosition + 2 + slot * 48];
+                                        strDogfish[round, area, slot].runningAppearance = byFileByte[recordsPosition + 8 + slot * 48];
+                                        strDogfish[round, area, slot].toFace = (byFileByte[recordsPosition + 13 + slot * 48] << 8) + byFileByte[recordsPosition + 12 + slot * 48];
+                                        strDogfish[round, area, slot].X = BitConverter.ToSingle(byFileByte, recordsPosition + 16 + slot * 48);
+                                        strDogfish[round, area, slot].Z = BitConverter.ToSingle(byFileByte, recordsPosition + 20 + slot * 48);
+                                        strDogfish[round, area, slot].Y = BitConverter.ToSingle(byFileByte, recordsPosition + 24 + slot * 48);
                                     }
                                 }
                             }
@@ -932,22 +932,22 @@ namespace MHP3TaskEdit
                     RoundRdButton1.Checked = true;
                     DogfishListView.Items.Clear();
                     DogfishListView.BeginUpdate();
-                    for (int index2 = 0; index2 < 10; ++index2)
+                    for (int slot = 0; slot < 10; ++slot)
                     {
                         ListViewItem listViewItem = new ListViewItem();
-                        listViewItem.Text = Convert.ToString(index2 + 1);
-                        if (strDogfish[0, 1, index2].nameValue > 0)
+                        listViewItem.Text = Convert.ToString(slot + 1);
+                        if (strDogfish[0, 1, slot].nameValue > 0)
                         {
                             ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = strMonsterNames[strDogfish[0, 1, index2].nameValue];
+                            listViewSubItem.Text = strMonsterNames[strDogfish[0, 1, slot].nameValue];
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].volume);
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, slot].volume);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
                             // Values 0 to 2 map to the spawn labels. Any other value leaves the
                             // cell empty.
-                            switch (strDogfish[0, 1, index2].runningAppearance)
+                            switch (strDogfish[0, 1, slot].runningAppearance)
                             {
                                 case 0:
                                     listViewSubItem.Text = "连";
@@ -961,24 +961,24 @@ namespace MHP3TaskEdit
                             }
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].number);
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, slot].number);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].X);
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, slot].X);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].Z);
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, slot].Z);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].Y);
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, slot].Y);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, index2].toFace);
+                            listViewSubItem.Text = Convert.ToString(strDogfish[0, 1, slot].toFace);
                             listViewItem.SubItems.Add(listViewSubItem);
                         }
                         else
                         {
-                            for (int index3 = 0; index3 < 8; ++index3)
+                            for (int column = 0; column < 8; ++column)
                             {
                                 ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
                                 listViewSubItem.Text = "";
@@ -988,8 +988,8 @@ namespace MHP3TaskEdit
                         DogfishListView.Items.Add(listViewItem);
                     }
                     DogfishListView.EndUpdate();
-                    for (int index2 = 1; index2 < 10; index2 += 2)
-                        DogfishListView.Items[index2].BackColor = Color.PowderBlue;
+                    for (int row = 1; row < 10; row += 2)
+                        DogfishListView.Items[row].BackColor = Color.PowderBlue;
                     // All 40 supply slots are cleared first. Slots 0-31 hold the base box and
                     // slots 32-39 hold the conditional box.
                     for (int index2 = 0; index2 < 40; ++index2)
