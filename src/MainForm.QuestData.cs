@@ -992,72 +992,72 @@ namespace MHP3TaskEdit
                         DogfishListView.Items[row].BackColor = Color.PowderBlue;
                     // All 40 supply slots are cleared first. Slots 0-31 hold the base box and
                     // slots 32-39 hold the conditional box.
-                    for (int index2 = 0; index2 < 40; ++index2)
+                    for (int slot = 0; slot < 40; ++slot)
                     {
-                        strRation[index2].nameValue = 0;
-                        strRation[index2].number = 0;
+                        strRation[slot].nameValue = 0;
+                        strRation[slot].number = 0;
                     }
                     int FileOffset = 0;
-                    bool flag1 = true;
+                    bool hasSupplyBox = true;
                     // The supply header is a run of 8-byte entries. Byte 1 of each entry is the
                     // item count and the word at 4 is the item list pointer, and the item records
                     // are 4 bytes each.
-                    int num1 = ((int)byFileByte[9] << 8) + (int)byFileByte[8];
-                    int num2 = ((int)byFileByte[num1 + 5] << 8) + (int)byFileByte[num1 + 4];
-                    BaseRationNumUpD.Value = byFileByte[num1 + 1];
-                    for (int index2 = 0; index2 < 2; ++index2)
+                    int suppliesPosition = (byFileByte[9] << 8) + byFileByte[8];
+                    int baseItemsPosition = (byFileByte[suppliesPosition + 5] << 8) + byFileByte[suppliesPosition + 4];
+                    BaseRationNumUpD.Value = byFileByte[suppliesPosition + 1];
+                    for (int entry = 0; entry < 2; ++entry)
                     {
                         // An entry of FF 00 means there is no supply box at all. It also skips the
                         // conditional box.
-                        if ((int)byFileByte[num1 + index2 * 8] == (int)byte.MaxValue && (int)byFileByte[num1 + index2 * 8 + 1] == 0)
+                        if (byFileByte[suppliesPosition + entry * 8] == byte.MaxValue && byFileByte[suppliesPosition + entry * 8 + 1] == 0)
                         {
-                            flag1 = false;
+                            hasSupplyBox = false;
                             RadioBtnNothing.Checked = true;
                             break;
                         }
-                        if ((int)byFileByte[num1 + 1 + index2 * 8] <= 0)
+                        if (byFileByte[suppliesPosition + 1 + entry * 8] <= 0)
                             break;
-                        for (int index3 = 0; index3 < (int)byFileByte[num1 + 1 + index2 * 8]; ++index3)
+                        for (int i = 0; i < byFileByte[suppliesPosition + 1 + entry * 8]; ++i)
                         {
                             // FileOffset runs on from the first entry into the second, so both
-                            // base entries read one continuous list from num2. That list is
+                            // base entries read one continuous list from baseItemsPosition. That list is
                             // indexed by the running count, not per entry.
-                            strRation[FileOffset].nameValue = ((int)byFileByte[num2 + 1 + FileOffset * 4] << 8) + (int)byFileByte[num2 + FileOffset * 4];
-                            strRation[FileOffset].number = byFileByte[num2 + 2 + FileOffset * 4];
+                            strRation[FileOffset].nameValue = (byFileByte[baseItemsPosition + 1 + FileOffset * 4] << 8) + byFileByte[baseItemsPosition + FileOffset * 4];
+                            strRation[FileOffset].number = byFileByte[baseItemsPosition + 2 + FileOffset * 4];
                             ++FileOffset;
                         }
                     }
-                    if (flag1)
+                    if (hasSupplyBox)
                     {
                         // Conditional boxes start at the third header entry, 16 bytes in, and end
                         // at FF 00. Only the first usable one is loaded, into slots 32 onward.
-                        int num3 = num1 + 16;
-                        for (int index2 = 0; index2 < 3 && ((int)byFileByte[num3 + index2 * 8] != (int)byte.MaxValue || (int)byFileByte[num3 + index2 * 8 + 1] != 0); ++index2)
+                        int conditionEntriesPosition = suppliesPosition + 16;
+                        for (int conditionIndex = 0; conditionIndex < 3 && (byFileByte[conditionEntriesPosition + conditionIndex * 8] != byte.MaxValue || byFileByte[conditionEntriesPosition + conditionIndex * 8 + 1] != 0); ++conditionIndex)
                         {
-                            int num4 = ((int)byFileByte[num3 + 5 + index2 * 8] << 8) + (int)byFileByte[num3 + 4 + index2 * 8];
-                            if ((int)byFileByte[num3 + 1 + index2 * 8] > 0 && num4 > 0)
+                            int conditionItemsPosition = (byFileByte[conditionEntriesPosition + 5 + conditionIndex * 8] << 8) + byFileByte[conditionEntriesPosition + 4 + conditionIndex * 8];
+                            if (byFileByte[conditionEntriesPosition + 1 + conditionIndex * 8] > 0 && conditionItemsPosition > 0)
                             {
                                 // Bytes 20 and 21 both being non-zero mark a delivery-triggered
                                 // box. The target id at 22 uses the same monster and item id
                                 // ranges as the other conditions.
-                                if (index2 == 0 && (int)byFileByte[20] > 0 && (int)byFileByte[21] > 0)
+                                if (conditionIndex == 0 && byFileByte[20] > 0 && byFileByte[21] > 0)
                                 {
                                     RadioBtnConditionsRation.Checked = true;
                                     CmbBoxConditionsRation.Enabled = true;
                                     ConditionsRationCmbBoxNumUpD.Enabled = true;
-                                    int index3 = ((int)byFileByte[23] << 8) + (int)byFileByte[22];
-                                    if (index3 < 69)
-                                        CmbBoxConditionsRation.Text = strMonsterNames[index3];
-                                    else if (index3 >= 272)
-                                        CmbBoxConditionsRation.Text = ResouresNames[index3];
+                                    int targetId = (byFileByte[23] << 8) + byFileByte[22];
+                                    if (targetId < 69)
+                                        CmbBoxConditionsRation.Text = strMonsterNames[targetId];
+                                    else if (targetId >= 272)
+                                        CmbBoxConditionsRation.Text = ResouresNames[targetId];
                                     ConditionsRationCmbBoxNumUpD.Value = byFileByte[24];
                                 }
-                                if (index2 > 0 && BossRandomSysRadioBtn3.Checked)
+                                if (conditionIndex > 0 && BossRandomSysRadioBtn3.Checked)
                                     RadioBtnRandomSysRation.Checked = true;
-                                for (int index3 = 0; index3 < (int)byFileByte[num3 + 1 + index2 * 8]; ++index3)
+                                for (int i = 0; i < byFileByte[conditionEntriesPosition + 1 + conditionIndex * 8]; ++i)
                                 {
-                                    strRation[32 + index3].nameValue = ((int)byFileByte[num4 + 1 + index3 * 4] << 8) + (int)byFileByte[num4 + index3 * 4];
-                                    strRation[32 + index3].number = byFileByte[num4 + 2 + index3 * 4];
+                                    strRation[32 + i].nameValue = (byFileByte[conditionItemsPosition + 1 + i * 4] << 8) + byFileByte[conditionItemsPosition + i * 4];
+                                    strRation[32 + i].number = byFileByte[conditionItemsPosition + 2 + i * 4];
                                 }
                                 break;
                             }
@@ -1065,17 +1065,17 @@ namespace MHP3TaskEdit
                     }
                     BaseContrLstView1.Items.Clear();
                     BaseContrLstView1.BeginUpdate();
-                    for (int index2 = 0; index2 < 20; ++index2)
+                    for (int slot = 0; slot < 20; ++slot)
                     {
                         ListViewItem listViewItem = new ListViewItem();
-                        listViewItem.Text = Convert.ToString(index2 + 1);
-                        if (strRation[index2].nameValue > 0)
+                        listViewItem.Text = Convert.ToString(slot + 1);
+                        if (strRation[slot].nameValue > 0)
                         {
                             ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = ResouresNames[strRation[index2].nameValue];
+                            listViewSubItem.Text = ResouresNames[strRation[slot].nameValue];
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strRation[index2].number);
+                            listViewSubItem.Text = Convert.ToString(strRation[slot].number);
                             listViewItem.SubItems.Add(listViewSubItem);
                         }
                         else
@@ -1092,17 +1092,17 @@ namespace MHP3TaskEdit
                     BaseContrLstView1.EndUpdate();
                     BaseContrLstView2.Items.Clear();
                     BaseContrLstView2.BeginUpdate();
-                    for (int index2 = 20; index2 < 40; ++index2)
+                    for (int slot = 20; slot < 40; ++slot)
                     {
                         ListViewItem listViewItem = new ListViewItem();
-                        listViewItem.Text = Convert.ToString(index2 + 1);
-                        if (strRation[index2].nameValue > 0)
+                        listViewItem.Text = Convert.ToString(slot + 1);
+                        if (strRation[slot].nameValue > 0)
                         {
                             ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = ResouresNames[strRation[index2].nameValue];
+                            listViewSubItem.Text = ResouresNames[strRation[slot].nameValue];
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strRation[index2].number);
+                            listViewSubItem.Text = Convert.ToString(strRation[slot].number);
                             listViewItem.SubItems.Add(listViewSubItem);
                         }
                         else
@@ -1121,42 +1121,40 @@ namespace MHP3TaskEdit
                     // exists, slots 33-40 are tinted differently to show that they belong to it.
                     if (BaseRationNumUpD.Value < 20M)
                     {
-                        for (int index2 = Convert.ToInt16(BaseRationNumUpD.Value); index2 < 20; ++index2)
-                            BaseContrLstView1.Items[index2].BackColor = Color.LightBlue;
-                        int num3 = 0;
-                        int num4;
+                        for (int row = Convert.ToInt16(BaseRationNumUpD.Value); row < 20; ++row)
+                            BaseContrLstView1.Items[row].BackColor = Color.LightBlue;
+                        int baseRowsEnd;
                         if (!RadioBtnNothing.Checked)
                         {
-                            num4 = 12;
-                            for (int index2 = 12; index2 < 20; ++index2)
-                                BaseContrLstView2.Items[index2].BackColor = Color.Thistle;
+                            baseRowsEnd = 12;
+                            for (int row = 12; row < 20; ++row)
+                                BaseContrLstView2.Items[row].BackColor = Color.Thistle;
                         }
                         else
-                            num4 = 20;
-                        for (int index2 = 0; index2 < num4; ++index2)
-                            BaseContrLstView2.Items[index2].BackColor = Color.LightBlue;
+                            baseRowsEnd = 20;
+                        for (int row = 0; row < baseRowsEnd; ++row)
+                            BaseContrLstView2.Items[row].BackColor = Color.LightBlue;
                     }
                     else if (BaseRationNumUpD.Value >= 20M)
                     {
-                        int num3 = 0;
-                        int num4;
+                        int baseRowsEnd;
                         if (!RadioBtnNothing.Checked)
                         {
-                            num4 = 12;
+                            baseRowsEnd = 12;
                             // With a conditional box, the base box can use at most 32 slots, since
                             // the rest belong to it.
                             if (BaseRationNumUpD.Value > 32M)
                                 BaseRationNumUpD.Value = 32M;
-                            for (int index2 = 12; index2 < 20; ++index2)
-                                BaseContrLstView2.Items[index2].BackColor = Color.Thistle;
+                            for (int row = 12; row < 20; ++row)
+                                BaseContrLstView2.Items[row].BackColor = Color.Thistle;
                         }
                         else
-                            num4 = 20;
+                            baseRowsEnd = 20;
                         // For a base count of 20 or more, tinting in the second list starts at the
                         // first unused slot. For example, a count of 25 starts tinting at row
                         // index 5.
-                        for (int index2 = Convert.ToInt16(BaseRationNumUpD.Value - 20M); index2 < num4; ++index2)
-                            BaseContrLstView2.Items[index2].BackColor = Color.LightBlue;
+                        for (int row = Convert.ToInt16(BaseRationNumUpD.Value - 20M); row < baseRowsEnd; ++row)
+                            BaseContrLstView2.Items[row].BackColor = Color.LightBlue;
                     }
                     int index8 = ((int)byFileByte[97] << 8) + (int)byFileByte[96];
                     // One extra slot holds the table's own start as a sentinel. This lets the last
