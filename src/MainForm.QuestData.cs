@@ -1156,92 +1156,92 @@ namespace MHP3TaskEdit
                         for (int row = Convert.ToInt16(BaseRationNumUpD.Value - 20M); row < baseRowsEnd; ++row)
                             BaseContrLstView2.Items[row].BackColor = Color.LightBlue;
                     }
-                    int index8 = ((int)byFileByte[97] << 8) + (int)byFileByte[96];
+                    int gatheringPosition = (byFileByte[97] << 8) + byFileByte[96];
                     // One extra slot holds the table's own start as a sentinel. This lets the last
                     // area's point count be measured against it.
-                    int[] numArray1 = new int[checked(strMapPoint.Length + 1)];
+                    int[] areaPointsPositions = new int[checked(strMapPoint.Length + 1)];
                     resourcesPoint = new int[strMapPoint.Length];
                     strResrPoint = new stcResourceGathering[strMapPoint.Length, 6];
                     strResources = new stcResources[strMapPoint.Length, 6, 15];
-                    for (int index2 = 0; index2 < strMapPoint.Length; ++index2)
-                        numArray1[index2] = ((int)byFileByte[index8 + 1 + index2 * 4] << 8) + (int)byFileByte[index8 + index2 * 4];
-                    numArray1[strMapPoint.Length] = index8;
+                    for (int area = 0; area < strMapPoint.Length; ++area)
+                        areaPointsPositions[area] = (byFileByte[gatheringPosition + 1 + area * 4] << 8) + byFileByte[gatheringPosition + area * 4];
+                    areaPointsPositions[strMapPoint.Length] = gatheringPosition;
                     // A point count is found by taking the gap to the next non-zero area pointer
                     // and dividing by 8, since each gathering point header is 8 bytes. The count
                     // is capped at 6. For example, pointers 0x500 and 0x520 give 4 points.
-                    for (int index2 = checked(unchecked(strMapPoint.Length) - 1); index2 >= 0; index2 = checked(index2 - 1))
+                    for (int area = checked(unchecked(strMapPoint.Length) - 1); area >= 0; area = checked(area - 1))
                     {
-                        if (numArray1[index2] != 0)
+                        if (areaPointsPositions[area] != 0)
                         {
-                            for (int index3 = checked(index2 + 1); index3 <= strMapPoint.Length; index3 = checked(index3 + 1))
+                            for (int nextArea = checked(area + 1); nextArea <= strMapPoint.Length; nextArea = checked(nextArea + 1))
                             {
-                                if (numArray1[index3] != 0)
+                                if (areaPointsPositions[nextArea] != 0)
                                 {
-                                    resourcesPoint[index2] = checked(numArray1[index3] - numArray1[index2]) / 8;
-                                    if (resourcesPoint[index2] > 6)
+                                    resourcesPoint[area] = checked(areaPointsPositions[nextArea] - areaPointsPositions[area]) / 8;
+                                    if (resourcesPoint[area] > 6)
                                     {
-                                        resourcesPoint[index2] = 6;
+                                        resourcesPoint[area] = 6;
                                         break;
                                     }
                                     break;
                                 }
                             }
-                            for (int index3 = 0; index3 < resourcesPoint[index2]; ++index3)
+                            for (int gatherPoint = 0; gatherPoint < resourcesPoint[area]; ++gatherPoint)
                             {
-                                int index5 = ((int)byFileByte[numArray1[index2] + 1 + index3 * 8] << 8) + (int)byFileByte[numArray1[index2] + index3 * 8];
-                                strResrPoint[index2, index3].maxiNum = byFileByte[numArray1[index2] + 4 + index3 * 8];
-                                strResrPoint[index2, index3].miniNum = byFileByte[numArray1[index2] + 6 + index3 * 8];
-                                bool flag2 = true;
-                                for (int index7 = 0; index7 < 15; ++index7)
+                                int itemsPosition = (byFileByte[areaPointsPositions[area] + 1 + gatherPoint * 8] << 8) + byFileByte[areaPointsPositions[area] + gatherPoint * 8];
+                                strResrPoint[area, gatherPoint].maxiNum = byFileByte[areaPointsPositions[area] + 4 + gatherPoint * 8];
+                                strResrPoint[area, gatherPoint].miniNum = byFileByte[areaPointsPositions[area] + 6 + gatherPoint * 8];
+                                bool beforeListEnd = true;
+                                for (int i = 0; i < 15; ++i)
                                 {
-                                    if (flag2)
+                                    if (beforeListEnd)
                                     {
                                         // A list pointer of 0, or a rate byte of FF, ends the
                                         // point's item list. Every slot after it is cleared.
-                                        if (index5 == 0 || (int)byFileByte[index5 + index7 * 4] == (int)byte.MaxValue)
+                                        if (itemsPosition == 0 || byFileByte[itemsPosition + i * 4] == byte.MaxValue)
                                         {
-                                            flag2 = false;
-                                            strResources[index2, index3, index7].RateOrTeam = 0;
-                                            strResources[index2, index3, index7].number = 0;
-                                            strResources[index2, index3, index7].nameValue = 0;
+                                            beforeListEnd = false;
+                                            strResources[area, gatherPoint, i].RateOrTeam = 0;
+                                            strResources[area, gatherPoint, i].number = 0;
+                                            strResources[area, gatherPoint, i].nameValue = 0;
                                         }
                                         else
                                         {
-                                            strResources[index2, index3, index7].RateOrTeam = byFileByte[index5 + index7 * 4];
-                                            strResources[index2, index3, index7].number = byFileByte[index5 + 1 + index7 * 4];
-                                            strResources[index2, index3, index7].nameValue = ((int)byFileByte[index5 + 3 + index7 * 4] << 8) + (int)byFileByte[index5 + 2 + index7 * 4];
+                                            strResources[area, gatherPoint, i].RateOrTeam = byFileByte[itemsPosition + i * 4];
+                                            strResources[area, gatherPoint, i].number = byFileByte[itemsPosition + 1 + i * 4];
+                                            strResources[area, gatherPoint, i].nameValue = (byFileByte[itemsPosition + 3 + i * 4] << 8) + byFileByte[itemsPosition + 2 + i * 4];
                                         }
                                     }
                                     else
                                     {
-                                        strResources[index2, index3, index7].RateOrTeam = 0;
-                                        strResources[index2, index3, index7].number = 0;
-                                        strResources[index2, index3, index7].nameValue = 0;
+                                        strResources[area, gatherPoint, i].RateOrTeam = 0;
+                                        strResources[area, gatherPoint, i].number = 0;
+                                        strResources[area, gatherPoint, i].nameValue = 0;
                                     }
                                 }
                             }
                             // Points beyond the counted ones are cleared so that no values carry
                             // over from a previous file.
-                            for (int index3 = resourcesPoint[index2]; index3 < 6; ++index3)
+                            for (int gatherPoint = resourcesPoint[area]; gatherPoint < 6; ++gatherPoint)
                             {
-                                for (int index5 = 0; index5 < 15; ++index5)
+                                for (int i = 0; i < 15; ++i)
                                 {
-                                    strResources[index2, index3, index5].RateOrTeam = 0;
-                                    strResources[index2, index3, index5].number = 0;
-                                    strResources[index2, index3, index5].nameValue = 0;
+                                    strResources[area, gatherPoint, i].RateOrTeam = 0;
+                                    strResources[area, gatherPoint, i].number = 0;
+                                    strResources[area, gatherPoint, i].nameValue = 0;
                                 }
                             }
                         }
                         else
                         {
-                            resourcesPoint[index2] = 0;
-                            for (int index3 = 0; index3 < 6; ++index3)
+                            resourcesPoint[area] = 0;
+                            for (int gatherPoint = 0; gatherPoint < 6; ++gatherPoint)
                             {
-                                for (int index5 = 0; index5 < 15; ++index5)
+                                for (int i = 0; i < 15; ++i)
                                 {
-                                    strResources[index2, index3, index5].RateOrTeam = 0;
-                                    strResources[index2, index3, index5].number = 0;
-                                    strResources[index2, index3, index5].nameValue = 0;
+                                    strResources[area, gatherPoint, i].RateOrTeam = 0;
+                                    strResources[area, gatherPoint, i].number = 0;
+                                    strResources[area, gatherPoint, i].nameValue = 0;
                                 }
                             }
                         }
@@ -1252,32 +1252,32 @@ namespace MHP3TaskEdit
                     {
                         RsrLandmassCmbBox.SelectedIndex = 1;
                         RsrPointCmbBox.Items.Clear();
-                        for (int index2 = 0; index2 < resourcesPoint[1]; ++index2)
-                            RsrPointCmbBox.Items.Add((object)("采集点" + Convert.ToString(index2 + 1)));
+                        for (int gatherPoint = 0; gatherPoint < resourcesPoint[1]; ++gatherPoint)
+                            RsrPointCmbBox.Items.Add("采集点" + Convert.ToString(gatherPoint + 1));
                         if (RsrPointCmbBox.Items.Count > 0)
                             RsrPointCmbBox.SelectedIndex = 0;
                         RsMININumUpD.Value = strResrPoint[1, 0].miniNum;
                         RsMAXNumUpD.Value = strResrPoint[1, 0].maxiNum;
-                        int num3 = 0;
+                        int resourceRateSum = 0;
                         ResourcesListView.Items.Clear();
                         ResourcesListView.BeginUpdate();
-                        for (int index2 = 0; index2 < 15; ++index2)
+                        for (int i = 0; i < 15; ++i)
                         {
                             ListViewItem listViewItem = new ListViewItem();
-                            listViewItem.Text = Convert.ToString(index2 + 1);
-                            if (strResources[1, 0, index2].nameValue > 0)
+                            listViewItem.Text = Convert.ToString(i + 1);
+                            if (strResources[1, 0, i].nameValue > 0)
                             {
                                 ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = ResouresNames[strResources[1, 0, index2].nameValue];
+                                listViewSubItem.Text = ResouresNames[strResources[1, 0, i].nameValue];
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strResources[1, 0, index2].number);
+                                listViewSubItem.Text = Convert.ToString(strResources[1, 0, i].number);
                                 listViewItem.SubItems.Add(listViewSubItem);
                                 listViewSubItem = new ListViewItem.ListViewSubItem();
-                                listViewSubItem.Text = Convert.ToString(strResources[1, 0, index2].RateOrTeam) + " %";
+                                listViewSubItem.Text = Convert.ToString(strResources[1, 0, i].RateOrTeam) + " %";
                                 // The label shows the sum of rates so that the user can see
                                 // whether it reaches 100%.
-                                num3 += strResources[1, 0, index2].RateOrTeam;
+                                resourceRateSum += strResources[1, 0, i].RateOrTeam;
                                 listViewItem.SubItems.Add(listViewSubItem);
                             }
                             else
@@ -1295,7 +1295,7 @@ namespace MHP3TaskEdit
                             ResourcesListView.Items.Add(listViewItem);
                         }
                         ResourcesListView.EndUpdate();
-                        RsrRateLabel.Text = "概率(" + Convert.ToString(num3) + "%)";
+                        RsrRateLabel.Text = "概率(" + Convert.ToString(resourceRateSum) + "%)";
                     }
                     else
                     {
