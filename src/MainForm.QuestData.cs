@@ -1302,79 +1302,79 @@ namespace MHP3TaskEdit
                         RsrPointCmbBox.Items.Clear();
                         ResourcesListView.Clear();
                     }
-                    int num5 = ((int)byFileByte[29] << 8) + (int)byFileByte[28];
-                    int index9 = 0;
-                    MaterialNumNumUpD1.Value = byFileByte[num5 + 4];
-                    MaterialNumNumUpD2.Value = byFileByte[num5 + 3];
+                    int materialRewardsPosition = (byFileByte[29] << 8) + byFileByte[28];
+                    int rewardGroupCount = 0;
+                    MaterialNumNumUpD1.Value = byFileByte[materialRewardsPosition + 4];
+                    MaterialNumNumUpD2.Value = byFileByte[materialRewardsPosition + 3];
                     // Reward groups are 12-byte headers, and the loop counts them up to the FF
                     // marker. The count must be 6 or fewer to fit strMaterialReward.
-                    for (; (int)byFileByte[num5 + index9 * 12] != (int)byte.MaxValue || (int)byFileByte[num5 + index9 * 12] != (int)byte.MaxValue; ++index9)
+                    for (; byFileByte[materialRewardsPosition + rewardGroupCount * 12] != byte.MaxValue || byFileByte[materialRewardsPosition + rewardGroupCount * 12] != byte.MaxValue; ++rewardGroupCount)
                     {
                     }
-                    for (int index2 = 0; index2 < index9; ++index2)
+                    for (int rewardGroup = 0; rewardGroup < rewardGroupCount; ++rewardGroup)
                     {
-                        int index3 = ((int)byFileByte[num5 + 9 + index2 * 12] << 8) + (int)byFileByte[num5 + 8 + index2 * 12];
-                        bool flag = true;
-                        for (int index5 = 0; index5 < 20; ++index5)
+                        int itemsPosition = (byFileByte[materialRewardsPosition + 9 + rewardGroup * 12] << 8) + byFileByte[materialRewardsPosition + 8 + rewardGroup * 12];
+                        bool beforeListEnd = true;
+                        for (int i = 0; i < 20; ++i)
                         {
-                            if (flag)
+                            if (beforeListEnd)
                             {
                                 // Each reward entry is 6 bytes long, and FF FF at its start ends
                                 // the group.
-                                if ((int)byFileByte[index3 + index5 * 6] == (int)byte.MaxValue && (int)byFileByte[index3 + 1 + index5 * 6] == (int)byte.MaxValue)
+                                if (byFileByte[itemsPosition + i * 6] == byte.MaxValue && byFileByte[itemsPosition + 1 + i * 6] == byte.MaxValue)
                                 {
-                                    flag = false;
-                                    strMaterialReward[index2, index5].RateOrTeam = 0;
-                                    strMaterialReward[index2, index5].nameValue = 0;
-                                    strMaterialReward[index2, index5].number = 0;
+                                    beforeListEnd = false;
+                                    strMaterialReward[rewardGroup, i].RateOrTeam = 0;
+                                    strMaterialReward[rewardGroup, i].nameValue = 0;
+                                    strMaterialReward[rewardGroup, i].number = 0;
                                 }
                                 else
                                 {
-                                    strMaterialReward[index2, index5].RateOrTeam = byFileByte[index3 + index5 * 6];
-                                    strMaterialReward[index2, index5].nameValue = ((int)byFileByte[index3 + 3 + index5 * 6] << 8) + (int)byFileByte[index3 + 2 + index5 * 6];
-                                    strMaterialReward[index2, index5].number = byFileByte[index3 + 4 + index5 * 6];
+                                    strMaterialReward[rewardGroup, i].RateOrTeam = byFileByte[itemsPosition + i * 6];
+                                    strMaterialReward[rewardGroup, i].nameValue = (byFileByte[itemsPosition + 3 + i * 6] << 8) + byFileByte[itemsPosition + 2 + i * 6];
+                                    strMaterialReward[rewardGroup, i].number = byFileByte[itemsPosition + 4 + i * 6];
                                     // Counts above 20 are forced to 1 so that they stay within the
                                     // editor's range.
-                                    if (strMaterialReward[index2, index5].number > 20)
-                                        strMaterialReward[index2, index5].number = 1;
+                                    if (strMaterialReward[rewardGroup, i].number > 20)
+                                        strMaterialReward[rewardGroup, i].number = 1;
                                 }
                             }
                             else
                             {
-                                strMaterialReward[index2, index5].RateOrTeam = 0;
-                                strMaterialReward[index2, index5].nameValue = 0;
-                                strMaterialReward[index2, index5].number = 0;
+                                strMaterialReward[rewardGroup, i].RateOrTeam = 0;
+                                strMaterialReward[rewardGroup, i].nameValue = 0;
+                                strMaterialReward[rewardGroup, i].number = 0;
                             }
                         }
                     }
-                    for (int index2 = index9; index2 < 6; ++index2)
+                    for (int rewardGroup = rewardGroupCount; rewardGroup < 6; ++rewardGroup)
                     {
-                        for (int index3 = 0; index3 < 20; ++index3)
+                        for (int i = 0; i < 20; ++i)
                         {
-                            strMaterialReward[index2, index3].RateOrTeam = 0;
-                            strMaterialReward[index2, index3].nameValue = 0;
-                            strMaterialReward[index2, index3].number = 0;
+                            strMaterialReward[rewardGroup, i].RateOrTeam = 0;
+                            strMaterialReward[rewardGroup, i].nameValue = 0;
+                            strMaterialReward[rewardGroup, i].number = 0;
                         }
                     }
                     MaterialListView1.Items.Clear();
-                    int num6 = 0;
+                    int materialRateSum = 0;
                     MaterialListView1.Items.Clear();
                     MaterialListView1.BeginUpdate();
-                    for (int index2 = 0; index2 < 20; ++index2)
+                    for (int i = 0; i < 20; ++i)
                     {
                         ListViewItem listViewItem = new ListViewItem();
-                        listViewItem.Text = Convert.ToString(index2 + 1);
-                        if (strMaterialReward[0, index2].nameValue > 0)
+                        listViewItem.Text = Convert.ToString(i + 1);
+                        if (strMaterialReward[0, i].nameValue > 0)
                         {
                             ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = ResouresNames[strMaterialReward[0, index2].nameValue];
+                            listViewSubItem.Text = ResouresNames[strMaterialReward[0, i].nameValue];
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strMaterialReward[0, index2].number);
+                            listViewSubItem.Text = Convert.ToString(strMaterialReward[0, i].number);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strMaterialReward[0, index2].RateOrTeam) + " %";
-                            num6 += strMaterialReward[0, index2].RateOrTeam;
+                            listViewSubItem.Text = Convert.ToString(strMaterialReward[0, i].RateOrTeam) + " %";
+                            materialRateSum += strMaterialReward[0, i].RateOrTeam;
                             listViewItem.SubItems.Add(listViewSubItem);
                         }
                         else
@@ -1392,27 +1392,27 @@ namespace MHP3TaskEdit
                         MaterialListView1.Items.Add(listViewItem);
                     }
                     MaterialListView1.EndUpdate();
-                    MtlRateLabel.Text = "概率(" + Convert.ToString(num6) + "%)";
+                    MtlRateLabel.Text = "概率(" + Convert.ToString(materialRateSum) + "%)";
                     ExpMaterialChooseCmbBox.SelectedIndex = 0;
                     MaterialListView2.Items.Clear();
-                    int num7 = 0;
+                    int expMaterialRateSum = 0;
                     MaterialListView2.Items.Clear();
                     MaterialListView2.BeginUpdate();
-                    for (int index2 = 0; index2 < 10; ++index2)
+                    for (int i = 0; i < 10; ++i)
                     {
                         ListViewItem listViewItem = new ListViewItem();
-                        listViewItem.Text = Convert.ToString(index2 + 1);
-                        if (strMaterialReward[1, index2].nameValue > 0)
+                        listViewItem.Text = Convert.ToString(i + 1);
+                        if (strMaterialReward[1, i].nameValue > 0)
                         {
                             ListViewItem.ListViewSubItem listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = ResouresNames[strMaterialReward[1, index2].nameValue];
+                            listViewSubItem.Text = ResouresNames[strMaterialReward[1, i].nameValue];
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strMaterialReward[1, index2].number);
+                            listViewSubItem.Text = Convert.ToString(strMaterialReward[1, i].number);
                             listViewItem.SubItems.Add(listViewSubItem);
                             listViewSubItem = new ListViewItem.ListViewSubItem();
-                            listViewSubItem.Text = Convert.ToString(strMaterialReward[1, index2].RateOrTeam) + " %";
-                            num7 += strMaterialReward[1, index2].RateOrTeam;
+                            listViewSubItem.Text = Convert.ToString(strMaterialReward[1, i].RateOrTeam) + " %";
+                            expMaterialRateSum += strMaterialReward[1, i].RateOrTeam;
                             listViewItem.SubItems.Add(listViewSubItem);
                         }
                         else
@@ -1430,116 +1430,116 @@ namespace MHP3TaskEdit
                         MaterialListView2.Items.Add(listViewItem);
                     }
                     MaterialListView2.EndUpdate();
-                    MtlExpRateLabe.Text = "概率(" + Convert.ToString(num7) + "%)";
+                    MtlExpRateLabe.Text = "概率(" + Convert.ToString(expMaterialRateSum) + "%)";
                     chkBoxStartExercise.Enabled = true;
                     // Byte 145 equal to 3, together with a non-zero pointer at 204, marks a
                     // training quest. Each hunter's loadout block is 208 bytes, with six 12-byte
                     // equipment entries starting at 29, and the bag has 24 4-byte items starting
                     // at 112.
-                    if ((int)byFileByte[145] == 3 && ((int)byFileByte[204] > 0 || (int)byFileByte[205] > 0))
+                    if (byFileByte[145] == 3 && (byFileByte[204] > 0 || byFileByte[205] > 0))
                     {
                         SymbolSet = new stcSymbolSet[5];
                         HuntersArmsSet = new stcExerciseArmsSet[5, 6];
                         ExerciseBag = new stcResources[5, 24];
-                        int index2 = ((int)byFileByte[205] << 8) + (int)byFileByte[204];
-                        for (int index3 = 0; index3 < 5; ++index3)
+                        int trainingPosition = (byFileByte[205] << 8) + byFileByte[204];
+                        for (int hunter = 0; hunter < 5; ++hunter)
                         {
-                            for (int index5 = 0; index5 < 6; ++index5)
+                            for (int equipment = 0; equipment < 6; ++equipment)
                             {
-                                HuntersArmsSet[index3, index5].ArmsType = byFileByte[index2 + 29 + 12 * index5 + 208 * index3];
+                                HuntersArmsSet[hunter, equipment].ArmsType = byFileByte[trainingPosition + 29 + 12 * equipment + 208 * hunter];
                                 // The stored weapon type skips one value above 10, so any stored
                                 // type of 11 or more is shifted down by one to line up with the
                                 // editor's list. Types 0 to 10 are used as stored. For example, a
                                 // stored 12 becomes list entry 11.
-                                HuntersArmsSet[index3, index5].ArmsType = HuntersArmsSet[index3, index5].ArmsType <= 10 ? HuntersArmsSet[index3, index5].ArmsType : HuntersArmsSet[index3, index5].ArmsType - 1;
-                                HuntersArmsSet[index3, index5].ArmsNameValue = ((int)byFileByte[index2 + 31 + 12 * index5 + 208 * index3] << 8) + (int)byFileByte[index2 + 30 + 12 * index5 + 208 * index3];
-                                HuntersArmsSet[index3, index5].ArmsLV = byFileByte[index2 + 32 + 12 * index5 + 208 * index3];
-                                HuntersArmsSet[index3, index5].Bead01Value = ((int)byFileByte[index2 + 35 + 12 * index5 + 208 * index3] << 8) + (int)byFileByte[index2 + 34 + 12 * index5 + 208 * index3];
+                                HuntersArmsSet[hunter, equipment].ArmsType = HuntersArmsSet[hunter, equipment].ArmsType <= 10 ? HuntersArmsSet[hunter, equipment].ArmsType : HuntersArmsSet[hunter, equipment].ArmsType - 1;
+                                HuntersArmsSet[hunter, equipment].ArmsNameValue = (byFileByte[trainingPosition + 31 + 12 * equipment + 208 * hunter] << 8) + byFileByte[trainingPosition + 30 + 12 * equipment + 208 * hunter];
+                                HuntersArmsSet[hunter, equipment].ArmsLV = byFileByte[trainingPosition + 32 + 12 * equipment + 208 * hunter];
+                                HuntersArmsSet[hunter, equipment].Bead01Value = (byFileByte[trainingPosition + 35 + 12 * equipment + 208 * hunter] << 8) + byFileByte[trainingPosition + 34 + 12 * equipment + 208 * hunter];
                                 // A stored bead id of 0 means an empty slot and stays 0. Any other
                                 // id is moved down by 814 so that it becomes an index from the
                                 // first bead onward. For example, a stored 820 becomes 6.
-                                if (HuntersArmsSet[index3, index5].Bead01Value > 0)
-                                    HuntersArmsSet[index3, index5].Bead01Value -= 814;
-                                HuntersArmsSet[index3, index5].Bead02Value = ((int)byFileByte[index2 + 37 + 12 * index5 + 208 * index3] << 8) + (int)byFileByte[index2 + 36 + 12 * index5 + 208 * index3];
-                                if (HuntersArmsSet[index3, index5].Bead02Value > 0)
-                                    HuntersArmsSet[index3, index5].Bead02Value -= 814;
-                                HuntersArmsSet[index3, index5].Bead03Value = ((int)byFileByte[index2 + 39 + 12 * index5 + 208 * index3] << 8) + (int)byFileByte[index2 + 38 + 12 * index5 + 208 * index3];
-                                if (HuntersArmsSet[index3, index5].Bead03Value > 0)
-                                    HuntersArmsSet[index3, index5].Bead03Value -= 814;
+                                if (HuntersArmsSet[hunter, equipment].Bead01Value > 0)
+                                    HuntersArmsSet[hunter, equipment].Bead01Value -= 814;
+                                HuntersArmsSet[hunter, equipment].Bead02Value = (byFileByte[trainingPosition + 37 + 12 * equipment + 208 * hunter] << 8) + byFileByte[trainingPosition + 36 + 12 * equipment + 208 * hunter];
+                                if (HuntersArmsSet[hunter, equipment].Bead02Value > 0)
+                                    HuntersArmsSet[hunter, equipment].Bead02Value -= 814;
+                                HuntersArmsSet[hunter, equipment].Bead03Value = (byFileByte[trainingPosition + 39 + 12 * equipment + 208 * hunter] << 8) + byFileByte[trainingPosition + 38 + 12 * equipment + 208 * hunter];
+                                if (HuntersArmsSet[hunter, equipment].Bead03Value > 0)
+                                    HuntersArmsSet[hunter, equipment].Bead03Value -= 814;
                             }
                             // A marker byte of 101 at this point shows that the set has a symbol
                             // record. Without it, every symbol field is cleared to 0 so that no
                             // values carry over from a previously loaded file.
-                            if ((int)byFileByte[index2 + 101 + 208 * index3] == 101)
+                            if (byFileByte[trainingPosition + 101 + 208 * hunter] == 101)
                             {
                                 // The symbol type is the low nibble of byte 102, plus one, so that
                                 // 0 can stand for "no symbol" in the editor.
-                                SymbolSet[index3].Type = ((int)byFileByte[index2 + 102 + 208 * index3] & 15) + 1;
-                                SymbolSet[index3].Skill01 = (int)byFileByte[index2 + 104 + 208 * index3] & 127;
+                                SymbolSet[hunter].Type = (byFileByte[trainingPosition + 102 + 208 * hunter] & 15) + 1;
+                                SymbolSet[hunter].Skill01 = byFileByte[trainingPosition + 104 + 208 * hunter] & 127;
                                 // The first skill's points are split across two bytes. The high
                                 // nibble of byte 102 gives the low four bits, and the low two bits
                                 // of byte 103 give the top two bits. The 6-bit result is stored
                                 // with a bias of 30. For example, byte 102 = 0x5?, byte 103 bits
                                 // 0-1 = 2 gives 5 + 32 - 30 = 7.
-                                SymbolSet[index3].SkillPiont1 = ((int)byFileByte[index2 + 102 + 208 * index3] >> 4) + (((int)byFileByte[index2 + 103 + 208 * index3] & 3) << 4) - 30;
+                                SymbolSet[hunter].SkillPiont1 = (byFileByte[trainingPosition + 102 + 208 * hunter] >> 4) + ((byFileByte[trainingPosition + 103 + 208 * hunter] & 3) << 4) - 30;
                                 // The second skill id is seven bits. Bit 7 of byte 104 supplies
                                 // the lowest bit, and the low six bits of byte 105 supply the
                                 // rest. Byte 104's low seven bits hold the first skill, so the two
                                 // ids share that byte.
-                                SymbolSet[index3].Skill02 = (((int)byFileByte[index2 + 105 + 208 * index3] & 63) << 1) + ((int)byFileByte[index2 + 104 + 208 * index3] >> 7);
+                                SymbolSet[hunter].Skill02 = ((byFileByte[trainingPosition + 105 + 208 * hunter] & 63) << 1) + (byFileByte[trainingPosition + 104 + 208 * hunter] >> 7);
                                 // The upper six bits of byte 103 hold the second skill's points,
                                 // with the same bias of 30 as the first skill. For example, byte
                                 // 103 = 0x8C gives 35 - 30 = 5.
-                                SymbolSet[index3].SkillPiont2 = ((int)byFileByte[index2 + 103 + 208 * index3] >> 2) - 30;
+                                SymbolSet[hunter].SkillPiont2 = (byFileByte[trainingPosition + 103 + 208 * hunter] >> 2) - 30;
                                 // The top two bits of byte 105 give the slot count, from 0 to 3.
                                 // They sit above the second skill's six bits.
-                                SymbolSet[index3].Hole = (int)byFileByte[index2 + 105 + 208 * index3] >> 6;
-                                SymbolSet[index3].Bead01Value = ((int)byFileByte[index2 + 107 + 208 * index3] << 8) + (int)byFileByte[index2 + 106 + 208 * index3];
-                                if (SymbolSet[index3].Bead01Value > 0)
-                                    SymbolSet[index3].Bead01Value -= 814;
-                                SymbolSet[index3].Bead02Value = ((int)byFileByte[index2 + 109 + 208 * index3] << 8) + (int)byFileByte[index2 + 108 + 208 * index3];
-                                if (SymbolSet[index3].Bead02Value > 0)
-                                    SymbolSet[index3].Bead02Value -= 814;
-                                SymbolSet[index3].Bead03Value = ((int)byFileByte[index2 + 111 + 208 * index3] << 8) + (int)byFileByte[index2 + 110 + 208 * index3];
-                                if (SymbolSet[index3].Bead03Value > 0)
-                                    SymbolSet[index3].Bead03Value -= 814;
+                                SymbolSet[hunter].Hole = byFileByte[trainingPosition + 105 + 208 * hunter] >> 6;
+                                SymbolSet[hunter].Bead01Value = (byFileByte[trainingPosition + 107 + 208 * hunter] << 8) + byFileByte[trainingPosition + 106 + 208 * hunter];
+                                if (SymbolSet[hunter].Bead01Value > 0)
+                                    SymbolSet[hunter].Bead01Value -= 814;
+                                SymbolSet[hunter].Bead02Value = (byFileByte[trainingPosition + 109 + 208 * hunter] << 8) + byFileByte[trainingPosition + 108 + 208 * hunter];
+                                if (SymbolSet[hunter].Bead02Value > 0)
+                                    SymbolSet[hunter].Bead02Value -= 814;
+                                SymbolSet[hunter].Bead03Value = (byFileByte[trainingPosition + 111 + 208 * hunter] << 8) + byFileByte[trainingPosition + 110 + 208 * hunter];
+                                if (SymbolSet[hunter].Bead03Value > 0)
+                                    SymbolSet[hunter].Bead03Value -= 814;
                             }
                             else
                             {
-                                SymbolSet[index3].Type = 0;
-                                SymbolSet[index3].Skill01 = 0;
-                                SymbolSet[index3].SkillPiont1 = 0;
-                                SymbolSet[index3].Skill02 = 0;
-                                SymbolSet[index3].SkillPiont2 = 0;
-                                SymbolSet[index3].Hole = 0;
-                                SymbolSet[index3].Bead01Value = 0;
-                                SymbolSet[index3].Bead02Value = 0;
-                                SymbolSet[index3].Bead03Value = 0;
+                                SymbolSet[hunter].Type = 0;
+                                SymbolSet[hunter].Skill01 = 0;
+                                SymbolSet[hunter].SkillPiont1 = 0;
+                                SymbolSet[hunter].Skill02 = 0;
+                                SymbolSet[hunter].SkillPiont2 = 0;
+                                SymbolSet[hunter].Hole = 0;
+                                SymbolSet[hunter].Bead01Value = 0;
+                                SymbolSet[hunter].Bead02Value = 0;
+                                SymbolSet[hunter].Bead03Value = 0;
                             }
-                            for (int index5 = 0; index5 < 24; ++index5)
+                            for (int bagSlot = 0; bagSlot < 24; ++bagSlot)
                             {
-                                ExerciseBag[index3, index5].nameValue = ((int)byFileByte[index2 + 113 + 4 * index5 + 208 * index3] << 8) + (int)byFileByte[index2 + 112 + 4 * index5 + 208 * index3];
-                                ExerciseBag[index3, index5].number = byFileByte[index2 + 114 + 4 * index5 + 208 * index3];
+                                ExerciseBag[hunter, bagSlot].nameValue = (byFileByte[trainingPosition + 113 + 4 * bagSlot + 208 * hunter] << 8) + byFileByte[trainingPosition + 112 + 4 * bagSlot + 208 * hunter];
+                                ExerciseBag[hunter, bagSlot].number = byFileByte[trainingPosition + 114 + 4 * bagSlot + 208 * hunter];
                             }
                         }
                         chkBoxStartExercise.Checked = true;
                         // The hunter count is stored starting at 1, while the list starts at 0.
-                        cmbBoxHunterNumber.SelectedIndex = (int)byFileByte[index2] - 1;
+                        cmbBoxHunterNumber.SelectedIndex = byFileByte[trainingPosition] - 1;
                         // The estimate times are stored as ticks at three per second. Dividing by
                         // 3 gives seconds, which are then split into minutes and seconds. For
                         // example, 1800 ticks gives 600 s, which is 10 min 0 s.
-                        int num3 = (((int)byFileByte[index2 + 5] << 8) + (int)byFileByte[index2 + 4]) / 3;
-                        numUpDnEstimateSS1.Value = num3 / 60;
-                        numUpDnEstimateSS2.Value = num3 % 60;
-                        int num4 = (((int)byFileByte[index2 + 9] << 8) + (int)byFileByte[index2 + 8]) / 3;
-                        numUpDnEstimateS1.Value = num4 / 60;
-                        numUpDnEstimateS2.Value = num4 % 60;
-                        int num8 = (((int)byFileByte[index2 + 13] << 8) + (int)byFileByte[index2 + 12]) / 3;
-                        numUpDnEstimateA1.Value = num8 / 60;
-                        numUpDnEstimateA2.Value = num8 % 60;
-                        numUpDnEstimatePtS.Value = ((int)byFileByte[index2 + 17] << 8) + (int)byFileByte[index2 + 16];
-                        numUpDnEstimatePtA.Value = ((int)byFileByte[index2 + 21] << 8) + (int)byFileByte[index2 + 20];
-                        numUpDnEstimatePtB.Value = ((int)byFileByte[index2 + 25] << 8) + (int)byFileByte[index2 + 24];
+                        int secondsSS = ((byFileByte[trainingPosition + 5] << 8) + byFileByte[trainingPosition + 4]) / 3;
+                        numUpDnEstimateSS1.Value = secondsSS / 60;
+                        numUpDnEstimateSS2.Value = secondsSS % 60;
+                        int secondsS = ((byFileByte[trainingPosition + 9] << 8) + byFileByte[trainingPosition + 8]) / 3;
+                        numUpDnEstimateS1.Value = secondsS / 60;
+                        numUpDnEstimateS2.Value = secondsS % 60;
+                        int secondsA = ((byFileByte[trainingPosition + 13] << 8) + byFileByte[trainingPosition + 12]) / 3;
+                        numUpDnEstimateA1.Value = secondsA / 60;
+                        numUpDnEstimateA2.Value = secondsA % 60;
+                        numUpDnEstimatePtS.Value = (byFileByte[trainingPosition + 17] << 8) + byFileByte[trainingPosition + 16];
+                        numUpDnEstimatePtA.Value = (byFileByte[trainingPosition + 21] << 8) + byFileByte[trainingPosition + 20];
+                        numUpDnEstimatePtB.Value = (byFileByte[trainingPosition + 25] << 8) + byFileByte[trainingPosition + 24];
                         // The training lists are built only after all loadout arrays are filled,
                         // because the init methods read them.
                         TrainingWeaponInit();
