@@ -2711,15 +2711,15 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            bool flag = false;
+            bool found = false;
             for (int i = 0; i < VicyTermCmbBox1.Items.Count; i++)
             {
                 if (VicyTermCmbBox1.Text != VicyTermCmbBox1.Items[i].ToString()) continue;
                 VicyTermCmbBox1.SelectedIndex = i;
-                flag = true;
+                found = true;
                 return;
             }
-            if (!flag)
+            if (!found)
             {
                 for (int j = 0; j < VicyTermCmbBox1.Items.Count; j++)
                 {
@@ -2727,11 +2727,11 @@ namespace MHP3TaskEdit
                         VicyTermCmbBox1.Text !=
                         VicyTermCmbBox1.Items[j].ToString().Substring(0, VicyTermCmbBox1.Text.Length)) continue;
                     VicyTermCmbBox1.SelectedIndex = j;
-                    flag = true;
+                    found = true;
                     return;
                 }
             }
-            if (!flag)
+            if (!found)
             {
                 VicyTermCmbBox1.SelectedIndex = 0;
             }
@@ -2747,15 +2747,15 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            bool flag = false;
+            bool found = false;
             for (int i = 0; i < VicyTermCmbBox2.Items.Count; i++)
             {
                 if (VicyTermCmbBox2.Text != VicyTermCmbBox2.Items[i].ToString()) continue;
                 VicyTermCmbBox2.SelectedIndex = i;
-                flag = true;
+                found = true;
                 return;
             }
-            if (!flag)
+            if (!found)
             {
                 for (int j = 0; j < VicyTermCmbBox2.Items.Count; j++)
                 {
@@ -2763,11 +2763,11 @@ namespace MHP3TaskEdit
                         VicyTermCmbBox2.Text !=
                         VicyTermCmbBox2.Items[j].ToString().Substring(0, VicyTermCmbBox2.Text.Length)) continue;
                     VicyTermCmbBox2.SelectedIndex = j;
-                    flag = true;
+                    found = true;
                     return;
                 }
             }
-            if (!flag)
+            if (!found)
             {
                 VicyTermCmbBox2.SelectedIndex = 0;
             }
@@ -2775,28 +2775,28 @@ namespace MHP3TaskEdit
 
         private void MonsterIconCmbBox_Leave(object sender, EventArgs e)
         {
-            ComboBox MonsterIconCmbBox1 = (ComboBox) sender;
-            bool flag4 = false;
+            ComboBox iconCmbBox = (ComboBox) sender;
+            bool found = false;
             if (EditToolState != "Open")
             {
                 return;
             }
-            if (MonsterIconCmbBox1.Items.Count <= 0)
+            if (iconCmbBox.Items.Count <= 0)
             {
                 return;
             }
-            for (int i4 = 0; i4 < MonsterIconCmbBox1.Items.Count; i4++)
+            for (int i = 0; i < iconCmbBox.Items.Count; i++)
             {
-                if (MonsterIconCmbBox1.Items[i4].ToString().Length < MonsterIconCmbBox1.Text.Length ||
-                    MonsterIconCmbBox1.Text !=
-                    MonsterIconCmbBox1.Items[i4].ToString().Substring(0, MonsterIconCmbBox1.Text.Length)) continue;
-                MonsterIconCmbBox1.SelectedIndex = i4;
-                flag4 = true;
+                if (iconCmbBox.Items[i].ToString().Length < iconCmbBox.Text.Length ||
+                    iconCmbBox.Text !=
+                    iconCmbBox.Items[i].ToString().Substring(0, iconCmbBox.Text.Length)) continue;
+                iconCmbBox.SelectedIndex = i;
+                found = true;
                 return;
             }
-            if (!flag4)
+            if (!found)
             {
-                MonsterIconCmbBox1.SelectedIndex = 0;
+                iconCmbBox.SelectedIndex = 0;
             }
         }
 
@@ -2811,115 +2811,115 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = (Convert.ToInt16(BossListView.Items.IndexOf(BossListView.FocusedItem)) >> 1);
-            int num4 = BossListView.Items.IndexOf(BossListView.FocusedItem) % 2;
-            if (index < 5)
+            int iSn = (Convert.ToInt16(BossListView.Items.IndexOf(BossListView.FocusedItem)) >> 1);
+            int BossOrder = BossListView.Items.IndexOf(BossListView.FocusedItem) % 2;
+            if (iSn < 5)
             {
-                BossSetGroupBox.Text = "大型怪物 第" + (index + 1).ToString() + "场分布";
-                if (strBoss[index, num4].nameValue == 0)
+                BossSetGroupBox.Text = "大型怪物 第" + (iSn + 1).ToString() + "场分布";
+                if (strBoss[iSn, BossOrder].nameValue == 0)
                 {
-                    BossListView.Items[index*2 + num4].SubItems[1].Text =
-                        strMonsterNames[strBoss[index, num4].nameValue];
-                    BossListView.Items[index*2 + num4].SubItems[2].Text = Convert.ToString(strBoss[index, num4].number);
-                    BossListView.Items[index*2 + num4].SubItems[3].Text =
-                        Convert.ToString(strBoss[index, num4].monsterHP);
-                    BossListView.Items[index*2 + num4].SubItems[4].Text =
-                        Convert.ToString(strBoss[index, num4].AttackPower);
-                    BossListView.Items[index*2 + num4].SubItems[5].Text =
-                        Convert.ToString(strBoss[index, num4].DefensePower);
-                    BossListView.Items[index*2 + num4].SubItems[6].Text =
-                        Convert.ToString(strBoss[index, num4].Endurance);
-                    BossListView.Items[index*2 + num4].SubItems[7].Text = Convert.ToString(strBoss[index, num4].volume);
-                    BossListView.Items[index*2 + num4].SubItems[8].Text =
-                        Convert.ToString(strBoss[index, num4].volumeChange);
-                    BossListView.Items[index*2 + num4].SubItems[9].Text = strMapPoint[strBoss[index, num4].point];
-                    BossListView.Items[index*2 + num4].SubItems[10].Text = Convert.ToString(strBoss[index, num4].X);
-                    BossListView.Items[index*2 + num4].SubItems[11].Text = Convert.ToString(strBoss[index, num4].Z);
-                    BossListView.Items[index*2 + num4].SubItems[12].Text = Convert.ToString(strBoss[index, num4].Y);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[1].Text =
+                        strMonsterNames[strBoss[iSn, BossOrder].nameValue];
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[2].Text = Convert.ToString(strBoss[iSn, BossOrder].number);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[3].Text =
+                        Convert.ToString(strBoss[iSn, BossOrder].monsterHP);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[4].Text =
+                        Convert.ToString(strBoss[iSn, BossOrder].AttackPower);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[5].Text =
+                        Convert.ToString(strBoss[iSn, BossOrder].DefensePower);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[6].Text =
+                        Convert.ToString(strBoss[iSn, BossOrder].Endurance);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[7].Text = Convert.ToString(strBoss[iSn, BossOrder].volume);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[8].Text =
+                        Convert.ToString(strBoss[iSn, BossOrder].volumeChange);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[9].Text = strMapPoint[strBoss[iSn, BossOrder].point];
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[10].Text = Convert.ToString(strBoss[iSn, BossOrder].X);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[11].Text = Convert.ToString(strBoss[iSn, BossOrder].Z);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[12].Text = Convert.ToString(strBoss[iSn, BossOrder].Y);
                 }
-                BossSnNumUD.Value = index * 2 + num4 + 1;
-                BossNameCmbBox.Text = strMonsterNames[strBoss[index, num4].nameValue];
+                BossSnNumUD.Value = iSn * 2 + BossOrder + 1;
+                BossNameCmbBox.Text = strMonsterNames[strBoss[iSn, BossOrder].nameValue];
                 if (BossHPCmBox.Items.Count > 50)
                 {
-                    BossHPCmBox.SelectedIndex = strBoss[index, num4].monsterHP;
+                    BossHPCmBox.SelectedIndex = strBoss[iSn, BossOrder].monsterHP;
                 }
-                BossJumpNumUDn.Value = strBoss[index, num4].volumeChange;
-                BossAttackNumUD.Value = strBoss[index, num4].AttackPower;
-                BossDefenseNumUD.Value = strBoss[index, num4].DefensePower;
-                BossEnduranceNumUpD.Value = strBoss[index, num4].Endurance;
-                BOSSstyleNumUpD.Value = strBoss[index, num4].runningAppearance;
-                BossNumNumUD.Value = strBoss[index, num4].number;
-                if (strBoss[index, num4].volume <= 0)
+                BossJumpNumUDn.Value = strBoss[iSn, BossOrder].volumeChange;
+                BossAttackNumUD.Value = strBoss[iSn, BossOrder].AttackPower;
+                BossDefenseNumUD.Value = strBoss[iSn, BossOrder].DefensePower;
+                BossEnduranceNumUpD.Value = strBoss[iSn, BossOrder].Endurance;
+                BOSSstyleNumUpD.Value = strBoss[iSn, BossOrder].runningAppearance;
+                BossNumNumUD.Value = strBoss[iSn, BossOrder].number;
+                if (strBoss[iSn, BossOrder].volume <= 0)
                 {
-                    strBoss[index, num4].volume = 100;
+                    strBoss[iSn, BossOrder].volume = 100;
                 }
-                BossVolumnNumUD.Value = strBoss[index, num4].volume;
-                BPointCmbBox.SelectedIndex = strBoss[index, num4].point;
-                BossXNumUD.Value = Convert.ToInt32(strBoss[index, num4].X);
-                BossZNumUD.Value = Convert.ToInt32(strBoss[index, num4].Z);
-                BossYNumUD.Value = Convert.ToInt32(strBoss[index, num4].Y);
-                BossToFaceNumUD.Value = strBoss[index, num4].toFace;
+                BossVolumnNumUD.Value = strBoss[iSn, BossOrder].volume;
+                BPointCmbBox.SelectedIndex = strBoss[iSn, BossOrder].point;
+                BossXNumUD.Value = Convert.ToInt32(strBoss[iSn, BossOrder].X);
+                BossZNumUD.Value = Convert.ToInt32(strBoss[iSn, BossOrder].Z);
+                BossYNumUD.Value = Convert.ToInt32(strBoss[iSn, BossOrder].Y);
+                BossToFaceNumUD.Value = strBoss[iSn, BossOrder].toFace;
             }
             else
             {
                 BossSetGroupBox.Text = "随机大型怪物出场设置";
-                if (randomBoss[(index - 5) * 2 + num4].nameValue == 0)
+                if (randomBoss[(iSn - 5) * 2 + BossOrder].nameValue == 0)
                 {
-                    BossListView.Items[index*2 + num4].SubItems[1].Text =
-                        strMonsterNames[randomBoss[(index - 5) * 2 + num4].nameValue];
-                    BossListView.Items[index*2 + num4].SubItems[2].Text =
-                        Convert.ToString(randomBoss[(index - 5) * 2 + num4].number);
-                    BossListView.Items[index*2 + num4].SubItems[3].Text =
-                        Convert.ToString(randomBoss[(index - 5) * 2 + num4].monsterHP);
-                    BossListView.Items[index*2 + num4].SubItems[4].Text =
-                        Convert.ToString(randomBoss[(index - 5) * 2 + num4].AttackPower);
-                    BossListView.Items[index*2 + num4].SubItems[5].Text =
-                        Convert.ToString(randomBoss[(index - 5) * 2 + num4].DefensePower);
-                    BossListView.Items[index*2 + num4].SubItems[6].Text =
-                        Convert.ToString(randomBoss[(index - 5) * 2 + num4].Endurance);
-                    BossListView.Items[index*2 + num4].SubItems[7].Text =
-                        Convert.ToString(randomBoss[(index - 5) * 2 + num4].volume);
-                    BossListView.Items[index*2 + num4].SubItems[8].Text =
-                        Convert.ToString(randomBoss[(index - 5) * 2 + num4].volumeChange);
-                    BossListView.Items[index*2 + num4].SubItems[9].Text =
-                        strMapPoint[randomBoss[(index - 5) * 2 + num4].point];
-                    BossListView.Items[index*2 + num4].SubItems[10].Text =
-                        Convert.ToString(randomBoss[(index - 5) * 2 + num4].X);
-                    BossListView.Items[index*2 + num4].SubItems[11].Text =
-                        Convert.ToString(randomBoss[(index - 5) * 2 + num4].Z);
-                    BossListView.Items[index*2 + num4].SubItems[12].Text =
-                        Convert.ToString(randomBoss[(index - 5) * 2 + num4].Y);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[1].Text =
+                        strMonsterNames[randomBoss[(iSn - 5) * 2 + BossOrder].nameValue];
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[2].Text =
+                        Convert.ToString(randomBoss[(iSn - 5) * 2 + BossOrder].number);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[3].Text =
+                        Convert.ToString(randomBoss[(iSn - 5) * 2 + BossOrder].monsterHP);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[4].Text =
+                        Convert.ToString(randomBoss[(iSn - 5) * 2 + BossOrder].AttackPower);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[5].Text =
+                        Convert.ToString(randomBoss[(iSn - 5) * 2 + BossOrder].DefensePower);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[6].Text =
+                        Convert.ToString(randomBoss[(iSn - 5) * 2 + BossOrder].Endurance);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[7].Text =
+                        Convert.ToString(randomBoss[(iSn - 5) * 2 + BossOrder].volume);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[8].Text =
+                        Convert.ToString(randomBoss[(iSn - 5) * 2 + BossOrder].volumeChange);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[9].Text =
+                        strMapPoint[randomBoss[(iSn - 5) * 2 + BossOrder].point];
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[10].Text =
+                        Convert.ToString(randomBoss[(iSn - 5) * 2 + BossOrder].X);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[11].Text =
+                        Convert.ToString(randomBoss[(iSn - 5) * 2 + BossOrder].Z);
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[12].Text =
+                        Convert.ToString(randomBoss[(iSn - 5) * 2 + BossOrder].Y);
                 }
-                BossSnNumUD.Value = index * 2 + num4 + 1;
-                BossNameCmbBox.Text = strMonsterNames[randomBoss[(index - 5) * 2 + num4].nameValue];
+                BossSnNumUD.Value = iSn * 2 + BossOrder + 1;
+                BossNameCmbBox.Text = strMonsterNames[randomBoss[(iSn - 5) * 2 + BossOrder].nameValue];
                 if (BossHPCmBox.Items.Count > 50)
                 {
-                    BossHPCmBox.SelectedIndex = randomBoss[(index - 5) * 2 + num4].monsterHP;
+                    BossHPCmBox.SelectedIndex = randomBoss[(iSn - 5) * 2 + BossOrder].monsterHP;
                 }
-                BossJumpNumUDn.Value = randomBoss[(index - 5) * 2 + num4].volumeChange;
-                BossAttackNumUD.Value = randomBoss[(index - 5) * 2 + num4].AttackPower;
-                BossDefenseNumUD.Value = randomBoss[(index - 5) * 2 + num4].DefensePower;
-                BossEnduranceNumUpD.Value = randomBoss[(index - 5) * 2 + num4].Endurance;
-                BOSSstyleNumUpD.Value = randomBoss[(index - 5) * 2 + num4].runningAppearance;
-                BossNumNumUD.Value = randomBoss[(index - 5) * 2 + num4].number;
-                if (randomBoss[(index - 5) * 2 + num4].volume <= 0)
+                BossJumpNumUDn.Value = randomBoss[(iSn - 5) * 2 + BossOrder].volumeChange;
+                BossAttackNumUD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].AttackPower;
+                BossDefenseNumUD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].DefensePower;
+                BossEnduranceNumUpD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].Endurance;
+                BOSSstyleNumUpD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].runningAppearance;
+                BossNumNumUD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].number;
+                if (randomBoss[(iSn - 5) * 2 + BossOrder].volume <= 0)
                 {
-                    randomBoss[(index - 5) * 2 + num4].volume = 100;
+                    randomBoss[(iSn - 5) * 2 + BossOrder].volume = 100;
                 }
-                BossVolumnNumUD.Value = randomBoss[(index - 5) * 2 + num4].volume;
-                BPointCmbBox.SelectedIndex = randomBoss[(index - 5) * 2 + num4].point;
-                BossXNumUD.Value = Convert.ToInt32(randomBoss[(index - 5) * 2 + num4].X);
-                BossZNumUD.Value = Convert.ToInt32(randomBoss[(index - 5) * 2 + num4].Z);
-                BossYNumUD.Value = Convert.ToInt32(randomBoss[(index - 5) * 2 + num4].Y);
-                BossToFaceNumUD.Value = randomBoss[(index - 5) * 2 + num4].toFace;
+                BossVolumnNumUD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].volume;
+                BPointCmbBox.SelectedIndex = randomBoss[(iSn - 5) * 2 + BossOrder].point;
+                BossXNumUD.Value = Convert.ToInt32(randomBoss[(iSn - 5) * 2 + BossOrder].X);
+                BossZNumUD.Value = Convert.ToInt32(randomBoss[(iSn - 5) * 2 + BossOrder].Z);
+                BossYNumUD.Value = Convert.ToInt32(randomBoss[(iSn - 5) * 2 + BossOrder].Y);
+                BossToFaceNumUD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].toFace;
             }
-            if (((index*2 + num4)) < 10)
+            if (((iSn*2 + BossOrder)) < 10)
             {
-                BossPanel.Location = new Point(0x5e, 0x41 + (((index*2) + num4) * 13));
+                BossPanel.Location = new Point(0x5e, 0x41 + (((iSn*2) + BossOrder) * 13));
             }
             else
             {
-                BossPanel.Location = new Point(0x5e, 0x37 + ((((index*2) - 10) + num4) * 13));
+                BossPanel.Location = new Point(0x5e, 0x37 + ((((iSn*2) - 10) + BossOrder) * 13));
             }
             BossPanel.Visible = true;
             BossNameCmbBox.Focus();
@@ -2949,24 +2949,24 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int num2 = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
-            if (index < 5)
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            if (iSn < 5)
             {
-                if (strBoss[index, num2].nameValue == 0)
+                if (strBoss[iSn, BossOrder].nameValue == 0)
                 {
                     for (int i = 1; i < 13; i++)
                     {
-                        BossListView.Items[index*2 + num2].SubItems[i].Text = "";
+                        BossListView.Items[iSn*2 + BossOrder].SubItems[i].Text = "";
                     }
                 }
                 return;
             }
-            if (randomBoss[(index - 5) * 2 + num2].nameValue == 0)
+            if (randomBoss[(iSn - 5) * 2 + BossOrder].nameValue == 0)
             {
                 for (int j = 1; j < 13; j++)
                 {
-                    BossListView.Items[index*2 + num2].SubItems[j].Text = "";
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[j].Text = "";
                 }
             }
         }
@@ -2977,71 +2977,71 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int num2 = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
-            if (index < 5)
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            if (iSn < 5)
             {
-                BossSetGroupBox.Text = "大型怪物 第" + (index + 1).ToString() + "场分布";
-                if (strBoss[index, num2].nameValue == 0)
+                BossSetGroupBox.Text = "大型怪物 第" + (iSn + 1).ToString() + "场分布";
+                if (strBoss[iSn, BossOrder].nameValue == 0)
                 {
                     for (int i = 1; i < 13; i++)
                     {
-                        BossListView.Items[index*2 + num2].SubItems[i].Text = "";
+                        BossListView.Items[iSn*2 + BossOrder].SubItems[i].Text = "";
                     }
                 }
-                BossNameCmbBox.Text = strMonsterNames[strBoss[index, num2].nameValue];
+                BossNameCmbBox.Text = strMonsterNames[strBoss[iSn, BossOrder].nameValue];
                 if (BossHPCmBox.Items.Count > 50)
                 {
-                    BossHPCmBox.SelectedIndex = strBoss[index, num2].monsterHP;
+                    BossHPCmBox.SelectedIndex = strBoss[iSn, BossOrder].monsterHP;
                 }
-                BossJumpNumUDn.Value = strBoss[index, num2].volumeChange;
-                BossAttackNumUD.Value = strBoss[index, num2].AttackPower;
-                BossDefenseNumUD.Value = strBoss[index, num2].DefensePower;
-                BossEnduranceNumUpD.Value = strBoss[index, num2].Endurance;
-                BOSSstyleNumUpD.Value = strBoss[index, num2].runningAppearance;
-                BossNumNumUD.Value = strBoss[index, num2].number;
-                if (strBoss[index, num2].volume <= 0)
+                BossJumpNumUDn.Value = strBoss[iSn, BossOrder].volumeChange;
+                BossAttackNumUD.Value = strBoss[iSn, BossOrder].AttackPower;
+                BossDefenseNumUD.Value = strBoss[iSn, BossOrder].DefensePower;
+                BossEnduranceNumUpD.Value = strBoss[iSn, BossOrder].Endurance;
+                BOSSstyleNumUpD.Value = strBoss[iSn, BossOrder].runningAppearance;
+                BossNumNumUD.Value = strBoss[iSn, BossOrder].number;
+                if (strBoss[iSn, BossOrder].volume <= 0)
                 {
-                    strBoss[index, num2].volume = 100;
+                    strBoss[iSn, BossOrder].volume = 100;
                 }
-                BossVolumnNumUD.Value = strBoss[index, num2].volume;
-                BPointCmbBox.SelectedIndex = strBoss[index, num2].point;
-                BossXNumUD.Value = Convert.ToInt32(strBoss[index, num2].X);
-                BossZNumUD.Value = Convert.ToInt32(strBoss[index, num2].Z);
-                BossYNumUD.Value = Convert.ToInt32(strBoss[index, num2].Y);
-                BossToFaceNumUD.Value = strBoss[index, num2].toFace;
+                BossVolumnNumUD.Value = strBoss[iSn, BossOrder].volume;
+                BPointCmbBox.SelectedIndex = strBoss[iSn, BossOrder].point;
+                BossXNumUD.Value = Convert.ToInt32(strBoss[iSn, BossOrder].X);
+                BossZNumUD.Value = Convert.ToInt32(strBoss[iSn, BossOrder].Z);
+                BossYNumUD.Value = Convert.ToInt32(strBoss[iSn, BossOrder].Y);
+                BossToFaceNumUD.Value = strBoss[iSn, BossOrder].toFace;
             }
             else
             {
                 BossSetGroupBox.Text = "随机大型怪物出场设置";
-                if (randomBoss[(index - 5) * 2 + num2].nameValue == 0)
+                if (randomBoss[(iSn - 5) * 2 + BossOrder].nameValue == 0)
                 {
                     for (int j = 1; j < 13; j++)
                     {
-                        BossListView.Items[index*2 + num2].SubItems[j].Text = "";
+                        BossListView.Items[iSn*2 + BossOrder].SubItems[j].Text = "";
                     }
                 }
-                BossNameCmbBox.Text = strMonsterNames[randomBoss[(index - 5) * 2 + num2].nameValue];
+                BossNameCmbBox.Text = strMonsterNames[randomBoss[(iSn - 5) * 2 + BossOrder].nameValue];
                 if (BossHPCmBox.Items.Count > 50)
                 {
-                    BossHPCmBox.SelectedIndex = randomBoss[(index - 5) * 2 + num2].monsterHP;
+                    BossHPCmBox.SelectedIndex = randomBoss[(iSn - 5) * 2 + BossOrder].monsterHP;
                 }
-                BossJumpNumUDn.Value = randomBoss[(index - 5) * 2 + num2].volumeChange;
-                BossAttackNumUD.Value = randomBoss[(index - 5) * 2 + num2].AttackPower;
-                BossDefenseNumUD.Value = randomBoss[(index - 5) * 2 + num2].DefensePower;
-                BossEnduranceNumUpD.Value = randomBoss[(index - 5) * 2 + num2].Endurance;
-                BOSSstyleNumUpD.Value = randomBoss[(index - 5) * 2 + num2].runningAppearance;
-                BossNumNumUD.Value = randomBoss[(index - 5) * 2 + num2].number;
-                if (randomBoss[(index - 5) * 2 + num2].volume <= 0)
+                BossJumpNumUDn.Value = randomBoss[(iSn - 5) * 2 + BossOrder].volumeChange;
+                BossAttackNumUD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].AttackPower;
+                BossDefenseNumUD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].DefensePower;
+                BossEnduranceNumUpD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].Endurance;
+                BOSSstyleNumUpD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].runningAppearance;
+                BossNumNumUD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].number;
+                if (randomBoss[(iSn - 5) * 2 + BossOrder].volume <= 0)
                 {
-                    randomBoss[(index - 5) * 2 + num2].volume = 100;
+                    randomBoss[(iSn - 5) * 2 + BossOrder].volume = 100;
                 }
-                BossVolumnNumUD.Value = randomBoss[(index - 5) * 2 + num2].volume;
-                BPointCmbBox.SelectedIndex = randomBoss[(index - 5) * 2 + num2].point;
-                BossXNumUD.Value = Convert.ToInt32(randomBoss[(index - 5) * 2 + num2].X);
-                BossZNumUD.Value = Convert.ToInt32(randomBoss[(index - 5) * 2 + num2].Z);
-                BossYNumUD.Value = Convert.ToInt32(randomBoss[(index - 5) * 2 + num2].Y);
-                BossToFaceNumUD.Value = randomBoss[(index - 5) * 2 + num2].toFace;
+                BossVolumnNumUD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].volume;
+                BPointCmbBox.SelectedIndex = randomBoss[(iSn - 5) * 2 + BossOrder].point;
+                BossXNumUD.Value = Convert.ToInt32(randomBoss[(iSn - 5) * 2 + BossOrder].X);
+                BossZNumUD.Value = Convert.ToInt32(randomBoss[(iSn - 5) * 2 + BossOrder].Z);
+                BossYNumUD.Value = Convert.ToInt32(randomBoss[(iSn - 5) * 2 + BossOrder].Y);
+                BossToFaceNumUD.Value = randomBoss[(iSn - 5) * 2 + BossOrder].toFace;
             }
         }
 
@@ -3051,43 +3051,43 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int num2 = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
             BossHPCmBox.Items.Clear();
             if (BossNameCmbBox.SelectedIndex > 0)
             {
                 for (int i = 0; i < DataClass.strMonsterHPTimes.Length; i++)
                 {
-                    long num3 = DataClass.strMonsterHPbase[BossNameCmbBox.SelectedIndex - 1]*
+                    long hp = DataClass.strMonsterHPbase[BossNameCmbBox.SelectedIndex - 1]*
                                 DataClass.strMonsterHPTimes[i];
-                    BossHPCmBox.Items.Add(Convert.ToString(num3));
+                    BossHPCmBox.Items.Add(Convert.ToString(hp));
                 }
             }
-            if (index < 5)
+            if (iSn < 5)
             {
-                for (int j = 0; j < strMonsterNames.Length; j++)
+                for (int iName = 0; iName < strMonsterNames.Length; iName++)
                 {
-                    if (BossNameCmbBox.Text != strMonsterNames[j]) continue;
-                    strBoss[index, num2].nameValue = j;
-                    BossListView.Items[index*2 + num2].SubItems[1].Text =
-                        strMonsterNames[strBoss[index, num2].nameValue];
+                    if (BossNameCmbBox.Text != strMonsterNames[iName]) continue;
+                    strBoss[iSn, BossOrder].nameValue = iName;
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[1].Text =
+                        strMonsterNames[strBoss[iSn, BossOrder].nameValue];
                     if (BossHPCmBox.Items.Count > 50)
                     {
-                        BossHPCmBox.SelectedIndex = strBoss[index, num2].monsterHP;
+                        BossHPCmBox.SelectedIndex = strBoss[iSn, BossOrder].monsterHP;
                     }
                     break;
                 }
             }
             else
             {
-                for (int k = 0; k < strMonsterNames.Length; k++)
+                for (int iName = 0; iName < strMonsterNames.Length; iName++)
                 {
-                    if (BossNameCmbBox.Text != strMonsterNames[k]) continue;
-                    randomBoss[(index - 5) * 2 + num2].nameValue = k;
-                    BossListView.Items[index*2 + num2].SubItems[1].Text =
-                        strMonsterNames[randomBoss[(index - 5) * 2 + num2].nameValue];
+                    if (BossNameCmbBox.Text != strMonsterNames[iName]) continue;
+                    randomBoss[(iSn - 5) * 2 + BossOrder].nameValue = iName;
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[1].Text =
+                        strMonsterNames[randomBoss[(iSn - 5) * 2 + BossOrder].nameValue];
                     if (BossHPCmBox.Items.Count <= 50) break;
-                    BossHPCmBox.SelectedIndex = randomBoss[(index - 5) * 2 + num2].monsterHP;
+                    BossHPCmBox.SelectedIndex = randomBoss[(iSn - 5) * 2 + BossOrder].monsterHP;
                     break;
                 }
             }
@@ -3099,111 +3099,111 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = (Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1);
-            int num2 = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
-            if (((index >= 5) || (strMonsterNames[strBoss[index, num2].nameValue] == BossNameCmbBox.Text)) &&
-                ((index < 5) ||
-                 (strMonsterNames[randomBoss[(index - 5) * 2 + num2].nameValue] == BossNameCmbBox.Text)))
+            int iSn = (Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1);
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            if (((iSn >= 5) || (strMonsterNames[strBoss[iSn, BossOrder].nameValue] == BossNameCmbBox.Text)) &&
+                ((iSn < 5) ||
+                 (strMonsterNames[randomBoss[(iSn - 5) * 2 + BossOrder].nameValue] == BossNameCmbBox.Text)))
             {
                 return;
             }
             BossHPCmBox.Items.Clear();
-            bool flag2 = false;
+            bool foundRandom = false;
             if (BossNameCmbBox.SelectedIndex > 0)
             {
                 for (int i = 0; i < DataClass.strMonsterHPTimes.Length; i++)
                 {
-                    long num3 = DataClass.strMonsterHPbase[BossNameCmbBox.SelectedIndex - 1]*
+                    long hp = DataClass.strMonsterHPbase[BossNameCmbBox.SelectedIndex - 1]*
                                 DataClass.strMonsterHPTimes[i];
-                    BossHPCmBox.Items.Add(Convert.ToString(num3));
+                    BossHPCmBox.Items.Add(Convert.ToString(hp));
                 }
             }
-            if (index < 5)
+            if (iSn < 5)
             {
-                bool flag = false;
-                for (int j = 0; j < strMonsterNames.Length; j++)
+                bool found = false;
+                for (int iName = 0; iName < strMonsterNames.Length; iName++)
                 {
-                    if (BossNameCmbBox.Text != strMonsterNames[j]) continue;
-                    strBoss[index, num2].nameValue = j;
-                    BossListView.Items[index*2 + num2].SubItems[1].Text =
-                        strMonsterNames[strBoss[index, num2].nameValue];
-                    flag = true;
+                    if (BossNameCmbBox.Text != strMonsterNames[iName]) continue;
+                    strBoss[iSn, BossOrder].nameValue = iName;
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[1].Text =
+                        strMonsterNames[strBoss[iSn, BossOrder].nameValue];
+                    found = true;
                     if (BossHPCmBox.Items.Count > 50)
                     {
-                        BossHPCmBox.SelectedIndex = strBoss[index, num2].monsterHP;
+                        BossHPCmBox.SelectedIndex = strBoss[iSn, BossOrder].monsterHP;
                     }
                     break;
                 }
-                if (flag)
+                if (found)
                 {
                     return;
                 }
-                for (int k = 0; k < strMonsterNames.Length; k++)
+                for (int iName = 0; iName < strMonsterNames.Length; iName++)
                 {
-                    if ((DataClass.strMonsterNamesType[k] != 1) ||
-                        (BossNameCmbBox.Text.Length >= strMonsterNames[k].Length) ||
+                    if ((DataClass.strMonsterNamesType[iName] != 1) ||
+                        (BossNameCmbBox.Text.Length >= strMonsterNames[iName].Length) ||
                         (BossNameCmbBox.Text !=
-                         strMonsterNames[k].Substring(0, BossNameCmbBox.Text.Length))) continue;
-                    BossNameCmbBox.Text = strMonsterNames[k];
-                    strBoss[index, num2].nameValue = k;
-                    BossListView.Items[index*2 + num2].SubItems[1].Text =
-                        strMonsterNames[strBoss[index, num2].nameValue];
-                    flag = true;
+                         strMonsterNames[iName].Substring(0, BossNameCmbBox.Text.Length))) continue;
+                    BossNameCmbBox.Text = strMonsterNames[iName];
+                    strBoss[iSn, BossOrder].nameValue = iName;
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[1].Text =
+                        strMonsterNames[strBoss[iSn, BossOrder].nameValue];
+                    found = true;
                     if (BossHPCmBox.Items.Count <= 50)
                     {
                         break;
                     }
-                    BossHPCmBox.SelectedIndex = strBoss[index, num2].monsterHP;
+                    BossHPCmBox.SelectedIndex = strBoss[iSn, BossOrder].monsterHP;
                     break;
                 }
-                if (!flag)
+                if (!found)
                 {
                     BossNameCmbBox.SelectedIndex = 0;
                 }
             }
             else
             {
-                flag2 = false;
-                for (int m = 0; m < strMonsterNames.Length; m++)
+                foundRandom = false;
+                for (int iName = 0; iName < strMonsterNames.Length; iName++)
                 {
-                    if (BossNameCmbBox.Text != strMonsterNames[m]) continue;
-                    randomBoss[(index - 5) * 2 + num2].nameValue = m;
-                    BossListView.Items[index*2 + num2].SubItems[1].Text =
-                        strMonsterNames[randomBoss[(index - 5) * 2 + num2].nameValue];
-                    flag2 = true;
+                    if (BossNameCmbBox.Text != strMonsterNames[iName]) continue;
+                    randomBoss[(iSn - 5) * 2 + BossOrder].nameValue = iName;
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[1].Text =
+                        strMonsterNames[randomBoss[(iSn - 5) * 2 + BossOrder].nameValue];
+                    foundRandom = true;
                     if (BossHPCmBox.Items.Count > 50)
                     {
-                        BossHPCmBox.SelectedIndex = randomBoss[(index - 5) * 2 + num2].monsterHP;
+                        BossHPCmBox.SelectedIndex = randomBoss[(iSn - 5) * 2 + BossOrder].monsterHP;
                     }
                     break;
                 }
-                if (flag2)
+                if (foundRandom)
                 {
                     return;
                 }
-                for (int n = 0; n < strMonsterNames.Length; n++)
+                for (int iName = 0; iName < strMonsterNames.Length; iName++)
                 {
-                    if ((DataClass.strMonsterNamesType[n] != 1) ||
-                        (BossNameCmbBox.Text.Length >= strMonsterNames[n].Length) ||
+                    if ((DataClass.strMonsterNamesType[iName] != 1) ||
+                        (BossNameCmbBox.Text.Length >= strMonsterNames[iName].Length) ||
                         (BossNameCmbBox.Text !=
-                         strMonsterNames[n].Substring(0, BossNameCmbBox.Text.Length))) continue;
-                    BossNameCmbBox.Text = strMonsterNames[n];
-                    randomBoss[(index - 5) * 2 + num2].nameValue = n;
-                    BossListView.Items[index*2 + num2].SubItems[1].Text =
-                        strMonsterNames[randomBoss[(index - 5) * 2 + num2].nameValue];
+                         strMonsterNames[iName].Substring(0, BossNameCmbBox.Text.Length))) continue;
+                    BossNameCmbBox.Text = strMonsterNames[iName];
+                    randomBoss[(iSn - 5) * 2 + BossOrder].nameValue = iName;
+                    BossListView.Items[iSn*2 + BossOrder].SubItems[1].Text =
+                        strMonsterNames[randomBoss[(iSn - 5) * 2 + BossOrder].nameValue];
                     if (BossHPCmBox.Items.Count > 50)
                     {
-                        BossHPCmBox.SelectedIndex = randomBoss[(index - 5) * 2 + num2].monsterHP;
+                        BossHPCmBox.SelectedIndex = randomBoss[(iSn - 5) * 2 + BossOrder].monsterHP;
                     }
-                    flag2 = true;
+                    foundRandom = true;
                     if (BossHPCmBox.Items.Count <= 50)
                     {
                         break;
                     }
-                    BossHPCmBox.SelectedIndex = randomBoss[(index - 5) * 2 + num2].monsterHP;
+                    BossHPCmBox.SelectedIndex = randomBoss[(iSn - 5) * 2 + BossOrder].monsterHP;
                     break;
                 }
-                if (!flag2)
+                if (!foundRandom)
                 {
                     BossNameCmbBox.SelectedIndex = 0;
                 }
@@ -3216,18 +3216,18 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int num2 = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
-            if (index < 5)
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            if (iSn < 5)
             {
-                strBoss[index, num2].number = Convert.ToInt16(BossNumNumUD.Value);
-                BossListView.Items[(index*2) + num2].SubItems[2].Text = Convert.ToString(strBoss[index, num2].number);
+                strBoss[iSn, BossOrder].number = Convert.ToInt16(BossNumNumUD.Value);
+                BossListView.Items[(iSn*2) + BossOrder].SubItems[2].Text = Convert.ToString(strBoss[iSn, BossOrder].number);
             }
             else
             {
-                randomBoss[(index - 5)*2 + num2].number = Convert.ToInt16(BossNumNumUD.Value);
-                BossListView.Items[(index*2) + num2].SubItems[2].Text =
-                    Convert.ToString(randomBoss[(index - 5)*2 + num2].number);
+                randomBoss[(iSn - 5)*2 + BossOrder].number = Convert.ToInt16(BossNumNumUD.Value);
+                BossListView.Items[(iSn*2) + BossOrder].SubItems[2].Text =
+                    Convert.ToString(randomBoss[(iSn - 5)*2 + BossOrder].number);
             }
         }
 
@@ -3241,19 +3241,19 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int num2 = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
-            if (index < 5)
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            if (iSn < 5)
             {
-                strBoss[index, num2].monsterHP = BossHPCmBox.SelectedIndex;
-                BossListView.Items[(index*2) + num2].SubItems[3].Text =
-                    Convert.ToString(strBoss[index, num2].monsterHP);
+                strBoss[iSn, BossOrder].monsterHP = BossHPCmBox.SelectedIndex;
+                BossListView.Items[(iSn*2) + BossOrder].SubItems[3].Text =
+                    Convert.ToString(strBoss[iSn, BossOrder].monsterHP);
             }
             else
             {
-                randomBoss[(index - 5)*2 + num2].monsterHP = BossHPCmBox.SelectedIndex;
-                BossListView.Items[(index*2) + num2].SubItems[3].Text =
-                    Convert.ToString(randomBoss[(index - 5)*2 + num2].monsterHP);
+                randomBoss[(iSn - 5)*2 + BossOrder].monsterHP = BossHPCmBox.SelectedIndex;
+                BossListView.Items[(iSn*2) + BossOrder].SubItems[3].Text =
+                    Convert.ToString(randomBoss[(iSn - 5)*2 + BossOrder].monsterHP);
             }
         }
 
@@ -3263,19 +3263,19 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int num2 = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
-            if (index < 5)
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            if (iSn < 5)
             {
-                strBoss[index, num2].AttackPower = Convert.ToInt16(BossAttackNumUD.Value);
-                BossListView.Items[(index*2) + num2].SubItems[4].Text =
-                    Convert.ToString(strBoss[index, num2].AttackPower);
+                strBoss[iSn, BossOrder].AttackPower = Convert.ToInt16(BossAttackNumUD.Value);
+                BossListView.Items[(iSn*2) + BossOrder].SubItems[4].Text =
+                    Convert.ToString(strBoss[iSn, BossOrder].AttackPower);
             }
             else
             {
-                randomBoss[(index - 5)*2 + num2].AttackPower = Convert.ToInt16(BossAttackNumUD.Value);
-                BossListView.Items[(index*2) + num2].SubItems[4].Text =
-                    Convert.ToString(randomBoss[(index - 5)*2 + num2].AttackPower);
+                randomBoss[(iSn - 5)*2 + BossOrder].AttackPower = Convert.ToInt16(BossAttackNumUD.Value);
+                BossListView.Items[(iSn*2) + BossOrder].SubItems[4].Text =
+                    Convert.ToString(randomBoss[(iSn - 5)*2 + BossOrder].AttackPower);
             }
         }
 
@@ -3285,19 +3285,19 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int num2 = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
-            if (index < 5)
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            if (iSn < 5)
             {
-                strBoss[index, num2].DefensePower = Convert.ToInt16(BossDefenseNumUD.Value);
-                BossListView.Items[(index*2) + num2].SubItems[5].Text =
-                    Convert.ToString(strBoss[index, num2].DefensePower);
+                strBoss[iSn, BossOrder].DefensePower = Convert.ToInt16(BossDefenseNumUD.Value);
+                BossListView.Items[(iSn*2) + BossOrder].SubItems[5].Text =
+                    Convert.ToString(strBoss[iSn, BossOrder].DefensePower);
             }
             else
             {
-                randomBoss[(index - 5)*2 + num2].DefensePower = Convert.ToInt16(BossDefenseNumUD.Value);
-                BossListView.Items[(index*2) + num2].SubItems[5].Text =
-                    Convert.ToString(randomBoss[(index - 5)*2 + num2].DefensePower);
+                randomBoss[(iSn - 5)*2 + BossOrder].DefensePower = Convert.ToInt16(BossDefenseNumUD.Value);
+                BossListView.Items[(iSn*2) + BossOrder].SubItems[5].Text =
+                    Convert.ToString(randomBoss[(iSn - 5)*2 + BossOrder].DefensePower);
             }
         }
 
@@ -3307,18 +3307,18 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int num2 = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
-            if (index < 5)
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            if (iSn < 5)
             {
-                strBoss[index, num2].Endurance = Convert.ToInt16(BossEnduranceNumUpD.Value);
-                BossListView.Items[(index*2) + num2].SubItems[6].Text = Convert.ToString(strBoss[index, num2].Endurance);
+                strBoss[iSn, BossOrder].Endurance = Convert.ToInt16(BossEnduranceNumUpD.Value);
+                BossListView.Items[(iSn*2) + BossOrder].SubItems[6].Text = Convert.ToString(strBoss[iSn, BossOrder].Endurance);
             }
             else
             {
-                randomBoss[(index - 5)*2 + num2].Endurance = Convert.ToInt16(BossEnduranceNumUpD.Value);
-                BossListView.Items[(index*2) + num2].SubItems[6].Text =
-                    Convert.ToString(randomBoss[(index - 5)*2 + num2].Endurance);
+                randomBoss[(iSn - 5)*2 + BossOrder].Endurance = Convert.ToInt16(BossEnduranceNumUpD.Value);
+                BossListView.Items[(iSn*2) + BossOrder].SubItems[6].Text =
+                    Convert.ToString(randomBoss[(iSn - 5)*2 + BossOrder].Endurance);
             }
         }
 
@@ -3328,15 +3328,15 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int index = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int num2 = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
-            if (index < 5)
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            if (iSn < 5)
             {
-                strBoss[index, num2].runningAppearance = Convert.ToInt16(BOSSstyleNumUpD.Value);
+                strBoss[iSn, BossOrder].runningAppearance = Convert.ToInt16(BOSSstyleNumUpD.Value);
             }
             else
             {
-                randomBoss[(index - 5)*2 + num2].runningAppearance = Convert.ToInt16(BOSSstyleNumUpD.Value);
+                randomBoss[(iSn - 5)*2 + BossOrder].runningAppearance = Convert.ToInt16(BOSSstyleNumUpD.Value);
             }
         }
 
