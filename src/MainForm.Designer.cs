@@ -2949,8 +2949,8 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - 1) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - 1) % 2);
             if (iSn < 5)
             {
                 if (strBoss[iSn, BossOrder].nameValue == 0)
@@ -2977,8 +2977,8 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - 1) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - 1) % 2);
             if (iSn < 5)
             {
                 BossSetGroupBox.Text = "大型怪物 第" + (iSn + 1).ToString() + "场分布";
@@ -3051,8 +3051,8 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - 1) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - 1) % 2);
             BossHPCmBox.Items.Clear();
             if (BossNameCmbBox.SelectedIndex > 0)
             {
@@ -3099,8 +3099,8 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int iSn = (Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1);
-            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = (Convert.ToInt16(BossSnNumUD.Value - 1) >> 1);
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - 1) % 2);
             if (((iSn >= 5) || (strMonsterNames[strBoss[iSn, BossOrder].nameValue] == BossNameCmbBox.Text)) &&
                 ((iSn < 5) ||
                  (strMonsterNames[randomBoss[(iSn - 5) * 2 + BossOrder].nameValue] == BossNameCmbBox.Text)))
@@ -3216,8 +3216,8 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - 1) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - 1) % 2);
             if (iSn < 5)
             {
                 strBoss[iSn, BossOrder].number = Convert.ToInt16(BossNumNumUD.Value);
@@ -3241,8 +3241,8 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - 1) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - 1) % 2);
             if (iSn < 5)
             {
                 strBoss[iSn, BossOrder].monsterHP = BossHPCmBox.SelectedIndex;
@@ -3263,8 +3263,8 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - 1) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - 1) % 2);
             if (iSn < 5)
             {
                 strBoss[iSn, BossOrder].AttackPower = Convert.ToInt16(BossAttackNumUD.Value);
@@ -3285,8 +3285,8 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - 1) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - 1) % 2);
             if (iSn < 5)
             {
                 strBoss[iSn, BossOrder].DefensePower = Convert.ToInt16(BossDefenseNumUD.Value);
@@ -3307,8 +3307,8 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - 1) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - 1) % 2);
             if (iSn < 5)
             {
                 strBoss[iSn, BossOrder].Endurance = Convert.ToInt16(BossEnduranceNumUpD.Value);
@@ -3328,8 +3328,8 @@ namespace MHP3TaskEdit
             {
                 return;
             }
-            int iSn = Convert.ToInt16(BossSnNumUD.Value - decimal.One) >> 1;
-            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - decimal.One) % new decimal(2));
+            int iSn = Convert.ToInt16(BossSnNumUD.Value - 1) >> 1;
+            int BossOrder = Convert.ToInt16((BossSnNumUD.Value - 1) % 2);
             if (iSn < 5)
             {
                 strBoss[iSn, BossOrder].runningAppearance = Convert.ToInt16(BOSSstyleNumUpD.Value);
