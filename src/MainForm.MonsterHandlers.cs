@@ -193,7 +193,7 @@ namespace MHP3TaskEdit
         {
             // Only hex digits 0-9, a-f and A-F, plus backspace (character 8), reach the text box.
             // Every other key is marked as handled and swallowed.
-            if ((((e.KeyChar >= 'a') & (e.KeyChar <= 'f')) | ((e.KeyChar >= 'A') & (e.KeyChar <= 'F')) | ((e.KeyChar >= (char)48) & (e.KeyChar <= (char)57)) | (e.KeyChar == Convert.ToChar(8)))) e.Handled = false;
+            if ((((e.KeyChar >= 'a') & (e.KeyChar <= 'f')) | ((e.KeyChar >= 'A') & (e.KeyChar <= 'F')) | ((e.KeyChar >= '0') & (e.KeyChar <= '9')) | (e.KeyChar == Convert.ToChar(8)))) e.Handled = false;
             else e.Handled = true;
         }
 
