@@ -9,22 +9,22 @@ namespace MHP3TaskEdit
 		{
 			if (chkBoxStartExercise.Checked && EditToolState == "Open" && textBoxBeadIndex != 255)
 			{
-				int armorSet;
+				int hunter;
 				if (rdBtnArmor1.Checked)
 				{
-					armorSet = 0;
+					hunter = 0;
 				}
 				else if (rdBtnArmor2.Checked)
 				{
-					armorSet = 1;
+					hunter = 1;
 				}
 				else if (rdBtnArmor3.Checked)
 				{
-					armorSet = 2;
+					hunter = 2;
 				}
 				else if (rdBtnArmor4.Checked)
 				{
-					armorSet = 3;
+					hunter = 3;
 				}
 				else
 				{
@@ -32,7 +32,7 @@ namespace MHP3TaskEdit
 					{
 						return;
 					}
-					armorSet = 4;
+					hunter = 4;
 				}
 				// textBoxBeadIndex packs the piece row in its upper bits and the slot in its low
 				// two bits, e.g. 25 gives row 6, slot 1.
@@ -98,13 +98,13 @@ namespace MHP3TaskEdit
 					switch (slot)
 					{
 						case 0:
-							HuntersArmsSet[armorSet, row].Bead01Value = beadIndex;
+							HuntersArmsSet[hunter, row].Bead01Value = beadIndex;
 							break;
 						case 1:
-							HuntersArmsSet[armorSet, row].Bead02Value = beadIndex;
+							HuntersArmsSet[hunter, row].Bead02Value = beadIndex;
 							break;
 						case 2:
-							HuntersArmsSet[armorSet, row].Bead03Value = beadIndex;
+							HuntersArmsSet[hunter, row].Bead03Value = beadIndex;
 							break;
 					}
 				}
@@ -113,13 +113,13 @@ namespace MHP3TaskEdit
 					switch (slot)
 					{
 						case 0:
-							SymbolSet[armorSet].Bead01Value = beadIndex;
+							SymbolSet[hunter].Bead01Value = beadIndex;
 							break;
 						case 1:
-							SymbolSet[armorSet].Bead02Value = beadIndex;
+							SymbolSet[hunter].Bead02Value = beadIndex;
 							break;
 						case 2:
-							SymbolSet[armorSet].Bead03Value = beadIndex;
+							SymbolSet[hunter].Bead03Value = beadIndex;
 							break;
 					}
 				}

@@ -17,24 +17,24 @@ namespace MHP3TaskEdit
 			{
 				return;
 			}
-			int setIndex;
-			// The five radio buttons map to set rows 0 to 4; if none is checked the handler
+			int hunter;
+			// The five radio buttons map to hunters 0 to 4; if none is checked the handler
 			// returns without touching the text box.
 			if (rdBtnArmor1.Checked)
 			{
-				setIndex = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked)
 			{
-				setIndex = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked)
 			{
-				setIndex = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked)
 			{
-				setIndex = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -42,12 +42,12 @@ namespace MHP3TaskEdit
 				{
 					return;
 				}
-				setIndex = 4;
+				hunter = 4;
 			}
 			// Column 0 of HuntersArmsSet is the weapon, and a name value of 0 or less means no
 			// weapon, so the report stops here, since the attack lines below index WeaponData by
 			// that weapon.
-			if (HuntersArmsSet[setIndex, 0].ArmsNameValue <= 0)
+			if (HuntersArmsSet[hunter, 0].ArmsNameValue <= 0)
 			{
 				MessageBox.Show("武器还没进行设置。\r\n请设置好武器再查看。", "查看", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -61,7 +61,7 @@ namespace MHP3TaskEdit
 			int[] skillPoints = new int[100];
 			// Weapon decorations are read in slot order, and a later slot is only looked at when
 			// the earlier one is filled (value above 0), so an empty slot 1 hides slots 2 and 3.
-			if (HuntersArmsSet[setIndex, 0].Bead01Value > 0)
+			if (HuntersArmsSet[hunter, 0].Bead01Value > 0)
 			{
 				// One flag per skill of the decoration; a flag is cleared once that skill has been
 				// merged into an existing entry, so the same decoration never adds its points
@@ -72,19 +72,19 @@ namespace MHP3TaskEdit
 					// The stored names are trimmed, so the table strings are trimmed before
 					// comparing; an empty skill string in the table means "no skill" and is never
 					// matched or appended.
-					if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillSys1.Trim())
+					if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillSys1.Trim())
 					{
 						checked
 						{
-							skillPoints[i] += Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillPoint1;
+							skillPoints[i] += Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillPoint1;
 						}
 						pending[0] = false;
 					}
-					if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillSys2.Trim())
+					if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillSys2.Trim())
 					{
 						checked
 						{
-							skillPoints[i] += Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillPoint2;
+							skillPoints[i] += Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillPoint2;
 						}
 						pending[1] = false;
 					}
@@ -97,37 +97,37 @@ namespace MHP3TaskEdit
 				}
 				// When a skill still has its flag set, the name was not in the list yet, so it
 				// gets a new entry holding this decoration's points.
-				if (pending[0] && Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillSys1 != "")
+				if (pending[0] && Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillSys1 != "")
 				{
-					skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillSys1.Trim();
-					skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillPoint1;
+					skillNames[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillSys1.Trim();
+					skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillPoint1;
 					skillCount++;
 				}
-				if (pending[1] && Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillSys2 != "")
+				if (pending[1] && Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillSys2 != "")
 				{
-					skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillSys2.Trim();
-					skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead01Value].SkillPoint2;
+					skillNames[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillSys2.Trim();
+					skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead01Value].SkillPoint2;
 					skillCount++;
 				}
-				if (HuntersArmsSet[setIndex, 0].Bead02Value > 0)
+				if (HuntersArmsSet[hunter, 0].Bead02Value > 0)
 				{
 					pending[0] = true;
 					pending[1] = true;
 					for (int i = 0; i < skillCount; i++)
 					{
-						if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillSys1.Trim())
+						if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillSys1.Trim())
 						{
 							checked
 							{
-								skillPoints[i] += Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillPoint1;
+								skillPoints[i] += Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillPoint1;
 							}
 							pending[0] = false;
 						}
-						if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillSys2.Trim())
+						if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillSys2.Trim())
 						{
 							checked
 							{
-								skillPoints[i] += Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillPoint2;
+								skillPoints[i] += Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillPoint2;
 							}
 							pending[1] = false;
 						}
@@ -136,37 +136,37 @@ namespace MHP3TaskEdit
 							break;
 						}
 					}
-					if (pending[0] && Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillSys1 != "")
+					if (pending[0] && Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillSys1 != "")
 					{
-						skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillSys1.Trim();
-						skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillPoint1;
+						skillNames[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillSys1.Trim();
+						skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillPoint1;
 						skillCount++;
 					}
-					if (pending[1] && Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillSys2 != "")
+					if (pending[1] && Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillSys2 != "")
 					{
-						skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillSys2.Trim();
-						skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead02Value].SkillPoint2;
+						skillNames[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillSys2.Trim();
+						skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead02Value].SkillPoint2;
 						skillCount++;
 					}
-					if (HuntersArmsSet[setIndex, 0].Bead03Value > 0)
+					if (HuntersArmsSet[hunter, 0].Bead03Value > 0)
 					{
 						pending[0] = true;
 						pending[1] = true;
 						for (int i = 0; i < skillCount; i++)
 						{
-							if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillSys1.Trim())
+							if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillSys1.Trim())
 							{
 								checked
 								{
-									skillPoints[i] += Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillPoint1;
+									skillPoints[i] += Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillPoint1;
 								}
 								pending[0] = false;
 							}
-							if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillSys2.Trim())
+							if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillSys2.Trim())
 							{
 								checked
 								{
-									skillPoints[i] += Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillPoint2;
+									skillPoints[i] += Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillPoint2;
 								}
 								pending[1] = false;
 							}
@@ -175,16 +175,16 @@ namespace MHP3TaskEdit
 								break;
 							}
 						}
-						if (pending[0] && Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillSys1 != "")
+						if (pending[0] && Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillSys1 != "")
 						{
-							skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillSys1.Trim();
-							skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillPoint1;
+							skillNames[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillSys1.Trim();
+							skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillPoint1;
 							skillCount++;
 						}
-						if (pending[1] && Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillSys2 != "")
+						if (pending[1] && Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillSys2 != "")
 						{
-							skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillSys2.Trim();
-							skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, 0].Bead03Value].SkillPoint2;
+							skillNames[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillSys2.Trim();
+							skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, 0].Bead03Value].SkillPoint2;
 							skillCount++;
 						}
 					}
@@ -198,39 +198,39 @@ namespace MHP3TaskEdit
 				// These flags are reused below for the piece's decorations, and only the first two
 				// are reset there, since decorations carry two skills.
 				bool[] pending = new bool[4] { true, true, true, true };
-				if (HuntersArmsSet[setIndex, part + 1].ArmsNameValue > 0)
+				if (HuntersArmsSet[hunter, part + 1].ArmsNameValue > 0)
 				{
 					for (int i = 0; i < skillCount; i++)
 					{
-						if (pending[0] && skillNames[i] != "" && ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys1 != "" && skillNames[i] == ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys1.Trim())
+						if (pending[0] && skillNames[i] != "" && ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys1 != "" && skillNames[i] == ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys1.Trim())
 						{
 							checked
 							{
-								skillPoints[i] += ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillPoint1;
+								skillPoints[i] += ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillPoint1;
 							}
 							pending[0] = false;
 						}
-						if (pending[1] && skillNames[i] != "" && ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys2 != "" && skillNames[i] == ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys2.Trim())
+						if (pending[1] && skillNames[i] != "" && ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys2 != "" && skillNames[i] == ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys2.Trim())
 						{
 							checked
 							{
-								skillPoints[i] += ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillPoint2;
+								skillPoints[i] += ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillPoint2;
 							}
 							pending[1] = false;
 						}
-						if (pending[2] && skillNames[i] != "" && ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys3 != "" && skillNames[i] == ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys3.Trim())
+						if (pending[2] && skillNames[i] != "" && ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys3 != "" && skillNames[i] == ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys3.Trim())
 						{
 							checked
 							{
-								skillPoints[i] += ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillPoint3;
+								skillPoints[i] += ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillPoint3;
 							}
 							pending[2] = false;
 						}
-						if (pending[3] && skillNames[i] != "" && ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys4 != "" && skillNames[i] == ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys4.Trim())
+						if (pending[3] && skillNames[i] != "" && ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys4 != "" && skillNames[i] == ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys4.Trim())
 						{
 							checked
 							{
-								skillPoints[i] += ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillPoint4;
+								skillPoints[i] += ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillPoint4;
 							}
 							pending[3] = false;
 						}
@@ -239,49 +239,49 @@ namespace MHP3TaskEdit
 							break;
 						}
 					}
-					if (pending[0] && ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys1 != "")
+					if (pending[0] && ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys1 != "")
 					{
-						skillNames[skillCount] = ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys1.Trim();
-						skillPoints[skillCount] = ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillPoint1;
+						skillNames[skillCount] = ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys1.Trim();
+						skillPoints[skillCount] = ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillPoint1;
 						skillCount++;
 					}
-					if (pending[1] && ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys2 != "")
+					if (pending[1] && ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys2 != "")
 					{
-						skillNames[skillCount] = ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys2.Trim();
-						skillPoints[skillCount] = ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillPoint2;
+						skillNames[skillCount] = ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys2.Trim();
+						skillPoints[skillCount] = ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillPoint2;
 						skillCount++;
 					}
-					if (pending[2] && ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys3 != "")
+					if (pending[2] && ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys3 != "")
 					{
-						skillNames[skillCount] = ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys3.Trim();
-						skillPoints[skillCount] = ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillPoint3;
+						skillNames[skillCount] = ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys3.Trim();
+						skillPoints[skillCount] = ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillPoint3;
 						skillCount++;
 					}
-					if (pending[3] && ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys4 != "")
+					if (pending[3] && ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys4 != "")
 					{
-						skillNames[skillCount] = ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillSys4.Trim();
-						skillPoints[skillCount] = ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].SkillPoint4;
+						skillNames[skillCount] = ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillSys4.Trim();
+						skillPoints[skillCount] = ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].SkillPoint4;
 						skillCount++;
 					}
-					if (HuntersArmsSet[setIndex, part + 1].Bead01Value > 0)
+					if (HuntersArmsSet[hunter, part + 1].Bead01Value > 0)
 					{
 						pending[0] = true;
 						pending[1] = true;
 						for (int i = 0; i < skillCount; i++)
 						{
-							if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillSys1.Trim())
+							if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillSys1.Trim())
 							{
 								checked
 								{
-									skillPoints[i] += Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillPoint1;
+									skillPoints[i] += Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillPoint1;
 								}
 								pending[0] = false;
 							}
-							if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillSys2.Trim())
+							if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillSys2.Trim())
 							{
 								checked
 								{
-									skillPoints[i] += Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillPoint2;
+									skillPoints[i] += Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillPoint2;
 								}
 								pending[1] = false;
 							}
@@ -290,37 +290,37 @@ namespace MHP3TaskEdit
 								break;
 							}
 						}
-						if (pending[0] && Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillSys1 != "")
+						if (pending[0] && Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillSys1 != "")
 						{
-							skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillSys1.Trim();
-							skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillPoint1;
+							skillNames[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillSys1.Trim();
+							skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillPoint1;
 							skillCount++;
 						}
-						if (pending[1] && Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillSys2 != "")
+						if (pending[1] && Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillSys2 != "")
 						{
-							skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillSys2.Trim();
-							skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead01Value].SkillPoint2;
+							skillNames[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillSys2.Trim();
+							skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].SkillPoint2;
 							skillCount++;
 						}
-						if (HuntersArmsSet[setIndex, part + 1].Bead02Value > 0)
+						if (HuntersArmsSet[hunter, part + 1].Bead02Value > 0)
 						{
 							pending[0] = true;
 							pending[1] = true;
 							for (int i = 0; i < skillCount; i++)
 							{
-								if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillSys1.Trim())
+								if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillSys1.Trim())
 								{
 									checked
 									{
-										skillPoints[i] += Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillPoint1;
+										skillPoints[i] += Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillPoint1;
 									}
 									pending[0] = false;
 								}
-								if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillSys2.Trim())
+								if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillSys2.Trim())
 								{
 									checked
 									{
-										skillPoints[i] += Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillPoint2;
+										skillPoints[i] += Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillPoint2;
 									}
 									pending[1] = false;
 								}
@@ -329,37 +329,37 @@ namespace MHP3TaskEdit
 									break;
 								}
 							}
-							if (pending[0] && Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillSys1 != "")
+							if (pending[0] && Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillSys1 != "")
 							{
-								skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillSys1.Trim();
-								skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillPoint1;
+								skillNames[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillSys1.Trim();
+								skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillPoint1;
 								skillCount++;
 							}
-							if (pending[1] && Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillSys2 != "")
+							if (pending[1] && Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillSys2 != "")
 							{
-								skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillSys2.Trim();
-								skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead02Value].SkillPoint2;
+								skillNames[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillSys2.Trim();
+								skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].SkillPoint2;
 								skillCount++;
 							}
-							if (HuntersArmsSet[setIndex, part + 1].Bead03Value > 0)
+							if (HuntersArmsSet[hunter, part + 1].Bead03Value > 0)
 							{
 								pending[0] = true;
 								pending[1] = true;
 								for (int i = 0; i < skillCount; i++)
 								{
-									if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillSys1.Trim())
+									if (pending[0] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillSys1 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillSys1.Trim())
 									{
 										checked
 										{
-											skillPoints[i] += Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillPoint1;
+											skillPoints[i] += Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillPoint1;
 										}
 										pending[0] = false;
 									}
-									if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillSys2.Trim())
+									if (pending[1] && skillNames[i] != "" && Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillSys2 != "" && skillNames[i] == Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillSys2.Trim())
 									{
 										checked
 										{
-											skillPoints[i] += Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillPoint2;
+											skillPoints[i] += Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillPoint2;
 										}
 										pending[1] = false;
 									}
@@ -368,16 +368,16 @@ namespace MHP3TaskEdit
 										break;
 									}
 								}
-								if (pending[0] && Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillSys1 != "")
+								if (pending[0] && Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillSys1 != "")
 								{
-									skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillSys1.Trim();
-									skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillPoint1;
+									skillNames[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillSys1.Trim();
+									skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillPoint1;
 									skillCount++;
 								}
-								if (pending[1] && Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillSys2 != "")
+								if (pending[1] && Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillSys2 != "")
 								{
-									skillNames[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillSys2.Trim();
-									skillPoints[skillCount] = Beads[HuntersArmsSet[setIndex, part + 1].Bead03Value].SkillPoint2;
+									skillNames[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillSys2.Trim();
+									skillPoints[skillCount] = Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].SkillPoint2;
 									skillCount++;
 								}
 							}
@@ -388,16 +388,16 @@ namespace MHP3TaskEdit
 			// A talisman type above 0 means one is equipped. Its two skills are ids into
 			// DataClass.strSkillSystem, with 0 meaning empty, and each is merged in its own pass.
 			// This lets the second skill join an entry the first skill has just created.
-			if (SymbolSet[setIndex].Type > 0)
+			if (SymbolSet[hunter].Type > 0)
 			{
 				bool[] pending = new bool[2] { true, true };
 				for (int i = 0; i < skillCount; i++)
 				{
-					if (pending[0] && skillNames[i] != "" && SymbolSet[setIndex].Skill01 > 0 && skillNames[i] == DataClass.strSkillSystem[SymbolSet[setIndex].Skill01].Trim())
+					if (pending[0] && skillNames[i] != "" && SymbolSet[hunter].Skill01 > 0 && skillNames[i] == DataClass.strSkillSystem[SymbolSet[hunter].Skill01].Trim())
 					{
 						checked
 						{
-							skillPoints[i] += SymbolSet[setIndex].SkillPiont1;
+							skillPoints[i] += SymbolSet[hunter].SkillPiont1;
 						}
 						pending[0] = false;
 					}
@@ -406,19 +406,19 @@ namespace MHP3TaskEdit
 						break;
 					}
 				}
-				if (pending[0] && SymbolSet[setIndex].Skill01 > 0)
+				if (pending[0] && SymbolSet[hunter].Skill01 > 0)
 				{
-					skillNames[skillCount] = DataClass.strSkillSystem[SymbolSet[setIndex].Skill01].Trim();
-					skillPoints[skillCount] = SymbolSet[setIndex].SkillPiont1;
+					skillNames[skillCount] = DataClass.strSkillSystem[SymbolSet[hunter].Skill01].Trim();
+					skillPoints[skillCount] = SymbolSet[hunter].SkillPiont1;
 					skillCount++;
 				}
 				for (int i = 0; i < skillCount; i++)
 				{
-					if (pending[1] && skillNames[i] != "" && SymbolSet[setIndex].Skill02 > 0 && skillNames[i] == DataClass.strSkillSystem[SymbolSet[setIndex].Skill02].Trim())
+					if (pending[1] && skillNames[i] != "" && SymbolSet[hunter].Skill02 > 0 && skillNames[i] == DataClass.strSkillSystem[SymbolSet[hunter].Skill02].Trim())
 					{
 						checked
 						{
-							skillPoints[i] += SymbolSet[setIndex].SkillPiont2;
+							skillPoints[i] += SymbolSet[hunter].SkillPiont2;
 						}
 						pending[1] = false;
 					}
@@ -427,33 +427,33 @@ namespace MHP3TaskEdit
 						break;
 					}
 				}
-				if (pending[1] && SymbolSet[setIndex].Skill02 > 0)
+				if (pending[1] && SymbolSet[hunter].Skill02 > 0)
 				{
-					skillNames[skillCount] = DataClass.strSkillSystem[SymbolSet[setIndex].Skill02].Trim();
-					skillPoints[skillCount] = SymbolSet[setIndex].SkillPiont2;
+					skillNames[skillCount] = DataClass.strSkillSystem[SymbolSet[hunter].Skill02].Trim();
+					skillPoints[skillCount] = SymbolSet[hunter].SkillPiont2;
 					skillCount++;
 				}
 				// Talisman decorations follow the same chained slot order as the weapon's and the
 				// armour's.
-				if (SymbolSet[setIndex].Bead01Value > 0)
+				if (SymbolSet[hunter].Bead01Value > 0)
 				{
 					pending[0] = true;
 					pending[1] = true;
 					for (int i = 0; i < skillCount; i++)
 					{
-						if (pending[0] && skillNames[i] != "" && Beads[SymbolSet[setIndex].Bead01Value].SkillSys1 != "" && skillNames[i] == Beads[SymbolSet[setIndex].Bead01Value].SkillSys1.Trim())
+						if (pending[0] && skillNames[i] != "" && Beads[SymbolSet[hunter].Bead01Value].SkillSys1 != "" && skillNames[i] == Beads[SymbolSet[hunter].Bead01Value].SkillSys1.Trim())
 						{
 							checked
 							{
-								skillPoints[i] += Beads[SymbolSet[setIndex].Bead01Value].SkillPoint1;
+								skillPoints[i] += Beads[SymbolSet[hunter].Bead01Value].SkillPoint1;
 							}
 							pending[0] = false;
 						}
-						if (pending[1] && skillNames[i] != "" && Beads[SymbolSet[setIndex].Bead01Value].SkillSys2 != "" && skillNames[i] == Beads[SymbolSet[setIndex].Bead01Value].SkillSys2.Trim())
+						if (pending[1] && skillNames[i] != "" && Beads[SymbolSet[hunter].Bead01Value].SkillSys2 != "" && skillNames[i] == Beads[SymbolSet[hunter].Bead01Value].SkillSys2.Trim())
 						{
 							checked
 							{
-								skillPoints[i] += Beads[SymbolSet[setIndex].Bead01Value].SkillPoint2;
+								skillPoints[i] += Beads[SymbolSet[hunter].Bead01Value].SkillPoint2;
 							}
 							pending[1] = false;
 						}
@@ -462,37 +462,37 @@ namespace MHP3TaskEdit
 							break;
 						}
 					}
-					if (pending[0] && Beads[SymbolSet[setIndex].Bead01Value].SkillSys1 != "")
+					if (pending[0] && Beads[SymbolSet[hunter].Bead01Value].SkillSys1 != "")
 					{
-						skillNames[skillCount] = Beads[SymbolSet[setIndex].Bead01Value].SkillSys1.Trim();
-						skillPoints[skillCount] = Beads[SymbolSet[setIndex].Bead01Value].SkillPoint1;
+						skillNames[skillCount] = Beads[SymbolSet[hunter].Bead01Value].SkillSys1.Trim();
+						skillPoints[skillCount] = Beads[SymbolSet[hunter].Bead01Value].SkillPoint1;
 						skillCount++;
 					}
-					if (pending[1] && Beads[SymbolSet[setIndex].Bead01Value].SkillSys2 != "")
+					if (pending[1] && Beads[SymbolSet[hunter].Bead01Value].SkillSys2 != "")
 					{
-						skillNames[skillCount] = Beads[SymbolSet[setIndex].Bead01Value].SkillSys2.Trim();
-						skillPoints[skillCount] = Beads[SymbolSet[setIndex].Bead01Value].SkillPoint2;
+						skillNames[skillCount] = Beads[SymbolSet[hunter].Bead01Value].SkillSys2.Trim();
+						skillPoints[skillCount] = Beads[SymbolSet[hunter].Bead01Value].SkillPoint2;
 						skillCount++;
 					}
-					if (SymbolSet[setIndex].Bead02Value > 0)
+					if (SymbolSet[hunter].Bead02Value > 0)
 					{
 						pending[0] = true;
 						pending[1] = true;
 						for (int i = 0; i < skillCount; i++)
 						{
-							if (pending[0] && skillNames[i] != "" && Beads[SymbolSet[setIndex].Bead02Value].SkillSys1 != "" && skillNames[i] == Beads[SymbolSet[setIndex].Bead02Value].SkillSys1.Trim())
+							if (pending[0] && skillNames[i] != "" && Beads[SymbolSet[hunter].Bead02Value].SkillSys1 != "" && skillNames[i] == Beads[SymbolSet[hunter].Bead02Value].SkillSys1.Trim())
 							{
 								checked
 								{
-									skillPoints[i] += Beads[SymbolSet[setIndex].Bead02Value].SkillPoint1;
+									skillPoints[i] += Beads[SymbolSet[hunter].Bead02Value].SkillPoint1;
 								}
 								pending[0] = false;
 							}
-							if (pending[1] && skillNames[i] != "" && Beads[SymbolSet[setIndex].Bead02Value].SkillSys2 != "" && skillNames[i] == Beads[SymbolSet[setIndex].Bead02Value].SkillSys2.Trim())
+							if (pending[1] && skillNames[i] != "" && Beads[SymbolSet[hunter].Bead02Value].SkillSys2 != "" && skillNames[i] == Beads[SymbolSet[hunter].Bead02Value].SkillSys2.Trim())
 							{
 								checked
 								{
-									skillPoints[i] += Beads[SymbolSet[setIndex].Bead02Value].SkillPoint2;
+									skillPoints[i] += Beads[SymbolSet[hunter].Bead02Value].SkillPoint2;
 								}
 								pending[1] = false;
 							}
@@ -501,37 +501,37 @@ namespace MHP3TaskEdit
 								break;
 							}
 						}
-						if (pending[0] && Beads[SymbolSet[setIndex].Bead02Value].SkillSys1 != "")
+						if (pending[0] && Beads[SymbolSet[hunter].Bead02Value].SkillSys1 != "")
 						{
-							skillNames[skillCount] = Beads[SymbolSet[setIndex].Bead02Value].SkillSys1.Trim();
-							skillPoints[skillCount] = Beads[SymbolSet[setIndex].Bead02Value].SkillPoint1;
+							skillNames[skillCount] = Beads[SymbolSet[hunter].Bead02Value].SkillSys1.Trim();
+							skillPoints[skillCount] = Beads[SymbolSet[hunter].Bead02Value].SkillPoint1;
 							skillCount++;
 						}
-						if (pending[1] && Beads[SymbolSet[setIndex].Bead02Value].SkillSys2 != "")
+						if (pending[1] && Beads[SymbolSet[hunter].Bead02Value].SkillSys2 != "")
 						{
-							skillNames[skillCount] = Beads[SymbolSet[setIndex].Bead02Value].SkillSys2.Trim();
-							skillPoints[skillCount] = Beads[SymbolSet[setIndex].Bead02Value].SkillPoint2;
+							skillNames[skillCount] = Beads[SymbolSet[hunter].Bead02Value].SkillSys2.Trim();
+							skillPoints[skillCount] = Beads[SymbolSet[hunter].Bead02Value].SkillPoint2;
 							skillCount++;
 						}
-						if (SymbolSet[setIndex].Bead03Value > 0)
+						if (SymbolSet[hunter].Bead03Value > 0)
 						{
 							pending[0] = true;
 							pending[1] = true;
 							for (int i = 0; i < skillCount; i++)
 							{
-								if (pending[0] && skillNames[i] != "" && Beads[SymbolSet[setIndex].Bead03Value].SkillSys1 != "" && skillNames[i] == Beads[SymbolSet[setIndex].Bead03Value].SkillSys1.Trim())
+								if (pending[0] && skillNames[i] != "" && Beads[SymbolSet[hunter].Bead03Value].SkillSys1 != "" && skillNames[i] == Beads[SymbolSet[hunter].Bead03Value].SkillSys1.Trim())
 								{
 									checked
 									{
-										skillPoints[i] += Beads[SymbolSet[setIndex].Bead03Value].SkillPoint1;
+										skillPoints[i] += Beads[SymbolSet[hunter].Bead03Value].SkillPoint1;
 									}
 									pending[0] = false;
 								}
-								if (pending[1] && skillNames[i] != "" && Beads[SymbolSet[setIndex].Bead03Value].SkillSys2 != "" && skillNames[i] == Beads[SymbolSet[setIndex].Bead03Value].SkillSys2.Trim())
+								if (pending[1] && skillNames[i] != "" && Beads[SymbolSet[hunter].Bead03Value].SkillSys2 != "" && skillNames[i] == Beads[SymbolSet[hunter].Bead03Value].SkillSys2.Trim())
 								{
 									checked
 									{
-										skillPoints[i] += Beads[SymbolSet[setIndex].Bead03Value].SkillPoint2;
+										skillPoints[i] += Beads[SymbolSet[hunter].Bead03Value].SkillPoint2;
 									}
 									pending[1] = false;
 								}
@@ -540,16 +540,16 @@ namespace MHP3TaskEdit
 									break;
 								}
 							}
-							if (pending[0] && Beads[SymbolSet[setIndex].Bead03Value].SkillSys1 != "")
+							if (pending[0] && Beads[SymbolSet[hunter].Bead03Value].SkillSys1 != "")
 							{
-								skillNames[skillCount] = Beads[SymbolSet[setIndex].Bead03Value].SkillSys1.Trim();
-								skillPoints[skillCount] = Beads[SymbolSet[setIndex].Bead03Value].SkillPoint1;
+								skillNames[skillCount] = Beads[SymbolSet[hunter].Bead03Value].SkillSys1.Trim();
+								skillPoints[skillCount] = Beads[SymbolSet[hunter].Bead03Value].SkillPoint1;
 								skillCount++;
 							}
-							if (pending[1] && Beads[SymbolSet[setIndex].Bead03Value].SkillSys2 != "")
+							if (pending[1] && Beads[SymbolSet[hunter].Bead03Value].SkillSys2 != "")
 							{
-								skillNames[skillCount] = Beads[SymbolSet[setIndex].Bead03Value].SkillSys2.Trim();
-								skillPoints[skillCount] = Beads[SymbolSet[setIndex].Bead03Value].SkillPoint2;
+								skillNames[skillCount] = Beads[SymbolSet[hunter].Bead03Value].SkillSys2.Trim();
+								skillPoints[skillCount] = Beads[SymbolSet[hunter].Bead03Value].SkillPoint2;
 								skillCount++;
 							}
 						}
@@ -571,42 +571,42 @@ namespace MHP3TaskEdit
 					for (int n = 0; n < skillPoints[i]; n++)
 					{
 						bool[] pending = new bool[4] { true, true, true, true };
-						if (HuntersArmsSet[setIndex, 1].ArmsNameValue > 0)
+						if (HuntersArmsSet[hunter, 1].ArmsNameValue > 0)
 						{
 							// Unlike the first pass, nothing is appended here. A body skill is
 							// only added again when its name is already in the list, and that
 							// entry was created when the body was first read.
 							for (int j = 0; j < skillCount; j++)
 							{
-								if (pending[0] && skillNames[j] != "" && ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillSys1 != "" && skillNames[j] == ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillSys1.Trim())
+								if (pending[0] && skillNames[j] != "" && ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillSys1 != "" && skillNames[j] == ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillSys1.Trim())
 								{
 									checked
 									{
-										skillPoints[j] += ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillPoint1;
+										skillPoints[j] += ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillPoint1;
 									}
 									pending[0] = false;
 								}
-								if (pending[1] && skillNames[j] != "" && ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillSys2 != "" && skillNames[j] == ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillSys2.Trim())
+								if (pending[1] && skillNames[j] != "" && ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillSys2 != "" && skillNames[j] == ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillSys2.Trim())
 								{
 									checked
 									{
-										skillPoints[j] += ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillPoint2;
+										skillPoints[j] += ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillPoint2;
 									}
 									pending[1] = false;
 								}
-								if (pending[2] && skillNames[j] != "" && ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillSys3 != "" && skillNames[j] == ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillSys3.Trim())
+								if (pending[2] && skillNames[j] != "" && ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillSys3 != "" && skillNames[j] == ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillSys3.Trim())
 								{
 									checked
 									{
-										skillPoints[j] += ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillPoint3;
+										skillPoints[j] += ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillPoint3;
 									}
 									pending[2] = false;
 								}
-								if (pending[3] && skillNames[j] != "" && ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillSys4 != "" && skillNames[j] == ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillSys4.Trim())
+								if (pending[3] && skillNames[j] != "" && ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillSys4 != "" && skillNames[j] == ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillSys4.Trim())
 								{
 									checked
 									{
-										skillPoints[j] += ArmorData[0, HuntersArmsSet[setIndex, 1].ArmsNameValue].SkillPoint4;
+										skillPoints[j] += ArmorData[0, HuntersArmsSet[hunter, 1].ArmsNameValue].SkillPoint4;
 									}
 									pending[3] = false;
 								}
@@ -615,25 +615,25 @@ namespace MHP3TaskEdit
 									break;
 								}
 							}
-							if (HuntersArmsSet[setIndex, 1].Bead01Value > 0)
+							if (HuntersArmsSet[hunter, 1].Bead01Value > 0)
 							{
 								pending[0] = true;
 								pending[1] = true;
 								for (int j = 0; j < skillCount; j++)
 								{
-									if (pending[0] && skillNames[j] != "" && Beads[HuntersArmsSet[setIndex, 1].Bead01Value].SkillSys1 != "" && skillNames[j] == Beads[HuntersArmsSet[setIndex, 1].Bead01Value].SkillSys1.Trim())
+									if (pending[0] && skillNames[j] != "" && Beads[HuntersArmsSet[hunter, 1].Bead01Value].SkillSys1 != "" && skillNames[j] == Beads[HuntersArmsSet[hunter, 1].Bead01Value].SkillSys1.Trim())
 									{
 										checked
 										{
-											skillPoints[j] += Beads[HuntersArmsSet[setIndex, 1].Bead01Value].SkillPoint1;
+											skillPoints[j] += Beads[HuntersArmsSet[hunter, 1].Bead01Value].SkillPoint1;
 										}
 										pending[0] = false;
 									}
-									if (pending[1] && skillNames[j] != "" && Beads[HuntersArmsSet[setIndex, 1].Bead01Value].SkillSys2 != "" && skillNames[j] == Beads[HuntersArmsSet[setIndex, 1].Bead01Value].SkillSys2.Trim())
+									if (pending[1] && skillNames[j] != "" && Beads[HuntersArmsSet[hunter, 1].Bead01Value].SkillSys2 != "" && skillNames[j] == Beads[HuntersArmsSet[hunter, 1].Bead01Value].SkillSys2.Trim())
 									{
 										checked
 										{
-											skillPoints[j] += Beads[HuntersArmsSet[setIndex, 1].Bead01Value].SkillPoint2;
+											skillPoints[j] += Beads[HuntersArmsSet[hunter, 1].Bead01Value].SkillPoint2;
 										}
 										pending[1] = false;
 									}
@@ -642,25 +642,25 @@ namespace MHP3TaskEdit
 										break;
 									}
 								}
-								if (HuntersArmsSet[setIndex, 1].Bead02Value > 0)
+								if (HuntersArmsSet[hunter, 1].Bead02Value > 0)
 								{
 									pending[0] = true;
 									pending[1] = true;
 									for (int j = 0; j < skillCount; j++)
 									{
-										if (pending[0] && skillNames[j] != "" && Beads[HuntersArmsSet[setIndex, 1].Bead02Value].SkillSys1 != "" && skillNames[j] == Beads[HuntersArmsSet[setIndex, 1].Bead02Value].SkillSys1.Trim())
+										if (pending[0] && skillNames[j] != "" && Beads[HuntersArmsSet[hunter, 1].Bead02Value].SkillSys1 != "" && skillNames[j] == Beads[HuntersArmsSet[hunter, 1].Bead02Value].SkillSys1.Trim())
 										{
 											checked
 											{
-												skillPoints[j] += Beads[HuntersArmsSet[setIndex, 1].Bead02Value].SkillPoint1;
+												skillPoints[j] += Beads[HuntersArmsSet[hunter, 1].Bead02Value].SkillPoint1;
 											}
 											pending[0] = false;
 										}
-										if (pending[1] && skillNames[j] != "" && Beads[HuntersArmsSet[setIndex, 1].Bead02Value].SkillSys2 != "" && skillNames[j] == Beads[HuntersArmsSet[setIndex, 1].Bead02Value].SkillSys2.Trim())
+										if (pending[1] && skillNames[j] != "" && Beads[HuntersArmsSet[hunter, 1].Bead02Value].SkillSys2 != "" && skillNames[j] == Beads[HuntersArmsSet[hunter, 1].Bead02Value].SkillSys2.Trim())
 										{
 											checked
 											{
-												skillPoints[j] += Beads[HuntersArmsSet[setIndex, 1].Bead02Value].SkillPoint2;
+												skillPoints[j] += Beads[HuntersArmsSet[hunter, 1].Bead02Value].SkillPoint2;
 											}
 											pending[1] = false;
 										}
@@ -669,25 +669,25 @@ namespace MHP3TaskEdit
 											break;
 										}
 									}
-									if (HuntersArmsSet[setIndex, 1].Bead03Value > 0)
+									if (HuntersArmsSet[hunter, 1].Bead03Value > 0)
 									{
 										pending[0] = true;
 										pending[1] = true;
 										for (int j = 0; j < skillCount; j++)
 										{
-											if (pending[0] && skillNames[j] != "" && Beads[HuntersArmsSet[setIndex, 1].Bead03Value].SkillSys1 != "" && skillNames[j] == Beads[HuntersArmsSet[setIndex, 1].Bead03Value].SkillSys1.Trim())
+											if (pending[0] && skillNames[j] != "" && Beads[HuntersArmsSet[hunter, 1].Bead03Value].SkillSys1 != "" && skillNames[j] == Beads[HuntersArmsSet[hunter, 1].Bead03Value].SkillSys1.Trim())
 											{
 												checked
 												{
-													skillPoints[j] += Beads[HuntersArmsSet[setIndex, 1].Bead03Value].SkillPoint1;
+													skillPoints[j] += Beads[HuntersArmsSet[hunter, 1].Bead03Value].SkillPoint1;
 												}
 												pending[0] = false;
 											}
-											if (pending[1] && skillNames[j] != "" && Beads[HuntersArmsSet[setIndex, 1].Bead03Value].SkillSys2 != "" && skillNames[j] == Beads[HuntersArmsSet[setIndex, 1].Bead03Value].SkillSys2.Trim())
+											if (pending[1] && skillNames[j] != "" && Beads[HuntersArmsSet[hunter, 1].Bead03Value].SkillSys2 != "" && skillNames[j] == Beads[HuntersArmsSet[hunter, 1].Bead03Value].SkillSys2.Trim())
 											{
 												checked
 												{
-													skillPoints[j] += Beads[HuntersArmsSet[setIndex, 1].Bead03Value].SkillPoint2;
+													skillPoints[j] += Beads[HuntersArmsSet[hunter, 1].Bead03Value].SkillPoint2;
 												}
 												pending[1] = false;
 											}
@@ -707,22 +707,22 @@ namespace MHP3TaskEdit
 			textBoxSkillList.Text = "〖武器攻击力〗 ";
 			// ArmsType minus 5 gives the WeaponData row. When chkBoxWeaponStrength is ticked, 15
 			// is added to the attack shown; for example, a table attack of 180 is shown as 195.
-			textBoxSkillList.Text += ((!chkBoxWeaponStrength.Checked) ? Convert.ToString(WeaponData[checked(HuntersArmsSet[setIndex, 0].ArmsType - 5), HuntersArmsSet[setIndex, 0].ArmsNameValue].Attack) : Convert.ToString(checked(WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, HuntersArmsSet[setIndex, 0].ArmsNameValue].Attack + 15)));
+			textBoxSkillList.Text += ((!chkBoxWeaponStrength.Checked) ? Convert.ToString(WeaponData[checked(HuntersArmsSet[hunter, 0].ArmsType - 5), HuntersArmsSet[hunter, 0].ArmsNameValue].Attack) : Convert.ToString(checked(WeaponData[HuntersArmsSet[hunter, 0].ArmsType - 5, HuntersArmsSet[hunter, 0].ArmsNameValue].Attack + 15)));
 			// Entry 0 of each WeaponData row gives the caption text for the StateAtt and Other
 			// columns, and the selected weapon's entry gives the value.
-			textBoxSkillList.Text += "\r\n〖" + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, 0].StateAtt + "〗 " + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, HuntersArmsSet[setIndex, 0].ArmsNameValue].StateAtt;
-			textBoxSkillList.Text += "\r\n〖" + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, 0].Other + "〗 " + WeaponData[HuntersArmsSet[setIndex, 0].ArmsType - 5, HuntersArmsSet[setIndex, 0].ArmsNameValue].Other;
+			textBoxSkillList.Text += "\r\n〖" + WeaponData[HuntersArmsSet[hunter, 0].ArmsType - 5, 0].StateAtt + "〗 " + WeaponData[HuntersArmsSet[hunter, 0].ArmsType - 5, HuntersArmsSet[hunter, 0].ArmsNameValue].StateAtt;
+			textBoxSkillList.Text += "\r\n〖" + WeaponData[HuntersArmsSet[hunter, 0].ArmsType - 5, 0].Other + "〗 " + WeaponData[HuntersArmsSet[hunter, 0].ArmsType - 5, HuntersArmsSet[hunter, 0].ArmsNameValue].Other;
 			textBoxSkillList.Text += "\r\n〖初始防御力〗 ";
 			int defense = 0;
 			// The defence shown is the plain sum of the base defence of each equipped piece; empty
 			// slots (value 0 or less) add nothing.
 			for (int part = 0; part < 5; part++)
 			{
-				if (HuntersArmsSet[setIndex, part + 1].ArmsNameValue > 0)
+				if (HuntersArmsSet[hunter, part + 1].ArmsNameValue > 0)
 				{
 					checked
 					{
-						defense += ArmorData[part, HuntersArmsSet[setIndex, part + 1].ArmsNameValue].Defense;
+						defense += ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].Defense;
 					}
 				}
 			}

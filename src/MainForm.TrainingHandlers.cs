@@ -18,22 +18,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -42,7 +42,7 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			ComboBox comboBox = (ComboBox)sender;
@@ -82,8 +82,8 @@ namespace MHP3TaskEdit
 							// The first armor whose name starts with the trimmed typed text wins,
 							// by table order. Entries with empty names are skipped. An empty entry
 							// matches the first named armor.
-							HuntersArmsSet[i, part + 1].ArmsNameValue = j;
-							comboBox.Text = ArmorData[part, HuntersArmsSet[i, part + 1].ArmsNameValue].Name;
+							HuntersArmsSet[hunter, part + 1].ArmsNameValue = j;
+							comboBox.Text = ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].Name;
 							notFound = false;
 							break;
 						}
@@ -95,40 +95,40 @@ namespace MHP3TaskEdit
 			// slots are left untouched.
 			if (notFound)
 			{
-				comboBox.Text = ArmorData[part, HuntersArmsSet[i, part + 1].ArmsNameValue].Name;
+				comboBox.Text = ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].Name;
 				return;
 			}
 
 			// After a new armor is chosen, holes beyond the armor's Hole count are shown as "－"
 			// and their decoration values reset to 0. This keeps stored decorations within the
 			// holes the piece actually has.
-			switch (ArmorData[part, HuntersArmsSet[i, part + 1].ArmsNameValue].Hole)
+			switch (ArmorData[part, HuntersArmsSet[hunter, part + 1].ArmsNameValue].Hole)
 			{
 				case 0:
 					textBeadName[part + 1, 0].Text = "－";
 					textBeadName[part + 1, 1].Text = "－";
 					textBeadName[part + 1, 2].Text = "－";
-					HuntersArmsSet[i, part + 1].Bead01Value = 0;
-					HuntersArmsSet[i, part + 1].Bead02Value = 0;
-					HuntersArmsSet[i, part + 1].Bead03Value = 0;
+					HuntersArmsSet[hunter, part + 1].Bead01Value = 0;
+					HuntersArmsSet[hunter, part + 1].Bead02Value = 0;
+					HuntersArmsSet[hunter, part + 1].Bead03Value = 0;
 					break;
 				case 1:
-					textBeadName[part + 1, 0].Text = Beads[HuntersArmsSet[i, part + 1].Bead01Value].Name;
+					textBeadName[part + 1, 0].Text = Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].Name;
 					textBeadName[part + 1, 1].Text = "－";
 					textBeadName[part + 1, 2].Text = "－";
-					HuntersArmsSet[i, part + 1].Bead02Value = 0;
-					HuntersArmsSet[i, part + 1].Bead03Value = 0;
+					HuntersArmsSet[hunter, part + 1].Bead02Value = 0;
+					HuntersArmsSet[hunter, part + 1].Bead03Value = 0;
 					break;
 				case 2:
-					textBeadName[part + 1, 0].Text = Beads[HuntersArmsSet[i, part + 1].Bead01Value].Name;
-					textBeadName[part + 1, 1].Text = Beads[HuntersArmsSet[i, part + 1].Bead02Value].Name;
+					textBeadName[part + 1, 0].Text = Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].Name;
+					textBeadName[part + 1, 1].Text = Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].Name;
 					textBeadName[part + 1, 2].Text = "－";
-					HuntersArmsSet[i, part + 1].Bead03Value = 0;
+					HuntersArmsSet[hunter, part + 1].Bead03Value = 0;
 					break;
 				case 3:
-					textBeadName[part + 1, 0].Text = Beads[HuntersArmsSet[i, part + 1].Bead01Value].Name;
-					textBeadName[part + 1, 1].Text = Beads[HuntersArmsSet[i, part + 1].Bead02Value].Name;
-					textBeadName[part + 1, 2].Text = Beads[HuntersArmsSet[i, part + 1].Bead03Value].Name;
+					textBeadName[part + 1, 0].Text = Beads[HuntersArmsSet[hunter, part + 1].Bead01Value].Name;
+					textBeadName[part + 1, 1].Text = Beads[HuntersArmsSet[hunter, part + 1].Bead02Value].Name;
+					textBeadName[part + 1, 2].Text = Beads[HuntersArmsSet[hunter, part + 1].Bead03Value].Name;
 					break;
 			}
 		}
@@ -143,22 +143,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -167,7 +167,7 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			// The "Wait..." state stops the bag-name and count handlers from writing back while
@@ -176,8 +176,8 @@ namespace MHP3TaskEdit
 			// The spin value is 1-based, and IndexOf returns -1 when nothing is focused, which
 			// becomes 0.
 			numUpDnBagSN.Value = listViewBag.Items.IndexOf(listViewBag.FocusedItem) + 1;
-			cmbBoxBagName.Text = ResouresNames[ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
-			numUpDnBagNum.Value = ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].number;
+			cmbBoxBagName.Text = ResouresNames[ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
+			numUpDnBagNum.Value = ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].number;
 			EditToolState = "Open";
 			cmbBoxBagName.Focus();
 		}
@@ -192,22 +192,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -216,12 +216,12 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			EditToolState = "Wait...";
-			cmbBoxBagName.Text = ResouresNames[ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
-			numUpDnBagNum.Value = ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].number;
+			cmbBoxBagName.Text = ResouresNames[ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
+			numUpDnBagNum.Value = ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].number;
 			EditToolState = "Open";
 		}
 
@@ -235,22 +235,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -259,7 +259,7 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			// Only index 0 (the empty entry) and resources with type bit 8 set can be placed in
@@ -276,7 +276,7 @@ namespace MHP3TaskEdit
 
 				if (ResouresNames[j] == cmbBoxBagName.Text)
 				{
-					ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue = j;
+					ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue = j;
 					// Index 0 empties the slot, so the list row clears both its name and its count
 					// columns. The stored count is left as it is.
 					if (j == 0)
@@ -304,22 +304,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -328,7 +328,7 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			// An exact match is taken first and ends the loop. Failing that, each prefix match
@@ -347,7 +347,7 @@ namespace MHP3TaskEdit
 
 				if (ResouresNames[j] == cmbBoxBagName.Text)
 				{
-					ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue = j;
+					ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue = j;
 					if (j == 0)
 					{
 						listViewBag.Items[Convert.ToInt16(numUpDnBagSN.Value - 1m)].SubItems[1].Text = "";
@@ -379,7 +379,7 @@ namespace MHP3TaskEdit
 					continue;
 				}
 
-				ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue = j;
+				ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue = j;
 				if (j == 0)
 				{
 					listViewBag.Items[Convert.ToInt16(numUpDnBagSN.Value - 1m)].SubItems[1].Text = "";
@@ -391,7 +391,7 @@ namespace MHP3TaskEdit
 				}
 			}
 
-			cmbBoxBagName.Text = ResouresNames[ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
+			cmbBoxBagName.Text = ResouresNames[ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].nameValue];
 		}
 
 		// 
@@ -404,22 +404,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -428,11 +428,11 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			// Writes the count only. An empty slot (nameValue 0) can still hold a non-zero number.
-			ExerciseBag[i, Convert.ToInt16(numUpDnBagSN.Value - 1m)].number = Convert.ToInt16(numUpDnBagNum.Value);
+			ExerciseBag[hunter, Convert.ToInt16(numUpDnBagSN.Value - 1m)].number = Convert.ToInt16(numUpDnBagNum.Value);
 			listViewBag.Items[Convert.ToInt16(numUpDnBagSN.Value - 1m)].SubItems[2].Text = Convert.ToString(numUpDnBagNum.Value);
 		}
 
@@ -446,22 +446,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -470,7 +470,7 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			switch (((NumericUpDown)sender).Name)
@@ -479,19 +479,19 @@ namespace MHP3TaskEdit
 					// The level spin boxes are 1-based and the stored ArmsLV is 0-based, so spin
 					// value 1 is stored as 0. Head is column 5, while body through legs are
 					// columns 1 to 4.
-					HuntersArmsSet[i, 5].ArmsLV = Convert.ToInt16(numUpDnHeadLV.Value) - 1;
+					HuntersArmsSet[hunter, 5].ArmsLV = Convert.ToInt16(numUpDnHeadLV.Value) - 1;
 					return;
 				case "numUpDnBodyLV":
-					HuntersArmsSet[i, 1].ArmsLV = Convert.ToInt16(numUpDnBodyLV.Value) - 1;
+					HuntersArmsSet[hunter, 1].ArmsLV = Convert.ToInt16(numUpDnBodyLV.Value) - 1;
 					return;
 				case "numUpDnArmLV":
-					HuntersArmsSet[i, 2].ArmsLV = Convert.ToInt16(numUpDnArmLV.Value) - 1;
+					HuntersArmsSet[hunter, 2].ArmsLV = Convert.ToInt16(numUpDnArmLV.Value) - 1;
 					return;
 				case "numUpDnWaistLV":
-					HuntersArmsSet[i, 3].ArmsLV = Convert.ToInt16(numUpDnWaistLV.Value) - 1;
+					HuntersArmsSet[hunter, 3].ArmsLV = Convert.ToInt16(numUpDnWaistLV.Value) - 1;
 					return;
 				case "numUpDnLegLV":
-					HuntersArmsSet[i, 4].ArmsLV = Convert.ToInt16(numUpDnLegLV.Value) - 1;
+					HuntersArmsSet[hunter, 4].ArmsLV = Convert.ToInt16(numUpDnLegLV.Value) - 1;
 					return;
 				default:
 					return;
@@ -508,22 +508,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -532,18 +532,18 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			if (chkBoxWeaponStrength.Checked)
 			{
 				// Bit 0 of the weapon's ArmsLV holds this check box and is kept separately from
 				// the radio-button bits.
-				HuntersArmsSet[i, 0].ArmsLV |= 1;
+				HuntersArmsSet[hunter, 0].ArmsLV |= 1;
 			}
 			else
 			{
-				HuntersArmsSet[i, 0].ArmsLV &= 254;
+				HuntersArmsSet[hunter, 0].ArmsLV &= 254;
 			}
 		}
 
@@ -554,22 +554,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -578,7 +578,7 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			switch (((RadioButton)sender).Name)
@@ -587,7 +587,7 @@ namespace MHP3TaskEdit
 					if (rdBtnWeaponStrength1.Checked == true)
 					{
 						// Clears all bits except bit 0, keeping the check-box flag.
-						HuntersArmsSet[i, 0].ArmsLV &= 1;
+						HuntersArmsSet[hunter, 0].ArmsLV &= 1;
 					}
 
 					break;
@@ -595,8 +595,8 @@ namespace MHP3TaskEdit
 					if (rdBtnWeaponStrength2.Checked == true)
 					{
 						// Sets bit 5 and clears every other bit except bit 0, giving 33 or 32.
-						HuntersArmsSet[i, 0].ArmsLV |= 32;
-						HuntersArmsSet[i, 0].ArmsLV &= 33;
+						HuntersArmsSet[hunter, 0].ArmsLV |= 32;
+						HuntersArmsSet[hunter, 0].ArmsLV &= 33;
 					}
 
 					break;
@@ -605,13 +605,13 @@ namespace MHP3TaskEdit
 					// 4). Any other type leaves ArmsLV unchanged.
 					if (rdBtnWeaponStrength3.Checked == true && cmbBoxWeaponType.SelectedIndex == 4)
 					{
-						HuntersArmsSet[i, 0].ArmsLV |= 128;
-						HuntersArmsSet[i, 0].ArmsLV &= 129;
+						HuntersArmsSet[hunter, 0].ArmsLV |= 128;
+						HuntersArmsSet[hunter, 0].ArmsLV &= 129;
 					}
 					else if (rdBtnWeaponStrength3.Checked == true && cmbBoxWeaponType.SelectedIndex == 5)
 					{
-						HuntersArmsSet[i, 0].ArmsLV |= 16;
-						HuntersArmsSet[i, 0].ArmsLV &= 17;
+						HuntersArmsSet[hunter, 0].ArmsLV |= 16;
+						HuntersArmsSet[hunter, 0].ArmsLV &= 17;
 					}
 
 					break;
@@ -628,22 +628,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -652,10 +652,10 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
-			SymbolSet[i].Type = cmbBoxSymbolType.SelectedIndex;
+			SymbolSet[hunter].Type = cmbBoxSymbolType.SelectedIndex;
 		}
 
 		// 
@@ -668,22 +668,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -692,39 +692,39 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			// The charm's hole count uses the same rule as armor: holes beyond the count show "－"
 			// and their decorations are reset to 0.
-			SymbolSet[i].Hole = cmbBoxSymbolHole.SelectedIndex;
-			switch (SymbolSet[i].Hole)
+			SymbolSet[hunter].Hole = cmbBoxSymbolHole.SelectedIndex;
+			switch (SymbolSet[hunter].Hole)
 			{
 				case 0:
 					textBeadName[6, 0].Text = "－";
 					textBeadName[6, 1].Text = "－";
 					textBeadName[6, 2].Text = "－";
-					SymbolSet[i].Bead01Value = 0;
-					SymbolSet[i].Bead02Value = 0;
-					SymbolSet[i].Bead03Value = 0;
+					SymbolSet[hunter].Bead01Value = 0;
+					SymbolSet[hunter].Bead02Value = 0;
+					SymbolSet[hunter].Bead03Value = 0;
 					break;
 				case 1:
-					textBeadName[6, 0].Text = Beads[SymbolSet[i].Bead01Value].Name;
+					textBeadName[6, 0].Text = Beads[SymbolSet[hunter].Bead01Value].Name;
 					textBeadName[6, 1].Text = "－";
 					textBeadName[6, 2].Text = "－";
-					SymbolSet[i].Bead02Value = 0;
-					SymbolSet[i].Bead03Value = 0;
+					SymbolSet[hunter].Bead02Value = 0;
+					SymbolSet[hunter].Bead03Value = 0;
 					break;
 				case 2:
-					textBeadName[6, 0].Text = Beads[SymbolSet[i].Bead01Value].Name;
-					textBeadName[6, 1].Text = Beads[SymbolSet[i].Bead02Value].Name;
+					textBeadName[6, 0].Text = Beads[SymbolSet[hunter].Bead01Value].Name;
+					textBeadName[6, 1].Text = Beads[SymbolSet[hunter].Bead02Value].Name;
 					textBeadName[6, 2].Text = "－";
-					SymbolSet[i].Bead03Value = 0;
+					SymbolSet[hunter].Bead03Value = 0;
 					break;
 				case 3:
-					textBeadName[6, 0].Text = Beads[SymbolSet[i].Bead01Value].Name;
-					textBeadName[6, 1].Text = Beads[SymbolSet[i].Bead02Value].Name;
-					textBeadName[6, 2].Text = Beads[SymbolSet[i].Bead03Value].Name;
+					textBeadName[6, 0].Text = Beads[SymbolSet[hunter].Bead01Value].Name;
+					textBeadName[6, 1].Text = Beads[SymbolSet[hunter].Bead02Value].Name;
+					textBeadName[6, 2].Text = Beads[SymbolSet[hunter].Bead03Value].Name;
 					break;
 			}
 		}
@@ -739,22 +739,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -763,16 +763,16 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			switch (((ComboBox)sender).Name)
 			{
 				case "cmbBoxSymbolList01":
-					SymbolSet[i].Skill01 = cmbBoxSymbolList01.SelectedIndex;
+					SymbolSet[hunter].Skill01 = cmbBoxSymbolList01.SelectedIndex;
 					return;
 				case "cmbBoxSymbolList02":
-					SymbolSet[i].Skill02 = cmbBoxSymbolList02.SelectedIndex;
+					SymbolSet[hunter].Skill02 = cmbBoxSymbolList02.SelectedIndex;
 					return;
 				default:
 					return;
@@ -789,22 +789,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -813,7 +813,7 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			ComboBox comboBox = (ComboBox)sender;
@@ -851,11 +851,11 @@ namespace MHP3TaskEdit
 				switch (comboBox.Name)
 				{
 					case "cmbBoxSymbolList01":
-						SymbolSet[i].Skill01 = index;
+						SymbolSet[hunter].Skill01 = index;
 						cmbBoxSymbolList01.SelectedIndex = index;
 						return;
 					case "cmbBoxSymbolList02":
-						SymbolSet[i].Skill02 = index;
+						SymbolSet[hunter].Skill02 = index;
 						cmbBoxSymbolList02.SelectedIndex = index;
 						return;
 					default:
@@ -868,11 +868,11 @@ namespace MHP3TaskEdit
 			switch (comboBox.Name)
 			{
 				case "cmbBoxSymbolList01":
-					SymbolSet[i].Skill01 = 0;
+					SymbolSet[hunter].Skill01 = 0;
 					cmbBoxSymbolList01.SelectedIndex = 0;
 					return;
 				case "cmbBoxSymbolList02":
-					SymbolSet[i].Skill02 = 0;
+					SymbolSet[hunter].Skill02 = 0;
 					cmbBoxSymbolList02.SelectedIndex = 0;
 					return;
 				default:
@@ -890,22 +890,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -914,7 +914,7 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			switch (((NumericUpDown)sender).Name)
@@ -922,10 +922,10 @@ namespace MHP3TaskEdit
 				case "numUpDnSkillPiont01":
 					// The points are narrowed to Int16, so the spin box's range must stay within
 					// -32768..32767.
-					SymbolSet[i].SkillPiont1 = Convert.ToInt16(numUpDnSkillPiont01.Value);
+					SymbolSet[hunter].SkillPiont1 = Convert.ToInt16(numUpDnSkillPiont01.Value);
 					break;
 				case "numUpDnSkillPiont02":
-					SymbolSet[i].SkillPiont2 = Convert.ToInt16(numUpDnSkillPiont02.Value);
+					SymbolSet[hunter].SkillPiont2 = Convert.ToInt16(numUpDnSkillPiont02.Value);
 					break;
 			}
 		}
@@ -1051,22 +1051,22 @@ namespace MHP3TaskEdit
 				return;
 			}
 
-			int i;
+			int hunter;
 			if (rdBtnArmor1.Checked == true)
 			{
-				i = 0;
+				hunter = 0;
 			}
 			else if (rdBtnArmor2.Checked == true)
 			{
-				i = 1;
+				hunter = 1;
 			}
 			else if (rdBtnArmor3.Checked == true)
 			{
-				i = 2;
+				hunter = 2;
 			}
 			else if (rdBtnArmor4.Checked == true)
 			{
-				i = 3;
+				hunter = 3;
 			}
 			else
 			{
@@ -1075,7 +1075,7 @@ namespace MHP3TaskEdit
 					return;
 				}
 
-				i = 4;
+				hunter = 4;
 			}
 
 			// textBoxBeadIndex packs the row in its upper bits and the hole in the low two bits.
@@ -1121,13 +1121,13 @@ namespace MHP3TaskEdit
 				switch (hole)
 				{
 					case 0:
-						HuntersArmsSet[i, row].Bead01Value = cmbBoxFloatBeadInput.SelectedIndex;
+						HuntersArmsSet[hunter, row].Bead01Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 					case 1:
-						HuntersArmsSet[i, row].Bead02Value = cmbBoxFloatBeadInput.SelectedIndex;
+						HuntersArmsSet[hunter, row].Bead02Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 					case 2:
-						HuntersArmsSet[i, row].Bead03Value = cmbBoxFloatBeadInput.SelectedIndex;
+						HuntersArmsSet[hunter, row].Bead03Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 				}
 			}
@@ -1136,13 +1136,13 @@ namespace MHP3TaskEdit
 				switch (hole)
 				{
 					case 0:
-						SymbolSet[i].Bead01Value = cmbBoxFloatBeadInput.SelectedIndex;
+						SymbolSet[hunter].Bead01Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 					case 1:
-						SymbolSet[i].Bead02Value = cmbBoxFloatBeadInput.SelectedIndex;
+						SymbolSet[hunter].Bead02Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 					case 2:
-						SymbolSet[i].Bead03Value = cmbBoxFloatBeadInput.SelectedIndex;
+						SymbolSet[hunter].Bead03Value = cmbBoxFloatBeadInput.SelectedIndex;
 						break;
 				}
 			}
